@@ -1,0 +1,9 @@
+using System;
+
+namespace EOSUtility
+{
+    //--------------------------------------------------
+    // Delegate：Download
+    //--------------------------------------------------
+    public delegate void DownloadEventHandler(Object sender, DownloadEventArgs e);
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace EOSUtility
+{
+    //--------------------------------------------------
+    // Delegate：Error
+    //--------------------------------------------------
+    public delegate void ErrorEventHandler(Object sender, ErrorEventArgs e);
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace EOSUtility
+{
+    //--------------------------------------------------
+    // Delegate：EVFImage
+    //--------------------------------------------------
+    public delegate void EvfImageEventHandler(Object sender, EvfImageEventArgs e);
+}

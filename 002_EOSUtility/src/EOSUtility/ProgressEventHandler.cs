@@ -1,0 +1,9 @@
+using System;
+
+namespace EOSUtility
+{
+    //--------------------------------------------------
+    // Delegate：Progress
+    //--------------------------------------------------
+    public delegate void ProgressEventHandler(Object sender, ProgressEventArgs e);
+}

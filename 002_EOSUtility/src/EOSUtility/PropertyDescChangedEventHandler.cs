@@ -1,0 +1,9 @@
+using System;
+
+namespace EOSUtility
+{
+    //--------------------------------------------------
+    // Delegate：PropertyDescChanged
+    //--------------------------------------------------
+    public delegate void PropertyDescChangedEventHandler(Object sender, PropertyDescChangedEventArgs e);
+}

@@ -1,0 +1,11 @@
+namespace EOSUtility {
+
+    /// <summary>
+    /// Transport protocol that a camera connection uses.
+    /// </summary>
+    internal enum Protocol {
+        RAPI,
+        DCPPTP,
+        EOSPTP
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace EOSUtility
+{
+    //--------------------------------------------------
+    // Delegate：SendCommand
+    //--------------------------------------------------
+    public delegate void SendCommandEventHandler(Object sender, SendCommandEventArgs e);
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace EOSUtility
+{
+    //--------------------------------------------------
+    // Delegate：StartupNextInstance
+    //--------------------------------------------------
+    public delegate void StartupNextInstanceEventHandler(Object sender, StartupNextInstanceEventArgs e);
+}

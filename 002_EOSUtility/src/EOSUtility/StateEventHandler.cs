@@ -1,0 +1,9 @@
+using System;
+
+namespace EOSUtility
+{
+    //--------------------------------------------------
+    // Delegate：State
+    //--------------------------------------------------
+    public delegate void StateEventHandler(Object sender, StateEventArgs e);
+}

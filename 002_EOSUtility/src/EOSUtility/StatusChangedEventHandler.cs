@@ -1,0 +1,9 @@
+using System;
+
+namespace EOSUtility
+{
+    //--------------------------------------------------
+    // Delegate：StatusChanged
+    //--------------------------------------------------
+    public delegate void StatusChangedEventHandler(Object sender, StatusChangedEventArgs e);
+}

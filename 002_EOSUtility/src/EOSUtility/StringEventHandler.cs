@@ -1,0 +1,9 @@
+using System;
+
+namespace EOSUtility
+{
+    //--------------------------------------------------
+    // Delegate：String
+    //--------------------------------------------------
+    public delegate void StringEventHandler(Object sender, StringEventArgs e);
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace EOSUtility
+{
+    //--------------------------------------------------
+    // Delegate：TakePictureResult
+    //--------------------------------------------------
+    public delegate void TakePictureResultEventHandler(Object sender, TakePictureResultEventArgs e);
+}

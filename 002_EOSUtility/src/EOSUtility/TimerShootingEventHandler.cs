@@ -1,0 +1,9 @@
+using System;
+
+namespace EOSUtility
+{
+    //--------------------------------------------------
+    // Delegate：TimerShooting
+    //--------------------------------------------------
+    public delegate void TimerShootingEventHandler(Object sender, TimerShootingEventArgs e);
+}

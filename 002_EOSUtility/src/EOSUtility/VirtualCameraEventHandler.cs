@@ -1,0 +1,9 @@
+using System;
+
+namespace EOSUtility
+{
+    //--------------------------------------------------
+    // Delegate：VirtualCamera
+    //--------------------------------------------------
+    public delegate void VirtualCameraEventHandler(Object sender, VirtualCameraEventArgs e);
+}
