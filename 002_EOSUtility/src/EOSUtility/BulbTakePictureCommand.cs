@@ -1,3 +1,4 @@
+using EDSDKLib;
 namespace EOSUtility {
 	/// <summary>
 	/// バルブ撮影を行うコマンドです。

@@ -1,3 +1,4 @@
+using EDSDKLib;
 namespace EOSUtility
 {
 	internal class CloseSessionCommand : CameraCommand

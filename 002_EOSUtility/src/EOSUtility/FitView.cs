@@ -570,7 +570,7 @@ namespace EOSUtility
 					else if (cameraModel.IsSupportAEModeMovie && evfMode == (uint)EDSDK.EvfMode.Movie)
 					{
 						if ((cameraModel.AEMode != (uint)EDSDK.AEMode.HighSpeedShutter) ||
-							(cameraModel.AEModeMovie != (uint)EDSDK.AEMode_Movie.Manual_Movie) ||
+							(cameraModel.AEModeMovie != EDSDK.AEMode_Manual) ||
 							(LiveViewMovieFuncSettingEx.decodeMovieParam(cameraModel.MovieParam).zoom != 0))
 						{
 							return false;

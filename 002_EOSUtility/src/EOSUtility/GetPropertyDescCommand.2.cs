@@ -1,3 +1,4 @@
+using EDSDKLib;
 namespace EOSUtility {
 	/// <summary>
 	/// Fetches allowed values for one property, or for the exposure set when the ID is 0xFFFF.

@@ -1,3 +1,4 @@
+using EDSDKLib;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -172,12 +172,12 @@ namespace EOSUtility
                     if (Modified)
                     {
                         Modified = false;  // 背景PNG,基礎UI変更対応
-                        cameraController.actionPerformed("setproperty", new PropertyChangedEventArgs((uint)EDSDK.PropID.Evf_ColorTemperature, 0, (uint)EDSDK.DataType.UInt32, colorTemperature));
+                        cameraController.actionPerformed("setproperty", new PropertyChangedEventArgs((uint)EDSDK.PropID.Evf_ColorTemperature, 0, (int)EDSDK.DataType.UInt32, colorTemperature));
                         // With EvfLink on, the same value is also sent to the ColorTemperature
                         // property, not just Evf_ColorTemperature.
                         if (EvfLink)
                         {
-                             cameraController.actionPerformed("setproperty", new PropertyChangedEventArgs((uint)EDSDK.PropID.ColorTemperature, 0, (uint)EDSDK.DataType.UInt32, colorTemperature));
+                             cameraController.actionPerformed("setproperty", new PropertyChangedEventArgs((uint)EDSDK.PropID.ColorTemperature, 0, (int)EDSDK.DataType.UInt32, colorTemperature));
                         }
                     }
                 }

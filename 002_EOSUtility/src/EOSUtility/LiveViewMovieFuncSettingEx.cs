@@ -1,3 +1,4 @@
+using EDSDKLib;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+using EDSDKLib;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,3 +1,4 @@
+using EDSDKLib;
 namespace EOSUtility {
 	/// <summary>
 	/// 動画撮影モードの切り替えを行うコマンドです。
