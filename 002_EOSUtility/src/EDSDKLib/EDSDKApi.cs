@@ -682,16 +682,36 @@ namespace EDSDKLib
 	}
 }
 
+namespace EDSDKLib
+{
+	/// <summary>Live view zoom ratios (the Evf_Zoom property).</summary>
+	public enum EdsEvf_Zoom : uint
+	{
+		Edsx1 = 1,
+		Edsx5 = 5,
+		Edsx10 = 10,
+	}
+
+	public class Constant
+	{
+		/// <summary>Bits of the camera's job status.</summary>
+		public enum EdsStatusEvent : uint
+		{
+			JobStatus_FactoryTestUnderway = 0x00001000,
+		}
+	}
+}
+
 namespace EDSDKLib.Internal
 {
 	/// <summary>
-	/// The strobe setting blocks that the camera and the custom-file parser (EdsCFParse.dll)
-	/// exchange, and the parser's wireless availability flag.
+	/// The strobe setting blocks (flash and wireless) that the camera and the custom-file parser
+	/// (EdsCFParse.dll) exchange, and the parser's wireless availability flag.
 	/// </summary>
 	public class ExtendedPropID
 	{
-		public const uint StroboSetting = EdsCFParse.PropID_StroboSettingStatus;
-		public const uint StroboWirelessSetting = EdsCFParse.PropID_StroboWirelessSettingStatus;
-		public const uint ValidWirelessFunc = EdsCFParse.PropID_STRB_IsValidWirelessFunction;
+		public const uint StroboSetting = (uint)EdsCFParse.EdsStroboSettingID.STROBO_SETTING_RESERVED;
+		public const uint StroboWirelessSetting = 0x01000116;
+		public const uint ValidWirelessFunc = (uint)EdsCFParse.EdsStroboSettingID.STROBO_SETTING_EXTERNAL_CONTROL;
 	}
 }

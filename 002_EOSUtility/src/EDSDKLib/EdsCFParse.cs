@@ -79,6 +79,50 @@ namespace EDSDKLib
 		public const uint PropID_STRB_ExpCompSettingStepGroupC = 0x2023;
 
 		/// <summary>
+		/// Items of a strobe (.STB) data block. RESERVED is the whole block, as the camera sends
+		/// and takes it; the others are the fields the parser reads from and writes into it.
+		/// </summary>
+		public enum EdsStroboSettingID : uint
+		{
+			STROBO_SETTING_RESERVED						= 0x01000115,
+			STROBO_SETTING_SETTING_STATUS				= PropID_StroboSettingStatus,
+			STROBO_SETTING_FLASH_MODE					= PropID_STRB_FlashMode,
+			STROBO_SETTING_ZOOM_VALUE					= PropID_STRB_ZoomValue,
+			STROBO_SETTING_FEB							= PropID_STRB_FEBValue,
+			STROBO_SETTING_FLASH_COMP					= PropID_STRB_FlashCompensation,
+			STROBO_SETTING_SYNCRO_TIMING				= PropID_STRB_SyncroTiming,
+			STROBO_SETTING_ETTL2						= PropID_STRB_ETTL2FlashExposureMode,
+			STROBO_SETTING_FLASH_OUTPUT					= PropID_STRB_FlashOutput,
+			STROBO_SETTING_FLASH_COUNT					= PropID_STRB_FlashCount,
+			STROBO_SETTING_FLASH_FREQUENCY				= PropID_STRB_FlashFrequency,
+			STROBO_SETTING_STROBO_FIRING				= PropID_STRB_ExtStroboFiring,
+			STROBO_SETTING_WIRELESS_FUNCTION			= PropID_STRB_WirelessFunction,
+			STROBO_SETTING_MASTER_FIRING				= PropID_STRB_MasterFiring,
+			STROBO_SETTING_FIRING_GROUP					= PropID_STRB_GroupSetting,
+			STROBO_SETTING_CHANNEL						= PropID_STRB_ChannelSetting,
+			STROBO_SETTING_AB_RATE						= PropID_STRB_FiringRatio,
+			STROBO_SETTING_GROUPC_FLASH_COMP			= PropID_STRB_FlashCompensationGroupC,
+			STROBO_SETTING_GROUPA_OUTPUT				= PropID_STRB_FlashOutputGroupA,
+			STROBO_SETTING_GROUPB_OUTPUT				= PropID_STRB_FlashOutputGroupB,
+			STROBO_SETTING_GROUPC_OUTPUT				= PropID_STRB_FlashOutputGroupC,
+			STROBO_SETTING_AB_FLASH_COMP				= PropID_STRB_FlashCompensationGroupAB,
+			STROBO_SETTING_BUILTIN_FLASH_COMP			= PropID_STRB_BuiltInFlashCompensation,
+			STROBO_SETTING_EXTERNAL_FLASH_COMP			= PropID_STRB_ExternalFlashCompensation,
+			STROBO_SETTING_BUILTIN_EXTERNAL_OUTPUT_RATIO	= PropID_STRB_BuiltInExternalOutputRatio,
+			STROBO_SETTING_EXTERNAL_OUTPUT				= PropID_STRB_ExteranalFlashOutput,
+			STROBO_SETTING_TITLE						= PropID_STRB_DataCaption,
+			STROBO_SETTING_EXTERNAL_CONTROL				= PropID_STRB_IsValidWirelessFunction,
+		};
+
+		/// <summary>
+		/// IDs of notices the strobe screens send among themselves; no file or camera holds them.
+		/// </summary>
+		public enum EdsCFDummyPropertyID : uint
+		{
+			TIMER_RECOVER_INDEFINITE			= 0xFFFF0001,
+		};
+
+		/// <summary>
 		/// Lens category
 		/// </summary>
 		public enum EdsLensCategory : uint
@@ -369,7 +413,8 @@ namespace EDSDKLib
 			STROBO_SETTING_STATUS_NG			= 1,
 			STROBO_SETTING_STATUS_ENTER			= 2,
 			STROBO_SETTING_STATUS_SET			= 3,
-			STROBO_SETTING_STATUS_EXIT			= 4
+			STROBO_SETTING_STATUS_EXIT			= 4,
+			notDefined							= 0xFF,
 		} ;
 
 
@@ -381,6 +426,7 @@ namespace EDSDKLib
 			STROBO_TARGET_BUILTIN				= 0,
 			STROBO_TARGET_EXTERNAL				= 1,
 			STROBO_TARGET_NUM					= 2,
+			STROBO_TARGET_NONE					= 0xFF,
 		} ;
 
 

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using EDSDKLib;
-using EDSDKLib.EdsCFParse;
+using static EDSDKLib.EdsCFParse;
 using CustomControl;
 
 namespace EOSUtility

@@ -1,3 +1,4 @@
+using EDSDKLib;
 using System.Drawing;
 
 namespace EOSUtility
