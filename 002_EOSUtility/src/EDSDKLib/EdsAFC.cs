@@ -32,6 +32,10 @@ namespace EDSDKLib
         [DllImport("EdsAFC.dll")]
         public static extern uint EdsAfcSetPropertyData(IntPtr inRef, uint inPropertyID, Int32 inParam, Int32 inPropertySize, [In, MarshalAs(UnmanagedType.AsAny)] object inPropertyData);
         [DllImport("EdsAFC.dll")]
+        public static extern uint EdsAfcSetPropertyData(IntPtr inRef, uint inPropertyID, Int32 inParam, Int32 inPropertySize, byte[] inPropertyData);
+        [DllImport("EdsAFC.dll")]
+        public static extern uint EdsAfcSetPropertyData(IntPtr inRef, uint inPropertyID, Int32 inParam, Int32 inPropertySize, int[] inPropertyData);
+        [DllImport("EdsAFC.dll")]
         public static extern uint EdsAfcCreateRef(IntPtr inFileName, EDSDK.EdsFileCreateDisposition inCreateDisposition, EDSDK.EdsAccess inDesiredAccess, out IntPtr outRef);
         [DllImport("EdsAFC.dll")]
         public static extern uint EdsAfcConvert(IntPtr inRef, IntPtr inSaveFileName);

@@ -460,11 +460,16 @@ namespace EDSDKLib
 		public extern static uint EdsCfpGetPropertyData(IntPtr inRef, uint inPropertyID, int inParam, int inPropertySize, IntPtr outPropertyData);
 
 		/// <summary>
-		/// AsAny passes strings, arrays and formatted structs to native code as a raw buffer.
+		/// AsAny passes strings and formatted structs to native code as a raw buffer; arrays take the
+		/// overloads below, as Mono refuses them through AsAny.
 		/// inPropertySize must be the marshalled byte count, not an element count.
 		/// </summary>
 		[DllImport("EdsCFParse.dll", EntryPoint = "EdsCfpSetPropertyData")]
 		public extern static uint EdsCfpSetPropertyData(IntPtr inRef, uint inPropertyID, int inParam, int inPropertySize,[In, MarshalAs(UnmanagedType.AsAny)]object inPropertyData);
+		[DllImport("EdsCFParse.dll", EntryPoint = "EdsCfpSetPropertyData")]
+		public extern static uint EdsCfpSetPropertyData(IntPtr inRef, uint inPropertyID, int inParam, int inPropertySize, byte[] inPropertyData);
+		[DllImport("EdsCFParse.dll", EntryPoint = "EdsCfpSetPropertyData")]
+		public extern static uint EdsCfpSetPropertyData(IntPtr inRef, uint inPropertyID, int inParam, int inPropertySize, int[] inPropertyData);
 
 		[DllImport("EdsCFParse.dll", EntryPoint = "EdsCfpGetPropertyDesc")]
 		public extern static uint EdsCfpGetPropertyDesc(IntPtr inRef, uint inPropertyID, out EDSDK.EdsPropertyDesc outPropertyDesc);
