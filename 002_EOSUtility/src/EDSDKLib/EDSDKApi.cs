@@ -24,10 +24,12 @@ namespace EDSDKLib
 		public const uint EDS_ERR_FILE_OPEN_ERROR = 0x00000023;
 		public const uint EDS_ERR_INVALID_PARAMETER = 0x00000060;
 		public const uint EDS_ERR_INVALID_HANDLE = 0x00000061;
+		public const uint EDS_ERR_PROPERTIES_UNAVAILABLE = 0x00000050;
 		public const uint EDS_ERR_DEVICE_NOT_FOUND = 0x00000080;
 		public const uint EDS_ERR_DEVICE_BUSY = 0x00000081;
 		public const uint EDS_ERR_COMM_DISCONNECTED = 0x000000C1;
 		public const uint EDS_ERR_SESSION_NOT_OPEN = 0x00002003;
+		public const uint EDS_ERR_OBJECT_NOTREADY = 0x0000A102;
 		public const uint EDS_ERR_TAKE_PICTURE_AF_NG = 0x00008D01;
 		public const uint EDS_ERR_TAKE_PICTURE_RESERVED = 0x00008D02;
 		public const uint EDS_ERR_TAKE_PICTURE_MIRROR_UP_NG = 0x00008D03;
@@ -150,9 +152,47 @@ namespace EDSDKLib
 		#endregion
 
 		#region Commands and property values
+		public const uint PropertyEvent_All = 0x00000100;
+		public const uint PropertyEvent_PropertyChanged = 0x00000101;
+		public const uint PropertyEvent_PropertyDescChanged = 0x00000102;
+
+		public const uint ObjectEvent_All = 0x00000200;
+		public const uint ObjectEvent_VolumeInfoChanged = 0x00000201;
+		public const uint ObjectEvent_VolumeUpdateItems = 0x00000202;
+		public const uint ObjectEvent_FolderUpdateItems = 0x00000203;
+		public const uint ObjectEvent_DirItemCreated = 0x00000204;
+		public const uint ObjectEvent_DirItemRemoved = 0x00000205;
+		public const uint ObjectEvent_DirItemInfoChanged = 0x00000206;
+		public const uint ObjectEvent_DirItemContentChanged = 0x00000207;
+		public const uint ObjectEvent_DirItemRequestTransfer = 0x00000208;
+		public const uint ObjectEvent_VolumeAdded = 0x0000020C;
+		public const uint ObjectEvent_VolumeRemoved = 0x0000020D;
+
+		public const uint StateEvent_All = 0x00000300;
+		public const uint StateEvent_Shutdown = 0x00000301;
+		public const uint StateEvent_JobStatusChanged = 0x00000302;
+		public const uint StateEvent_WillSoonShutDown = 0x00000303;
+		public const uint StateEvent_CaptureError = 0x00000305;
+		public const uint StateEvent_AfResult = 0x00000309;
+		public const uint StateEvent_BulbExposureTime = 0x00000310;
+
+		public const uint CameraCommand_TakePicture = 0x00000000;
+		public const uint CameraCommand_ExtendShutDownTimer = 0x00000001;
+		public const uint CameraCommand_BulbStart = 0x00000002;
+		public const uint CameraCommand_BulbEnd = 0x00000003;
+		public const uint CameraCommand_PressShutterButton = 0x00000004;
 		public const uint CameraCommand_DoEvfAf = 0x00000102;
 		public const uint CameraCommand_DriveLensEvf = 0x00000103;
 		public const uint CameraCommand_DoClickWBEvf = 0x00000104;
+
+		public const uint CameraState_UILock = 0x00000000;
+		public const uint CameraState_UIUnLock = 0x00000001;
+		public const uint CameraState_EnterDirectTransfer = 0x00000002;
+		public const uint CameraState_ExitDirectTransfer = 0x00000003;
+
+		public const uint ShutterButton_OFF = 0x00000000;
+		public const uint ShutterButton_Halfway = 0x00000001;
+		public const uint ShutterButton_Completely = 0x00000003;
 
 		public const uint EdsSaveTo_Camera = 1;
 		public const uint EdsSaveTo_Host = 2;
@@ -403,8 +443,8 @@ namespace EDSDKLib
 		[DllImport(DLL)] public static extern uint EdsCreateMemoryStreamFromPointer(byte[] inUserBuffer, uint inBufferSize, out IntPtr outStream);
 		[DllImport(DLL)] public static extern uint EdsCreateMemoryStreamFromPointer(IntPtr inUserBuffer, uint inBufferSize, out IntPtr outStream);
 		[DllImport(DLL)] public static extern uint EdsGetPointer(IntPtr inStream, out IntPtr outPointer);
-		[DllImport(DLL)] public static extern uint EdsRead(IntPtr inStreamRef, uint inReadSize, byte[] outBuffer, out uint outReadSize);
-		[DllImport(DLL)] public static extern uint EdsWrite(IntPtr inStreamRef, uint inWriteSize, byte[] inBuffer, out uint outWrittenSize);
+		[DllImport(DLL, EntryPoint = "EdsRead")] private static extern uint EdsRead64(IntPtr inStreamRef, ulong inReadSize, byte[] outBuffer, out ulong outReadSize);
+		[DllImport(DLL, EntryPoint = "EdsWrite")] private static extern uint EdsWrite64(IntPtr inStreamRef, ulong inWriteSize, byte[] inBuffer, out ulong outWrittenSize);
 		[DllImport(DLL)] public static extern uint EdsSeek(IntPtr inStreamRef, int inSeekOffset, EdsSeekOrigin inSeekOrigin);
 		[DllImport(DLL)] public static extern uint EdsGetPosition(IntPtr inStreamRef, out uint outPosition);
 		[DllImport(DLL)] public static extern uint EdsGetLength(IntPtr inStreamRef, out uint outLength);
@@ -427,6 +467,24 @@ namespace EDSDKLib
 		[DllImport(DLL)] public static extern uint EdsSetObjectEventHandler(IntPtr inCameraRef, uint inEvent, EdsObjectEventHandler inObjectEventHandler, IntPtr inContext);
 		[DllImport(DLL)] public static extern uint EdsSetCameraStateEventHandler(IntPtr inCameraRef, uint inEvent, EdsStateEventHandler inStateEventHandler, IntPtr inContext);
 		[DllImport(DLL)] public static extern uint EdsGetEvent();
+
+		/// <summary>Reads from a stream (the native side counts in 64 bits).</summary>
+		public static uint EdsRead(IntPtr inStreamRef, uint inReadSize, byte[] outBuffer, out uint outReadSize)
+		{
+			ulong size;
+			uint err = EdsRead64(inStreamRef, inReadSize, outBuffer, out size);
+			outReadSize = (uint)size;
+			return err;
+		}
+
+		/// <summary>Writes to a stream (the native side counts in 64 bits).</summary>
+		public static uint EdsWrite(IntPtr inStreamRef, uint inWriteSize, byte[] inBuffer, out uint outWrittenSize)
+		{
+			ulong size;
+			uint err = EdsWrite64(inStreamRef, inWriteSize, inBuffer, out size);
+			outWrittenSize = (uint)size;
+			return err;
+		}
 
 		/// <summary>A download of the catalog info of one item, with no parameter.</summary>
 		public static uint EdsDownloadCtgInfo(IntPtr inDirItemRef, IntPtr outCtgInfoRef)
