@@ -1259,5 +1259,26 @@ namespace EOSUtility {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        internal static System.Drawing.Bitmap BGM_ListCamera {
+            get {
+                object obj = ResourceManager.GetObject("BGM_ListCamera", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BGM_ListDown_N {
+            get {
+                object obj = ResourceManager.GetObject("BGM_ListDown_N", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap BGM_ListUp_N {
+            get {
+                object obj = ResourceManager.GetObject("BGM_ListUp_N", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

@@ -1703,5 +1703,29 @@ namespace EOSUtility.View.CameraSetting {
                 return ResourceManager.GetString("WB_MEDIA_IMAGESIZE_SET", resourceCulture);
             }
         }
+        
+        internal static string ASSIGN_STROBO_POPUP_BUTTON {
+            get {
+                return ResourceManager.GetString("ASSIGN_STROBO_POPUP_BUTTON", resourceCulture);
+            }
+        }
+        
+        internal static string MENU_GUIDANCE {
+            get {
+                return ResourceManager.GetString("MENU_GUIDANCE", resourceCulture);
+            }
+        }
+        
+        internal static string MENU_HAND_WORK_SWEEP {
+            get {
+                return ResourceManager.GetString("MENU_HAND_WORK_SWEEP", resourceCulture);
+            }
+        }
+        
+        internal static string MENU_LOUDNESS {
+            get {
+                return ResourceManager.GetString("MENU_LOUDNESS", resourceCulture);
+            }
+        }
     }
 }

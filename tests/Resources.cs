@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Windows.Forms;
+using Xunit;
+
+// The resources of EOS Utility are compiled by the build from the .resx beside each class.
+public class ResourcesTests
+{
+    static readonly Assembly Eos = Assembly.Load("EOS Utility");
+
+    // Every resource class resolves its base name, and every entry it reads is there.
+    [Fact]
+    public void EveryResourceClassFindsEveryEntry()
+    {
+        var missing = new List<string>();
+        foreach (Type type in Eos.GetTypes())
+        {
+            PropertyInfo manager = type.GetProperty("ResourceManager", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+            if (manager == null || manager.PropertyType != typeof(ResourceManager))
+                continue;
+            foreach (PropertyInfo p in type.GetProperties(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
+            {
+                if (p.PropertyType == typeof(ResourceManager) || p.PropertyType == typeof(System.Globalization.CultureInfo))
+                    continue;
+                try
+                {
+                    if (p.GetValue(null) == null)
+                        missing.Add(type.Name + "." + p.Name);
+                }
+                catch (TargetInvocationException e)
+                {
+                    missing.Add(type.Name + "." + p.Name + ": " + e.InnerException.GetType().Name);
+                }
+            }
+        }
+        Assert.True(missing.Count == 0, string.Join("\n", missing));
+    }
+
+    // Every form and control of EOS Utility in the build is created: InitializeComponent finds its
+    // resources, and every control they lay out gets a place inside its parent.
+    [Fact]
+    public void EveryFormAndControlIsCreatedAndLaidOut()
+    {
+        var faults = new List<string>();
+        foreach (Type type in Eos.GetTypes().Where(t => typeof(Control).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters))
+        {
+            ConstructorInfo ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+            if (ctor == null)
+                continue;
+            Control control;
+            try
+            {
+                control = (Control)ctor.Invoke(null);
+            }
+            catch (TargetInvocationException e)
+            {
+                // A fault of the resources shows in InitializeComponent; a constructor may also
+                // need what a test host lacks (an entry assembly, a camera), which is not this job.
+                if (e.InnerException is MissingManifestResourceException || e.InnerException.StackTrace.Contains("InitializeComponent"))
+                    faults.Add(type.Name + ": " + e.InnerException);
+                continue;
+            }
+            // The layout of a form whose resources hold it.
+            if (Eos.GetManifestResourceInfo(type.FullName + ".resources") != null)
+                foreach (Control child in Descendants(control))
+                    if (child.Name != "" && (child.Width <= 0 || child.Height <= 0 || child.Right > child.Parent.ClientSize.Width || child.Bottom > child.Parent.ClientSize.Height))
+                        faults.Add(type.Name + "." + child.Name + " at " + child.Bounds + " outside " + child.Parent.ClientSize);
+            control.Dispose();
+        }
+        Assert.True(faults.Count == 0, string.Join("\n", faults));
+    }
+
+    static IEnumerable<Control> Descendants(Control parent)
+    {
+        foreach (Control child in parent.Controls)
+        {
+            if (!(parent is TabControl))
+                yield return child;
+            foreach (Control c in Descendants(child))
+                yield return c;
+        }
+    }
+}
