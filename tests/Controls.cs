@@ -1,7 +1,11 @@
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 using CustomControl;
+using EOSUtility;
 using Xunit;
 
 public class ControlsTests
@@ -44,5 +48,116 @@ public class ControlsTests
             b.Enabled = false;
             Assert.Equal(Color.Gray.ToArgb(), Painted(b));
         }
+    }
+
+    // An item over the values 0..4, as the capture window's items step their property lists.
+    class Stepper : OLCItem
+    {
+        public int Value = 2, Dialogs;
+        public bool Reverse { set { mouseWheelReverse = value; } }
+        public override bool canPrev() { return Value > 0; }
+        public override bool canNext() { return Value < 4; }
+        public override bool canFirst() { return Value > 0; }
+        public override bool canLast() { return Value < 4; }
+        public override void prev() { Value--; }
+        public override void next() { Value++; }
+        public override void first() { Value = 0; }
+        public override void last() { Value = 4; }
+        public override void showSettingDialog() { Dialogs++; }
+    }
+
+    static MouseEventArgs Wheel(int delta) { return new MouseEventArgs(MouseButtons.None, 0, 1, 1, delta); }
+
+    [Fact]
+    public void OlcItemStepsWithWheelAndKeysAndOpensItsDialog()
+    {
+        using (var item = new Stepper())
+        {
+            Raise(item, "OnMouseWheel", Wheel(120));
+            Assert.Equal(3, item.Value);
+            Raise(item, "OnMouseWheel", Wheel(-120));
+            Raise(item, "OnMouseWheel", Wheel(-120));
+            Assert.Equal(1, item.Value);
+            item.Reverse = true;
+            Raise(item, "OnMouseWheel", Wheel(120));
+            Assert.Equal(0, item.Value);
+            Raise(item, "OnMouseWheel", Wheel(120));   // at the first value nothing moves
+            Assert.Equal(0, item.Value);
+
+            Raise(item, "OnKeyDown", new KeyEventArgs(Keys.Right));
+            Assert.Equal(1, item.Value);
+            Raise(item, "OnKeyDown", new KeyEventArgs(Keys.End));
+            Assert.Equal(4, item.Value);
+            Raise(item, "OnKeyDown", new KeyEventArgs(Keys.Home));
+            Assert.Equal(0, item.Value);
+
+            Raise(item, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+            Raise(item, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            Raise(item, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0));
+            Assert.Equal(2, item.Dialogs);
+        }
+    }
+
+    [Fact]
+    public void OlcItemStatusFollowsMouseFocusAndEnabled()
+    {
+        using (var item = new Stepper())
+        {
+            var seen = new List<OLCItem.ItemStatus>();
+            item.StatusChanged += (s, e) => seen.Add(((OLCItem)s).Status);
+            Raise(item, "OnMouseEnter", EventArgs.Empty);
+            Raise(item, "OnMouseLeave", EventArgs.Empty);
+            item.Enabled = false;
+            Assert.Equal(new[] { OLCItem.ItemStatus.MouseOver, OLCItem.ItemStatus.Normal, OLCItem.ItemStatus.Disable }, seen.ToArray());
+        }
+    }
+
+    [Fact]
+    public void OlcWindowPaintsTheImagesOfStatusAndValue()
+    {
+        var olc = new OLCWindow<uint>();
+        var owner = new Stepper();
+        owner.StatusChanged += olc.StatusChanged;
+        olc.addChildLocation(new Point(0, 0));
+        olc.addChildLocation(new Point(20, 0));
+        olc.add(owner, OLCItem.ItemStatus.Normal, 1, new KeyValuePair<int, Image>(0, Solid(Color.Red)));
+        olc.add(owner, OLCItem.ItemStatus.MouseOver, 1, new KeyValuePair<int, Image>(0, Solid(Color.Lime)));
+        olc.add(owner, OLCItem.ItemStatus.bulb, 2, new KeyValuePair<int, Image>(1, Solid(Color.Blue)), new KeyValuePair<int, Image>(0, null));
+        Func<int, int> paint = x =>
+        {
+            using (var bmp = new Bitmap(40, 20))
+            using (var g = Graphics.FromImage(bmp))
+            {
+                olc.OnPaint(owner, new PaintEventArgs(g, new Rectangle(0, 0, 40, 20)));
+                return bmp.GetPixel(x, 5).ToArgb();
+            }
+        };
+
+        olc.CurrentValue = 1;
+        Assert.Equal(Color.Red.ToArgb(), paint(5));
+        owner.Status = OLCItem.ItemStatus.MouseOver;
+        Assert.Equal(Color.Lime.ToArgb(), paint(5));
+        // Value 2 has images for Focused only: they stand in for the other statuses.
+        olc.CurrentValue = 2;
+        Assert.Equal(Color.Blue.ToArgb(), paint(25));
+        Assert.Equal(0, paint(5));
+        olc.CurrentValue = 3;
+        Assert.Equal(0, paint(25));
+    }
+
+    [Fact]
+    public void OlcSetBaseClosesOnTheUiThreadWhenTheCameraAnswers()
+    {
+        var form = new OLCSetBase();
+        form.Show();
+        var close = (AsyncCallback)Delegate.CreateDelegate(typeof(AsyncCallback), form,
+            typeof(OLCSetBase).GetMethod("closeWindow", BindingFlags.NonPublic | BindingFlags.Instance));
+        Task.Run(() => close(null)).Wait();
+        for (int i = 0; i < 200 && !form.IsDisposed; i++)
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(10);
+        }
+        Assert.True(form.IsDisposed);
     }
 }

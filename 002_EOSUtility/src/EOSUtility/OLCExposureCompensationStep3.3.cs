@@ -5,7 +5,7 @@ namespace EOSUtility {
   /// <summary>
   /// The panel item for exposure compensation.
   /// </summary>
-  internal class OLCExposureCompensationStep3 : OLCItem {
+  internal partial class OLCExposureCompensationStep3 : OLCItem {
     /// <summary>
     /// To create exposure compensation control.
     /// </summary>
