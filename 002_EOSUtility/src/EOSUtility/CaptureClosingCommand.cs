@@ -1,6 +1,6 @@
 using System;
 using EDSDKLib;
-using UMessage;
+using static EOSUtility.UMessage;
 
 namespace EOSUtility {
 	/// <summary>

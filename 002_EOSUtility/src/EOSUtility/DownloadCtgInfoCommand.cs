@@ -1,6 +1,6 @@
 using System;
 using EDSDKLib;
-using UMessage;
+using static EOSUtility.UMessage;
 
 namespace EOSUtility {
 	#region ・offline download用カタログ生成命令

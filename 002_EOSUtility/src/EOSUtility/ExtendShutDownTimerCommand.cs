@@ -1,5 +1,5 @@
 using EDSDKLib;
-using UMessage;
+using static EOSUtility.UMessage;
 
 namespace EOSUtility {
 	/// <summary>

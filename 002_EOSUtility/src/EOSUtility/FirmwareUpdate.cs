@@ -380,9 +380,9 @@ namespace EOSUtility
             this.btnCancel = new EOSUtility.CameraSettingTextBox();
             this.btnOK = new EOSUtility.CameraSettingTextBox();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.label2 = new EOSUtility.CustomControl.AntiAliasLabel();
-            this.label1 = new EOSUtility.CustomControl.AntiAliasLabel();
-            this.labelTitle = new EOSUtility.CustomControl.AntiAliasLabel();
+            this.label2 = new CustomControl.AntiAliasLabel();
+            this.label1 = new CustomControl.AntiAliasLabel();
+            this.labelTitle = new CustomControl.AntiAliasLabel();
             this.panel2.SuspendLayout();
             this.panel1.SuspendLayout();
             this.SuspendLayout();

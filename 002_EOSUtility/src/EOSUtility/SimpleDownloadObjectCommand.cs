@@ -1,7 +1,7 @@
 using System;
 using EDSDKLib;
 using System.IO;
-using UMessage;
+using static EOSUtility.UMessage;
 using System.Windows.Forms;
 namespace EOSUtility {
 	class SimpleDownloadObjectCommand : CameraCommand {

@@ -1,5 +1,5 @@
 using System;
-using UMessage;
+using static EOSUtility.UMessage;
 
 namespace EOSUtility {
 	/// <summary>
