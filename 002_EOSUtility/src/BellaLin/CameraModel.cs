@@ -1,6 +1,6 @@
 using EDSDKLib;
 
-namespace BellaLin
+namespace EOSUtility
 {
     /// <summary>
     /// CameraModel class for 174 cameras

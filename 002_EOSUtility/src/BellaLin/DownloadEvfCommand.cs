@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Threading;
 using EDSDKLib;
 
-namespace BellaLin
+namespace EOSUtility
 {
     public class DownloadEvfCommand : CameraCommand
     {

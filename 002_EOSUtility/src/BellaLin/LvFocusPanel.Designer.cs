@@ -1,4 +1,4 @@
-namespace BellaLin {
+namespace EOSUtility {
     partial class LvFocusPanel {
         /// <summary>
         /// Required designer variable.

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Threading;
 using EDSDKLib;
 
-namespace BellaLin {
+namespace EOSUtility {
     /// <summary>
     /// Live view panel for control focus.
     /// </summary>

@@ -6,7 +6,7 @@ using System.ComponentModel;
 
 using CustomControl;
 
-namespace BellaLin {
+namespace EOSUtility {
 	/// <summary>
 
 	/// Summary description for TakePictureButton.

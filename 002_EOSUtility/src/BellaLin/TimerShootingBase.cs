@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace BellaLin {
+namespace EOSUtility {
 	/// <summary>
 	/// Runs an interval series: counts down a start delay, then fires one shot or bulb exposure per
 	/// interval. It keeps the succeeded, failed and remaining counts, which subclasses show through

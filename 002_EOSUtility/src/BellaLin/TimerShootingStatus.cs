@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-namespace BellaLin {
+namespace EOSUtility {
 	/// <summary>
 	/// Subscribes to camera events on load, starts the series and shows the countdown, the counts
 	/// and the bulb exposure time.

@@ -1,4 +1,4 @@
-namespace BellaLin {
+namespace EOSUtility {
 		using System;
 	using System.Collections.Generic;
 	using System.Windows.Forms;

@@ -100,6 +100,7 @@ namespace EOSUtility {
         FUNCTION_BUTTON_SETTING					= 0x0000070b,
         CUSTOM_CONTROLS							= 0x0000070c,
         START_MOVIE_SHOOTING					= 0x0000070d,
+        POPUP_BUTTON_SETTING					= 0x0000070e,
         FOCUSING_SCREEN							= 0x0000080b,
         /// <summary>
         /// The camera sends this one as several values rather than a single int.

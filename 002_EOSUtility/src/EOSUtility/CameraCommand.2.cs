@@ -4,7 +4,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using IWshRuntimeLibrary;
 using EDSDKLib;
 
 namespace EOSUtility

@@ -5,6 +5,7 @@ namespace EOSUtility {
     using Point = System.Drawing.Point;
     using Size = System.Drawing.Size;
     using EDSDK = EDSDKLib.EDSDK;
+    using EdsError = EDSDKLib.EDSDK.EdsErrorID;
 
     /// <summary>
     /// Camera model for one body; custom functions arrive through property 0x00000009 and are

@@ -1,5 +1,4 @@
 using System;
-using EOSDigital.API;
 using System.Windows.Forms;
 
 namespace EOSUtility

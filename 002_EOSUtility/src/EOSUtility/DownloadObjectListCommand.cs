@@ -148,7 +148,7 @@ namespace EOSUtility
                 if (String.Compare(ext, ".MOV", true) == 0 || String.Compare(ext, ".AVI", true) == 0)
                 {
                     isMovie = true;
-                    bNeedDownloadThumb = (item.DirectoryInfo.format != 0x0D);
+                    bNeedDownloadThumb = ((uint)item.DirectoryInfo.format != 0x0D);
                 }
             }
             

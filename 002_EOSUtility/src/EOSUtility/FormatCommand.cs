@@ -22,7 +22,7 @@ namespace EOSUtility
             // camera's children.
             if (target == IntPtr.Zero)
             {
-                int idx;
+                int idx = 0;
                 if (err == EDSDK.EdsErrorID.OK)
                     err = EDSDK.EdsGetChildCount(model.Camera, out idx);
                 if (err == EDSDK.EdsErrorID.OK)

@@ -1,3 +1,4 @@
+using SDKERR = EDSDKLib.EDSDK.EdsErrorID;
 using System;
 
 namespace EOSUtility

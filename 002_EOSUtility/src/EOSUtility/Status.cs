@@ -25,7 +25,12 @@ namespace EOSUtility
         /// <summary>
         /// Card full and card protected are separate bits and can both be set.
         /// </summary>
-        CardProtected			= 0x00000800
+        CardProtected			= 0x00000800,
+        ExposureLoopMask		= 0x00001000,
+        AfFocusing				= 0x00002000,
+        AfPhotoSensing			= 0x00004000,
+        MirrorLockUp			= 0x00008000,
+        IrisMoving				= 0x00010000
     }
 
     //--------------------------------------------------

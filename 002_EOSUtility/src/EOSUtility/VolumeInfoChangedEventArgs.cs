@@ -4,11 +4,6 @@ using System.IO;
 namespace EOSUtility
 {
     /// <summary>
-    /// ドライブ接続に関するイベントを処理するメソッド
-    /// </summary>
-    public delegate void VolumeInfoChangedEventHandler(object sender, VolumeInfoChangedEventArgs e);
-
-    /// <summary>
     /// 表示ドライブ接続に関するイベント引数
     /// </summary>
     public class VolumeInfoChangedEventArgs : EventArgs
