@@ -13,28 +13,7 @@ namespace EOSUtility
     public class CameraController : IActionListener
     {
         // Events of the SDK that the binding does not name.
-        private const uint PropertyEvent_All = 0x00000100;
-        private const uint PropertyEvent_PropertyChanged = 0x00000101;
-        private const uint PropertyEvent_PropertyDescChanged = 0x00000102;
-        private const uint ObjectEvent_All = 0x00000200;
-        private const uint ObjectEvent_VolumeInfoChanged = 0x00000201;
-        private const uint ObjectEvent_VolumeUpdateItems = 0x00000202;
-        private const uint ObjectEvent_FolderUpdateItems = 0x00000203;
-        private const uint ObjectEvent_DirItemCreated = 0x00000204;
-        private const uint ObjectEvent_DirItemRemoved = 0x00000205;
-        private const uint ObjectEvent_DirItemInfoChanged = 0x00000206;
-        private const uint ObjectEvent_DirItemContentChanged = 0x00000207;
-        private const uint ObjectEvent_DirItemRequestTransfer = 0x00000208;
-        private const uint ObjectEvent_VolumeAdded = 0x0000020C;
-        private const uint ObjectEvent_VolumeRemoved = 0x0000020D;
-        private const uint StateEvent_All = 0x00000300;
-        private const uint StateEvent_Shutdown = 0x00000301;
-        private const uint StateEvent_JobStatusChanged = 0x00000302;
-        private const uint StateEvent_WillSoonShutDown = 0x00000303;
-        private const uint StateEvent_CaptureError = 0x00000305;
         private const uint StateEvent_InternalError = 0x00000306;
-        private const uint StateEvent_AfResult = 0x00000309;
-        private const uint StateEvent_BulbExposureTime = 0x00000310;
 
         private readonly CameraModel model;
         private readonly LinkedList<Entry> queue = new LinkedList<Entry>();
@@ -71,9 +50,9 @@ namespace EOSUtility
             propertyEventHandler = new EDSDK.EdsPropertyEventHandler(onPropertyEvent);
             objectEventHandler = new EDSDK.EdsObjectEventHandler(onObjectEvent);
             stateEventHandler = new EDSDK.EdsStateEventHandler(onStateEvent);
-            EDSDK.EdsSetPropertyEventHandler(model.Camera, PropertyEvent_All, propertyEventHandler, IntPtr.Zero);
-            EDSDK.EdsSetObjectEventHandler(model.Camera, ObjectEvent_All, objectEventHandler, IntPtr.Zero);
-            EDSDK.EdsSetCameraStateEventHandler(model.Camera, StateEvent_All, stateEventHandler, IntPtr.Zero);
+            EDSDK.EdsSetPropertyEventHandler(model.Camera, EDSDK.PropertyEvent_All, propertyEventHandler, IntPtr.Zero);
+            EDSDK.EdsSetObjectEventHandler(model.Camera, EDSDK.ObjectEvent_All, objectEventHandler, IntPtr.Zero);
+            EDSDK.EdsSetCameraStateEventHandler(model.Camera, EDSDK.StateEvent_All, stateEventHandler, IntPtr.Zero);
             actionPerformed(new OpenSessionCommand(model));
             thread = new Thread(run);
             thread.IsBackground = true;
@@ -374,10 +353,10 @@ namespace EOSUtility
         {
             switch (inEvent)
             {
-                case PropertyEvent_PropertyChanged:
+                case EDSDK.PropertyEvent_PropertyChanged:
                     actionPerformed(new GetPropertyCommand(model, new PropertyChangedEventArgs(inPropertyID, (int)inParam)));
                     break;
-                case PropertyEvent_PropertyDescChanged:
+                case EDSDK.PropertyEvent_PropertyDescChanged:
                     actionPerformed(new GetPropertyDescCommand(model, new PropertyDescChangedEventArgs(inPropertyID)));
                     break;
             }
@@ -388,7 +367,7 @@ namespace EOSUtility
         {
             switch (inEvent)
             {
-                case ObjectEvent_DirItemRequestTransfer:
+                case EDSDK.ObjectEvent_DirItemRequestTransfer:
                     if (TakeTestPictureCommand.IsTakeTestPicture)
                     {
                         actionPerformed(new DownloadTestPictureCommand(model, new ObjectEventArgs(inRef)));
@@ -399,31 +378,31 @@ namespace EOSUtility
                         actionPerformed(new DownloadCommand(model, new ObjectEventArgs(inRef)));
                     }
                     break;
-                case ObjectEvent_DirItemCreated:
+                case EDSDK.ObjectEvent_DirItemCreated:
                     objectItemEvent(inRef, ObjectItemEvent.Created);
                     break;
-                case ObjectEvent_DirItemRemoved:
+                case EDSDK.ObjectEvent_DirItemRemoved:
                     objectItemEvent(inRef, ObjectItemEvent.Removed);
                     break;
-                case ObjectEvent_DirItemInfoChanged:
+                case EDSDK.ObjectEvent_DirItemInfoChanged:
                     objectItemEvent(inRef, ObjectItemEvent.InfoChanged);
                     break;
-                case ObjectEvent_DirItemContentChanged:
+                case EDSDK.ObjectEvent_DirItemContentChanged:
                     objectItemEvent(inRef, ObjectItemEvent.ContentChanged);
                     break;
-                case ObjectEvent_FolderUpdateItems:
+                case EDSDK.ObjectEvent_FolderUpdateItems:
                     objectItemEvent(inRef, ObjectItemEvent.Update);
                     break;
-                case ObjectEvent_VolumeInfoChanged:
+                case EDSDK.ObjectEvent_VolumeInfoChanged:
                     objectItemEvent(inRef, ObjectItemEvent.VolumeInfoChanged);
                     break;
-                case ObjectEvent_VolumeUpdateItems:
+                case EDSDK.ObjectEvent_VolumeUpdateItems:
                     objectItemEvent(inRef, ObjectItemEvent.VolumeUpdate);
                     break;
-                case ObjectEvent_VolumeAdded:
+                case EDSDK.ObjectEvent_VolumeAdded:
                     objectItemEvent(inRef, ObjectItemEvent.VolumeAdded);
                     break;
-                case ObjectEvent_VolumeRemoved:
+                case EDSDK.ObjectEvent_VolumeRemoved:
                     objectItemEvent(inRef, ObjectItemEvent.VolumeRemoved);
                     break;
                 default:
@@ -445,23 +424,23 @@ namespace EOSUtility
         {
             switch (inEvent)
             {
-                case StateEvent_Shutdown:
+                case EDSDK.StateEvent_Shutdown:
                     model.notifyShutDown(EventArgs.Empty);
                     break;
-                case StateEvent_JobStatusChanged:
+                case EDSDK.StateEvent_JobStatusChanged:
                     model.JobStatus = inParameter;
                     model.notifyJobStatusChanged(new StateEventArgs(inParameter));
                     break;
-                case StateEvent_WillSoonShutDown:
+                case EDSDK.StateEvent_WillSoonShutDown:
                     model.ExtendShutDownTimer();
                     break;
-                case StateEvent_BulbExposureTime:
+                case EDSDK.StateEvent_BulbExposureTime:
                     model.notifyBulbExposureTime(new BulbExposureTimeEventArgs(inParameter));
                     break;
-                case StateEvent_AfResult:
+                case EDSDK.StateEvent_AfResult:
                     model.notifyAfOnResult(new VirtualCameraEventArgs((int)inParameter));
                     break;
-                case StateEvent_CaptureError:
+                case EDSDK.StateEvent_CaptureError:
                     model.notifyTakePictureResult(new TakePictureResultEventArgs(inParameter));
                     break;
                 case StateEvent_InternalError:

@@ -104,7 +104,7 @@ namespace EOSUtility
             uint err = EDSDK.EDS_ERR_OK;
             if (uiLockCount == 0 && !temporaryLocked)
             {
-                err = EDSDK.EdsSendStatusCommand(camera, CameraState_UILock, 0);
+                err = EDSDK.EdsSendStatusCommand(camera, EDSDK.CameraState_UILock, 0);
             }
             if (err == EDSDK.EDS_ERR_OK)
             {
@@ -126,7 +126,7 @@ namespace EOSUtility
             uiLockCount = all ? 0 : uiLockCount - 1;
             if (uiLockCount == 0 && !temporaryLocked)
             {
-                return EDSDK.EdsSendStatusCommand(camera, CameraState_UIUnLock, 0);
+                return EDSDK.EdsSendStatusCommand(camera, EDSDK.CameraState_UIUnLock, 0);
             }
             return EDSDK.EDS_ERR_OK;
         }
@@ -140,7 +140,7 @@ namespace EOSUtility
             {
                 return EDSDK.EDS_ERR_OK;
             }
-            uint err = EDSDK.EdsSendStatusCommand(camera, CameraState_UILock, 0);
+            uint err = EDSDK.EdsSendStatusCommand(camera, EDSDK.CameraState_UILock, 0);
             if (err == EDSDK.EDS_ERR_OK)
             {
                 temporaryLocked = true;
@@ -159,7 +159,7 @@ namespace EOSUtility
             {
                 return EDSDK.EDS_ERR_OK;
             }
-            return EDSDK.EdsSendStatusCommand(camera, CameraState_UIUnLock, 0);
+            return EDSDK.EdsSendStatusCommand(camera, EDSDK.CameraState_UIUnLock, 0);
         }
 
         #endregion
@@ -349,19 +349,10 @@ namespace EOSUtility
         #region Operations
 
         // Camera commands and status commands of the SDK that the binding does not name.
-        protected const uint CameraCommand_TakePicture = 0x00000000;
-        protected const uint CameraCommand_ExtendShutDownTimer = 0x00000001;
-        protected const uint CameraCommand_BulbStart = 0x00000002;
-        protected const uint CameraCommand_BulbEnd = 0x00000003;
-        protected const uint CameraCommand_PressShutterButton = 0x00000004;
         protected const uint CameraCommand_MovieSelectSwON = 0x00000107;
         protected const uint CameraCommand_MovieSelectSwOFF = 0x00000108;
         protected const uint CameraCommand_PopupBuiltInFlash = 0x00000109;
         protected const uint CameraCommand_ResetMirrorLockUpState = 0x0000010A;
-        protected const uint CameraState_UILock = 0x00000000;
-        protected const uint CameraState_UIUnLock = 0x00000001;
-        protected const uint CameraState_EnterDirectTransfer = 0x00000002;
-        protected const uint CameraState_ExitDirectTransfer = 0x00000003;
 
         private bool isBulb;
         private bool isAFOn;
@@ -386,7 +377,7 @@ namespace EOSUtility
 
         public uint TakePicture()
         {
-            return EDSDK.EdsSendCommand(camera, CameraCommand_TakePicture, 0);
+            return EDSDK.EdsSendCommand(camera, EDSDK.CameraCommand_TakePicture, 0);
         }
 
         /// <summary>
@@ -394,7 +385,7 @@ namespace EOSUtility
         /// </summary>
         public uint BulbTakePicture(bool start)
         {
-            uint err = EDSDK.EdsSendCommand(camera, start ? CameraCommand_BulbStart : CameraCommand_BulbEnd, 0);
+            uint err = EDSDK.EdsSendCommand(camera, start ? EDSDK.CameraCommand_BulbStart : EDSDK.CameraCommand_BulbEnd, 0);
             if (err == EDSDK.EDS_ERR_OK)
             {
                 isBulb = start;
@@ -407,12 +398,12 @@ namespace EOSUtility
         /// </summary>
         public uint ReleaseSwitch(int param)
         {
-            return EDSDK.EdsSendCommand(camera, CameraCommand_PressShutterButton, param);
+            return EDSDK.EdsSendCommand(camera, EDSDK.CameraCommand_PressShutterButton, param);
         }
 
         public uint ExtendShutDownTimer()
         {
-            return EDSDK.EdsSendCommand(camera, CameraCommand_ExtendShutDownTimer, 0);
+            return EDSDK.EdsSendCommand(camera, EDSDK.CameraCommand_ExtendShutDownTimer, 0);
         }
 
         #endregion

@@ -358,12 +358,12 @@ namespace EOSUtility
 
         public uint EnterDirectTranferMode()
         {
-            return EDSDK.EdsSendStatusCommand(camera, CameraState_EnterDirectTransfer, 0);
+            return EDSDK.EdsSendStatusCommand(camera, EDSDK.CameraState_EnterDirectTransfer, 0);
         }
 
         public uint ExitDirectTranferMode()
         {
-            return EDSDK.EdsSendStatusCommand(camera, CameraState_ExitDirectTransfer, 0);
+            return EDSDK.EdsSendStatusCommand(camera, EDSDK.CameraState_ExitDirectTransfer, 0);
         }
 
         public uint ResetMirrorLockUpState()
