@@ -220,6 +220,9 @@ namespace EOSUtility
                     return new DownloadThumbnailCommand(model, (ObjectEventArgs)e);
                 case "deleteDirectoryItem":
                     return new DeleteDirectoryItemCommand(model, (ObjectEventArgs)e);
+                case "DownloadCtgInfo":
+                case "DownloadMusicCtgInfo":
+                    return new DownloadCtgInfoCommand(model, (CtgInfoEventArgs)e);
                 case "getVolumeInfo":
                     return new GetVolumeInfoCommand(model, e);
                 case "updateCapacity":
@@ -432,7 +435,7 @@ namespace EOSUtility
                     model.notifyJobStatusChanged(new StateEventArgs(inParameter));
                     break;
                 case EDSDK.StateEvent_WillSoonShutDown:
-                    model.ExtendShutDownTimer();
+                    actionPerformed(new ExtendShutDownTimerCommand(model));
                     break;
                 case EDSDK.StateEvent_BulbExposureTime:
                     model.notifyBulbExposureTime(new BulbExposureTimeEventArgs(inParameter));
