@@ -1,0 +1,844 @@
+/* Stand-in for the camera SDK (EDSDK.dll): a simulated camera. One camera sits in the camera
+ * list; it needs an open session; it keeps a table of properties (value and allowed values), and
+ * setting one raises a property event; it takes pictures onto its card (edsdk_card.c) and sends
+ * them to the host when saving there; it gives live view frames rendered from a test scene.
+ * Events wait in a queue until the program calls EdsGetEvent, which calls its handlers. */
+#include "edsdk_cam.h"
+#include <pthread.h>
+#include <stdlib.h>
+#include <string.h>
+#include <time.h>
+
+#define MODEL_ID 0x80000250u
+#define PRODUCT_NAME "Simulated Camera"
+#define SENSOR_W 1920
+#define SENSOR_H 1280
+#define EVF_W 640
+#define EVF_H 427
+#define TV_BULB 0x0C
+#define PICTURE_BYTES 200000 /* what a picture takes on the card, for the shots left */
+
+typedef uint32_t (*EdsPropertyEventHandler)(uint32_t event, uint32_t id, uint32_t param, void *context);
+typedef uint32_t (*EdsObjectEventHandler)(uint32_t event, EdsBaseRef ref, void *context);
+typedef uint32_t (*EdsStateEventHandler)(uint32_t event, uint32_t param, void *context);
+
+typedef struct { uint32_t filter; void *handler; void *context; } handler_slot;
+
+typedef struct event {
+    int type;             /* 0 property, 1 object, 2 state */
+    uint32_t event, a, b;
+    EdsBaseRef ref;
+    struct event *next;
+} event;
+
+struct eds_camera {
+    eds_propset props;    /* first, as in every object with properties */
+    EdsBaseRef ref;
+    int session;
+    int ui_locked, direct_transfer;
+    handler_slot on_property, on_object, on_state;
+    event *events, *last_event;
+    time_t bulb_start;
+    int bulb;
+    uint32_t frame;
+};
+
+typedef struct {
+    eds_propset props;
+    EdsStreamRef stream;
+} evf_image;
+
+static eds_camera *camera;
+static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
+
+/* ---- properties ---- */
+
+eds_prop *eds_prop_find(eds_propset *set, uint32_t id, int32_t param)
+{
+    for (eds_prop *p = set->props; p != NULL; p = p->next)
+        if (p->id == id && p->param == param)
+            return p;
+    return NULL;
+}
+
+eds_prop *eds_prop_put(eds_propset *set, uint32_t id, int32_t param, uint32_t type,
+                       const void *data, uint32_t size)
+{
+    eds_prop *p = eds_prop_find(set, id, param);
+    if (p == NULL) {
+        p = calloc(1, sizeof *p);
+        if (p == NULL)
+            return NULL;
+        p->id = id;
+        p->param = param;
+        p->ndesc = -1;
+        p->next = set->props;
+        set->props = p;
+    }
+    uint8_t *copy = malloc(size ? size : 1);
+    if (copy == NULL)
+        return NULL;
+    memcpy(copy, data, size);
+    free(p->data);
+    p->data = copy;
+    p->size = size;
+    p->type = type;
+    return p;
+}
+
+void eds_prop_put_u32(eds_propset *set, uint32_t id, int32_t param, uint32_t value)
+{
+    eds_prop_put(set, id, param, kEdsDataType_UInt32, &value, sizeof value);
+}
+
+void eds_prop_put_str(eds_propset *set, uint32_t id, int32_t param, const char *value)
+{
+    eds_prop_put(set, id, param, kEdsDataType_String, value, (uint32_t)strlen(value) + 1);
+}
+
+uint32_t eds_prop_u32(eds_propset *set, uint32_t id, int32_t param, uint32_t fallback)
+{
+    eds_prop *p = eds_prop_find(set, id, param);
+    uint32_t value = fallback;
+    if (p != NULL && p->size >= sizeof value)
+        memcpy(&value, p->data, sizeof value);
+    return value;
+}
+
+void eds_props_free(eds_propset *set)
+{
+    while (set->props != NULL) {
+        eds_prop *next = set->props->next;
+        free(set->props->data);
+        free(set->props);
+        set->props = next;
+    }
+}
+
+eds_propset *eds_object_props(EdsBaseRef ref)
+{
+    static const int kinds[] = { EDS_KIND_CAMERA, EDS_KIND_IMAGE, EDS_KIND_EVF_IMAGE, EDS_KIND_CTG_INFO };
+    for (size_t i = 0; i < sizeof kinds / sizeof kinds[0]; i++) {
+        void *data = eds_object_data(ref, kinds[i]);
+        if (data != NULL)
+            return data;
+    }
+    return NULL;
+}
+
+/* A settable 32-bit property with its allowed values. */
+static void settable(uint32_t id, uint32_t value, const int32_t *values, int n)
+{
+    eds_prop_put_u32(&camera->props, id, 0, value);
+    eds_prop *p = eds_prop_find(&camera->props, id, 0);
+    p->ndesc = n;
+    memcpy(p->desc, values, n * sizeof *values);
+}
+
+#define SETTABLE(id, value, ...) do { static const int32_t v[] = { __VA_ARGS__ }; \
+    settable(id, value, v, sizeof v / sizeof v[0]); } while (0)
+
+static void set_block(uint32_t id, int32_t param, uint32_t type, const void *data, uint32_t size)
+{
+    eds_prop_put(&camera->props, id, param, type, data, size)->ndesc = 0;
+}
+
+static void now(EdsTime *t)
+{
+    time_t s = time(NULL);
+    struct tm tm;
+    localtime_r(&s, &tm);
+    *t = (EdsTime){ tm.tm_year + 1900, tm.tm_mon + 1, tm.tm_mday, tm.tm_hour, tm.tm_min, tm.tm_sec, 0 };
+}
+
+static void camera_init(void)
+{
+    eds_propset *set = &camera->props;
+    EdsTime t;
+    now(&t);
+    eds_prop_put_str(set, kEdsPropID_ProductName, 0, PRODUCT_NAME);
+    eds_prop_put_str(set, kEdsPropID_MakerName, 0, "Simulated");
+    eds_prop_put_str(set, kEdsPropID_FirmwareVersion, 0, "1.0.0");
+    eds_prop_put_u32(set, kEdsPropID_BatteryLevel, 0, 100);
+    eds_prop_put_u32(set, 0x01000001, 0, MODEL_ID);
+    eds_prop_put_u32(set, kEdsPropID_LensStatus, 0, 1);
+    set_block(kEdsPropID_OwnerName, 0, kEdsDataType_String, "", 1);
+    set_block(kEdsPropID_Artist, 0, kEdsDataType_String, "", 1);
+    set_block(kEdsPropID_Copyright, 0, kEdsDataType_String, "", 1);
+    set_block(kEdsPropID_DateTime, 0, kEdsDataType_Time, &t, sizeof t);
+    SETTABLE(kEdsPropID_SaveTo, kEdsSaveTo_Camera, 1, 2, 3);
+    SETTABLE(kEdsPropID_ImageQuality, 0x0064ff0f, 0x0064ff0f, 0x0164ff0f, 0x0264ff0f, 0x00130f0f, 0x00640013);
+    for (int32_t size = 0; size <= 6; size++) {
+        static const int32_t q[] = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 };
+        eds_prop_put_u32(set, kEdsPropID_JpegQuality, size, 8);
+        eds_prop *p = eds_prop_find(set, kEdsPropID_JpegQuality, size);
+        p->ndesc = 10;
+        memcpy(p->desc, q, sizeof q);
+    }
+    SETTABLE(kEdsPropID_WhiteBalance, 0, 0, 1, 2, 3, 4, 5, 6, 8, 9, 10, 11, 12, 20, 21);
+    SETTABLE(kEdsPropID_ColorTemperature, 5200, 2500, 3000, 3500, 4000, 4500, 5000, 5200, 5500,
+             6000, 6500, 7000, 8000, 9000, 10000);
+    int32_t shift[2] = { 0, 0 };
+    set_block(kEdsPropID_WhiteBalanceShift, 0, kEdsDataType_Int32_Array, shift, sizeof shift);
+    SETTABLE(kEdsPropID_ColorSpace, 1, 1, 2);
+    SETTABLE(kEdsPropID_PictureStyle, 0x81, 0x81, 0x82, 0x83, 0x84, 0x85, 0x86, 0x87, 0x21, 0x22, 0x23);
+    static const int32_t styles[] = { 0x81, 0x82, 0x83, 0x84, 0x85, 0x86, 0x87, 0x21, 0x22, 0x23 };
+    for (size_t i = 0; i < sizeof styles / sizeof styles[0]; i++) {
+        int32_t desc[6] = { 0, 3, 0, 0, 0, 0 };
+        set_block(kEdsPropID_PictureStyleDesc, styles[i], kEdsDataType_PictureStyleDesc, desc, sizeof desc);
+        if (styles[i] < 0x80)
+            set_block(kEdsPropID_PictureStyle, styles[i], kEdsDataType_UInt32, &styles[0], 4);
+    }
+    SETTABLE(kEdsPropID_AEMode, 0, 0, 1, 2, 3, 4, 20);
+    SETTABLE(kEdsPropID_DriveMode, 0, 0, 1, 4, 5, 0x13, 0x10, 0x11, 0x07);
+    SETTABLE(kEdsPropID_ISOSpeed, 0x48, 0, 0x48, 0x50, 0x58, 0x60, 0x68, 0x70);
+    SETTABLE(kEdsPropID_MeteringMode, 3, 1, 3, 4, 5);
+    SETTABLE(kEdsPropID_AFMode, 0, 0, 1, 2, 3);
+    SETTABLE(kEdsPropID_Av, 0x30, 0x20, 0x23, 0x25, 0x28, 0x2B, 0x2D, 0x30, 0x33, 0x35, 0x38);
+    SETTABLE(kEdsPropID_Tv, 0x60, TV_BULB, 0x50, 0x58, 0x60, 0x68, 0x70, 0x78, 0x80);
+    SETTABLE(kEdsPropID_ExposureCompensation, 0, 0x18, 0x15, 0x13, 0x10, 0x0D, 0x0B, 0x08, 0x05, 0x03,
+             0x00, 0xFD, 0xFB, 0xF8, 0xF5, 0xF3, 0xF0, 0xED, 0xEB, 0xE8);
+    SETTABLE(kEdsPropID_Evf_OutputDevice, 1, 0, 1, 2, 3);
+    SETTABLE(kEdsPropID_Evf_Mode, 1, 0, 1, 2);
+    SETTABLE(kEdsPropID_Evf_WhiteBalance, 0, 0, 1, 2, 3, 4, 5, 6, 8, 9, 10, 11, 12, 20, 21);
+    SETTABLE(kEdsPropID_Evf_ColorTemperature, 5200, 2500, 3000, 4000, 5000, 5200, 5500, 6500, 8000, 10000);
+    SETTABLE(kEdsPropID_Evf_DepthOfFieldPreview, 0, 0, 1);
+    SETTABLE(kEdsPropID_Evf_Zoom, 1, 1, 5, 10);
+    SETTABLE(kEdsPropID_Evf_AFMode, 0, 0, 1, 2, 3);
+    SETTABLE(kEdsPropID_Record, 0, 0, 4);
+    EdsPoint centre = { SENSOR_W / 2, SENSOR_H / 2 };
+    set_block(kEdsPropID_Evf_ZoomPosition, 0, kEdsDataType_Point, &centre, sizeof centre);
+    uint8_t strobe[64] = { 0 }, wireless[64] = { 0 };
+    set_block(kEdsPropID_StroboSetting, 0, kEdsDataType_ByteBlock, strobe, sizeof strobe);
+    set_block(kEdsPropID_StroboWirelessSetting, 0, kEdsDataType_ByteBlock, wireless, sizeof wireless);
+}
+
+/* Every CFn item reads as 0 until it is set. */
+static eds_prop *camera_prop(uint32_t id, int32_t param)
+{
+    eds_prop *p = eds_prop_find(&camera->props, id, param);
+    if (p == NULL && id == kEdsPropID_CFn) {
+        p = eds_prop_put(&camera->props, id, param, kEdsDataType_UInt32, "\0\0\0", 4);
+        if (p != NULL)
+            p->ndesc = 0;
+    }
+    return p;
+}
+
+eds_camera *eds_the_camera(void)
+{
+    pthread_mutex_lock(&lock);
+    if (camera == NULL && (camera = calloc(1, sizeof *camera)) != NULL) {
+        camera->ref = eds_object_new(EDS_KIND_CAMERA, camera, NULL);
+        camera_init();
+    }
+    pthread_mutex_unlock(&lock);
+    return camera;
+}
+
+EdsBaseRef eds_camera_ref(void)
+{
+    return eds_the_camera() == NULL ? NULL : camera->ref;
+}
+
+int eds_session_open(EdsBaseRef ref)
+{
+    eds_camera *c = eds_object_data(ref, EDS_KIND_CAMERA);
+    return c != NULL && c->session;
+}
+
+/* ---- events ---- */
+
+static void queue(int type, uint32_t ev, uint32_t a, uint32_t b, EdsBaseRef ref)
+{
+    event *e = calloc(1, sizeof *e);
+    if (e == NULL)
+        return;
+    *e = (event){ type, ev, a, b, ref, NULL };
+    pthread_mutex_lock(&lock);
+    if (camera->last_event != NULL)
+        camera->last_event->next = e;
+    else
+        camera->events = e;
+    camera->last_event = e;
+    pthread_mutex_unlock(&lock);
+}
+
+void eds_queue_property_event(uint32_t ev, uint32_t id, uint32_t param)
+{
+    queue(0, ev, id, param, NULL);
+}
+
+/* The handler gets its own reference to the object. */
+void eds_queue_object_event(uint32_t ev, EdsBaseRef ref)
+{
+    EdsRetain(ref);
+    queue(1, ev, 0, 0, ref);
+}
+
+void eds_queue_state_event(uint32_t ev, uint32_t param)
+{
+    queue(2, ev, param, 0, NULL);
+}
+
+EdsError EdsGetEvent(void)
+{
+    if (camera == NULL)
+        return EDS_ERR_OK;
+    for (;;) {
+        pthread_mutex_lock(&lock);
+        event *e = camera->events;
+        if (e != NULL && (camera->events = e->next) == NULL)
+            camera->last_event = NULL;
+        handler_slot slot = e == NULL ? (handler_slot){ 0 }
+                          : e->type == 0 ? camera->on_property
+                          : e->type == 1 ? camera->on_object : camera->on_state;
+        pthread_mutex_unlock(&lock);
+        if (e == NULL)
+            return EDS_ERR_OK;
+        int wanted = slot.handler != NULL && (slot.filter == e->event || (slot.filter & 0xFF) == 0);
+        if (wanted && e->type == 0)
+            ((EdsPropertyEventHandler)slot.handler)(e->event, e->a, e->b, slot.context);
+        else if (wanted && e->type == 1)
+            ((EdsObjectEventHandler)slot.handler)(e->event, e->ref, slot.context);
+        else if (wanted)
+            ((EdsStateEventHandler)slot.handler)(e->event, e->a, slot.context);
+        else if (e->ref != NULL)
+            EdsRelease(e->ref);
+        free(e);
+    }
+}
+
+static EdsError set_handler(EdsBaseRef ref, handler_slot *slot, uint32_t ev, void *handler, void *context)
+{
+    if (eds_object_data(ref, EDS_KIND_CAMERA) == NULL)
+        return EDS_ERR_INVALID_HANDLE;
+    pthread_mutex_lock(&lock);
+    *slot = (handler_slot){ ev, handler, context };
+    pthread_mutex_unlock(&lock);
+    return EDS_ERR_OK;
+}
+
+EdsError EdsSetPropertyEventHandler(EdsBaseRef inCameraRef, uint32_t inEvent,
+                                    EdsPropertyEventHandler inHandler, void *inContext)
+{
+    return set_handler(inCameraRef, &camera->on_property, inEvent, (void *)inHandler, inContext);
+}
+
+EdsError EdsSetObjectEventHandler(EdsBaseRef inCameraRef, uint32_t inEvent,
+                                  EdsObjectEventHandler inHandler, void *inContext)
+{
+    return set_handler(inCameraRef, &camera->on_object, inEvent, (void *)inHandler, inContext);
+}
+
+EdsError EdsSetCameraStateEventHandler(EdsBaseRef inCameraRef, uint32_t inEvent,
+                                       EdsStateEventHandler inHandler, void *inContext)
+{
+    return set_handler(inCameraRef, &camera->on_state, inEvent, (void *)inHandler, inContext);
+}
+
+/* The one camera is always connected: no camera is ever added. */
+EdsError EdsSetCameraAddedHandler(void *inHandler, void *inContext)
+{
+    (void)inHandler;
+    (void)inContext;
+    return EDS_ERR_OK;
+}
+
+/* ---- SDK, camera list, session ---- */
+
+EdsError EdsInitializeSDK(void)
+{
+    return eds_the_camera() == NULL ? EDS_ERR_MEM_ALLOC_FAILED : EDS_ERR_OK;
+}
+
+EdsError EdsTerminateSDK(void)
+{
+    if (camera != NULL)
+        camera->session = 0;
+    return EDS_ERR_OK;
+}
+
+EdsError EdsGetCameraList(EdsBaseRef *outCameraListRef)
+{
+    if (outCameraListRef == NULL)
+        return EDS_ERR_INVALID_PARAMETER;
+    *outCameraListRef = eds_the_camera() == NULL ? NULL
+                      : eds_object_new(EDS_KIND_CAMERA_LIST, camera, NULL);
+    return *outCameraListRef == NULL ? EDS_ERR_MEM_ALLOC_FAILED : EDS_ERR_OK;
+}
+
+EdsError EdsGetChildCount(EdsBaseRef inRef, int32_t *outCount)
+{
+    if (outCount == NULL)
+        return EDS_ERR_INVALID_PARAMETER;
+    if (eds_object_data(inRef, EDS_KIND_CAMERA_LIST) != NULL) {
+        *outCount = 1;
+        return EDS_ERR_OK;
+    }
+    int count = 0;
+    EdsError err = eds_card_children(inRef, &count);
+    *outCount = count;
+    return err;
+}
+
+EdsError EdsGetChildAtIndex(EdsBaseRef inRef, int32_t inIndex, EdsBaseRef *outRef)
+{
+    if (outRef == NULL)
+        return EDS_ERR_INVALID_PARAMETER;
+    *outRef = NULL;
+    if (eds_object_data(inRef, EDS_KIND_CAMERA_LIST) != NULL) {
+        if (inIndex != 0)
+            return EDS_ERR_INVALID_PARAMETER;
+        EdsRetain(camera->ref);
+        *outRef = camera->ref;
+        return EDS_ERR_OK;
+    }
+    return eds_card_child(inRef, inIndex, outRef);
+}
+
+typedef struct {
+    char szPortName[256];
+    char szDeviceDescription[256];
+    uint32_t deviceSubType;
+    uint32_t reserved;
+} EdsDeviceInfo;
+
+EdsError EdsGetDeviceInfo(EdsBaseRef inCameraRef, EdsDeviceInfo *outDeviceInfo)
+{
+    if (eds_object_data(inCameraRef, EDS_KIND_CAMERA) == NULL)
+        return EDS_ERR_INVALID_HANDLE;
+    if (outDeviceInfo == NULL)
+        return EDS_ERR_INVALID_PARAMETER;
+    memset(outDeviceInfo, 0, sizeof *outDeviceInfo);
+    strcpy(outDeviceInfo->szPortName, "usb:sim,001");
+    strcpy(outDeviceInfo->szDeviceDescription, PRODUCT_NAME);
+    outDeviceInfo->deviceSubType = 1;
+    return EDS_ERR_OK;
+}
+
+EdsError EdsOpenSession(EdsBaseRef inCameraRef)
+{
+    eds_camera *c = eds_object_data(inCameraRef, EDS_KIND_CAMERA);
+    if (c == NULL)
+        return EDS_ERR_INVALID_HANDLE;
+    c->session = 1;
+    return EDS_ERR_OK;
+}
+
+EdsError EdsCloseSession(EdsBaseRef inCameraRef)
+{
+    eds_camera *c = eds_object_data(inCameraRef, EDS_KIND_CAMERA);
+    if (c == NULL)
+        return EDS_ERR_INVALID_HANDLE;
+    if (!c->session)
+        return EDS_ERR_SESSION_NOT_OPEN;
+    c->session = c->ui_locked = c->direct_transfer = 0;
+    return EDS_ERR_OK;
+}
+
+/* ---- properties through the SDK calls ---- */
+
+static EdsError find_prop(EdsBaseRef ref, uint32_t id, int32_t param, eds_prop **out)
+{
+    eds_propset *set = eds_object_props(ref);
+    if (set == NULL)
+        return EDS_ERR_INVALID_HANDLE;
+    if (set == &camera->props) {
+        if (!camera->session)
+            return EDS_ERR_SESSION_NOT_OPEN;
+        if (id == kEdsPropID_AvailableShots)
+            eds_prop_put_u32(set, id, 0, (uint32_t)(eds_card_free_bytes() / PICTURE_BYTES));
+        *out = camera_prop(id, param);
+    } else {
+        *out = eds_prop_find(set, id, param);
+    }
+    return *out == NULL ? EDS_ERR_PROPERTIES_UNAVAILABLE : EDS_ERR_OK;
+}
+
+EdsError EdsGetPropertySize(EdsBaseRef inRef, uint32_t inPropertyID, int32_t inParam,
+                            uint32_t *outDataType, int32_t *outSize)
+{
+    eds_prop *p;
+    pthread_mutex_lock(&lock);
+    EdsError err = find_prop(inRef, inPropertyID, inParam, &p);
+    if (err == EDS_ERR_OK) {
+        if (outDataType != NULL)
+            *outDataType = p->type;
+        if (outSize != NULL)
+            *outSize = (int32_t)p->size;
+    }
+    pthread_mutex_unlock(&lock);
+    return err;
+}
+
+EdsError EdsGetPropertyData(EdsBaseRef inRef, uint32_t inPropertyID, int32_t inParam,
+                            int32_t inPropertySize, void *outPropertyData)
+{
+    eds_prop *p;
+    if (outPropertyData == NULL || inPropertySize < 0)
+        return EDS_ERR_INVALID_PARAMETER;
+    pthread_mutex_lock(&lock);
+    EdsError err = find_prop(inRef, inPropertyID, inParam, &p);
+    if (err == EDS_ERR_OK) {
+        uint32_t n = (uint32_t)inPropertySize < p->size ? (uint32_t)inPropertySize : p->size;
+        memcpy(outPropertyData, p->data, n);
+        memset((uint8_t *)outPropertyData + n, 0, inPropertySize - n);
+    }
+    pthread_mutex_unlock(&lock);
+    return err;
+}
+
+/* The camera answers a strobe setting block at once: it keeps the block with its status
+ * byte (the first) set to OK. */
+EdsError EdsSetPropertyData(EdsBaseRef inRef, uint32_t inPropertyID, int32_t inParam,
+                            int32_t inPropertySize, const void *inPropertyData)
+{
+    eds_prop *p;
+    if (inPropertyData == NULL || inPropertySize <= 0)
+        return EDS_ERR_INVALID_PARAMETER;
+    pthread_mutex_lock(&lock);
+    eds_propset *set = eds_object_props(inRef);
+    EdsError err = find_prop(inRef, inPropertyID, inParam, &p);
+    if (err == EDS_ERR_PROPERTIES_UNAVAILABLE && set != NULL && set != &camera->props) {
+        /* Images, live view images and catalog info take any property. */
+        p = eds_prop_put(set, inPropertyID, inParam,
+                         inPropertySize == 4 ? kEdsDataType_UInt32 : kEdsDataType_ByteBlock,
+                         inPropertyData, (uint32_t)inPropertySize);
+        err = p == NULL ? EDS_ERR_MEM_ALLOC_FAILED : EDS_ERR_OK;
+        pthread_mutex_unlock(&lock);
+        return err;
+    }
+    if (err == EDS_ERR_OK && set == &camera->props) {
+        if (p->ndesc < 0)
+            err = EDS_ERR_NOT_SUPPORTED;
+        else if (p->ndesc > 0) {
+            int32_t value;
+            memcpy(&value, inPropertyData, sizeof value);
+            err = EDS_ERR_INVALID_PARAMETER;
+            for (int i = 0; i < p->ndesc; i++)
+                if (p->desc[i] == value)
+                    err = EDS_ERR_OK;
+        }
+    }
+    if (err == EDS_ERR_OK) {
+        uint32_t size = p->type == kEdsDataType_String || p->type == kEdsDataType_ByteBlock
+                      || p->type == kEdsDataType_Int32_Array ? (uint32_t)inPropertySize : p->size;
+        uint8_t *data = calloc(1, size + 1);
+        if (data == NULL) {
+            err = EDS_ERR_MEM_ALLOC_FAILED;
+        } else {
+            memcpy(data, inPropertyData, (uint32_t)inPropertySize < size ? (uint32_t)inPropertySize : size);
+            if (inPropertyID == kEdsPropID_StroboSetting || inPropertyID == kEdsPropID_StroboWirelessSetting)
+                data[0] = 0;
+            free(p->data);
+            p->data = data;
+            p->size = size;
+        }
+    }
+    pthread_mutex_unlock(&lock);
+    if (err == EDS_ERR_OK && set == &camera->props)
+        eds_queue_property_event(kEdsPropertyEvent_PropertyChanged, inPropertyID, (uint32_t)inParam);
+    return err;
+}
+
+typedef struct {
+    int32_t form, access, numElements;
+    int32_t propDesc[128];
+} EdsPropertyDesc;
+
+EdsError EdsGetPropertyDesc(EdsBaseRef inRef, uint32_t inPropertyID, EdsPropertyDesc *outDesc)
+{
+    eds_prop *p;
+    if (outDesc == NULL)
+        return EDS_ERR_INVALID_PARAMETER;
+    pthread_mutex_lock(&lock);
+    EdsError err = find_prop(inRef, inPropertyID, 0, &p);
+    if (err == EDS_ERR_OK) {
+        memset(outDesc, 0, sizeof *outDesc);
+        outDesc->access = p->ndesc < 0 ? 0 : 1;
+        outDesc->numElements = p->ndesc < 0 ? 0 : p->ndesc;
+        memcpy(outDesc->propDesc, p->desc, outDesc->numElements * sizeof(int32_t));
+    }
+    pthread_mutex_unlock(&lock);
+    return err;
+}
+
+/* ---- shooting ---- */
+
+/* The test scene at a point of the sensor: a colour gradient with a grid, and a bar that moves
+ * from frame to frame. */
+static void scene(int x, int y, uint32_t frame, uint8_t *rgb)
+{
+    int grid = (x % 160 < 4) || (y % 160 < 4);
+    int bar = ((x + (int)frame * 24) % SENSOR_W) < 60;
+    rgb[0] = grid ? 255 : (uint8_t)(x * 255 / SENSOR_W);
+    rgb[1] = grid ? 255 : (uint8_t)(y * 255 / SENSOR_H);
+    rgb[2] = bar ? 255 : (uint8_t)(128 + (x + y) % 64);
+}
+
+/* Renders the part of the scene in rect into a bitmap of the given size. */
+static int render(EdsRect rect, int width, int height, uint32_t frame, eds_bitmap *out)
+{
+    out->width = width;
+    out->height = height;
+    out->rgb = malloc((size_t)width * height * 3);
+    if (out->rgb == NULL)
+        return -1;
+    for (int y = 0; y < height; y++)
+        for (int x = 0; x < width; x++)
+            scene(rect.x + x * rect.width / width, rect.y + y * rect.height / height, frame,
+                  out->rgb + ((size_t)y * width + x) * 3);
+    return 0;
+}
+
+static EdsError take_picture(void)
+{
+    uint32_t save_to = eds_prop_u32(&camera->props, kEdsPropID_SaveTo, 0, kEdsSaveTo_Camera);
+    eds_bitmap bitmap;
+    EdsRect all = { 0, 0, SENSOR_W, SENSOR_H };
+    if (render(all, SENSOR_W / 2, SENSOR_H / 2, camera->frame++, &bitmap) != 0)
+        return EDS_ERR_MEM_ALLOC_FAILED;
+    eds_prop *owner = eds_prop_find(&camera->props, kEdsPropID_OwnerName, 0);
+    size_t length;
+    uint8_t *jpeg = eds_jpeg_encode(&bitmap, PRODUCT_NAME, owner ? (char *)owner->data : "", &length);
+    free(bitmap.rgb);
+    if (jpeg == NULL)
+        return EDS_ERR_MEM_ALLOC_FAILED;
+    int on_card = (save_to & kEdsSaveTo_Camera) != 0;
+    if (on_card && eds_card_volume() == NULL) {
+        free(jpeg);
+        return EDS_ERR_TAKE_PICTURE_NO_CARD_NG;
+    }
+    EdsBaseRef item = eds_card_add_picture(jpeg, length, on_card);
+    free(jpeg);
+    if (item == NULL)
+        return EDS_ERR_FILE_IO;
+    if (on_card) {
+        eds_queue_object_event(kEdsObjectEvent_DirItemCreated, item);
+        eds_queue_object_event(kEdsObjectEvent_VolumeInfoChanged, eds_card_volume());
+    }
+    if (save_to & kEdsSaveTo_Host)
+        eds_queue_object_event(kEdsObjectEvent_DirItemRequestTransfer, item);
+    EdsRelease(item);
+    return EDS_ERR_OK;
+}
+
+static EdsError bulb(int start)
+{
+    if (start) {
+        camera->bulb = 1;
+        camera->bulb_start = time(NULL);
+        eds_queue_state_event(kEdsStateEvent_JobStatusChanged, 1);
+        return EDS_ERR_OK;
+    }
+    if (!camera->bulb)
+        return EDS_ERR_INVALID_PARAMETER;
+    camera->bulb = 0;
+    eds_queue_state_event(kEdsStateEvent_BulbExposureTime, (uint32_t)(time(NULL) - camera->bulb_start));
+    eds_queue_state_event(kEdsStateEvent_JobStatusChanged, 0);
+    return take_picture();
+}
+
+static int live_view_on(void)
+{
+    return (eds_prop_u32(&camera->props, kEdsPropID_Evf_OutputDevice, 0, 0) & kEdsEvfOutputDevice_PC) != 0;
+}
+
+/* The live view area of the sensor: all of it, or at 5x and 10x a part around the zoom
+ * position. */
+static EdsRect zoom_rect(void)
+{
+    uint32_t zoom = eds_prop_u32(&camera->props, kEdsPropID_Evf_Zoom, 0, 1);
+    EdsPoint at = { SENSOR_W / 2, SENSOR_H / 2 };
+    eds_prop *p = eds_prop_find(&camera->props, kEdsPropID_Evf_ZoomPosition, 0);
+    if (p != NULL && p->size >= sizeof at)
+        memcpy(&at, p->data, sizeof at);
+    if (zoom <= 1)
+        return (EdsRect){ 0, 0, SENSOR_W, SENSOR_H };
+    EdsRect r = { 0, 0, SENSOR_W / (int)zoom, SENSOR_H / (int)zoom };
+    r.x = at.x < 0 ? 0 : at.x + r.width > SENSOR_W ? SENSOR_W - r.width : at.x;
+    r.y = at.y < 0 ? 0 : at.y + r.height > SENSOR_H ? SENSOR_H - r.height : at.y;
+    return r;
+}
+
+/* Click white balance: the colour of the scene at a point of the live view becomes the
+ * white balance coefficients. */
+static EdsError click_wb(int32_t param)
+{
+    EdsRect r = zoom_rect();
+    int x = param & 0xFFFF, y = (param >> 16) & 0xFFFF;
+    uint8_t rgb[3];
+    scene(r.x + x * r.width / EVF_W, r.y + y * r.height / EVF_H, camera->frame, rgb);
+    uint8_t data[8 + 32 + 12] = { 1, 0, 0, 0, 12 };
+    for (int i = 0; i < 3; i++) {
+        uint32_t gain = 1024u * 255u / (rgb[i] ? rgb[i] : 1);
+        memcpy(data + 40 + i * 4, &gain, 4);
+    }
+    set_block(0x01000506, 0, kEdsDataType_ByteBlock, data, sizeof data);
+    eds_queue_property_event(kEdsPropertyEvent_PropertyChanged, 0x01000506, 0);
+    return EDS_ERR_OK;
+}
+
+EdsError EdsSendCommand(EdsBaseRef inCameraRef, uint32_t inCommand, int32_t inParam)
+{
+    eds_camera *c = eds_object_data(inCameraRef, EDS_KIND_CAMERA);
+    if (c == NULL)
+        return EDS_ERR_INVALID_HANDLE;
+    if (!c->session)
+        return EDS_ERR_SESSION_NOT_OPEN;
+    int bulb_mode = eds_prop_u32(&c->props, kEdsPropID_Tv, 0, 0) == TV_BULB;
+    switch (inCommand) {
+    case kEdsCameraCommand_TakePicture:
+        return bulb_mode ? EDS_ERR_INVALID_PARAMETER : take_picture();
+    case kEdsCameraCommand_ExtendShutDownTimer:
+        return EDS_ERR_OK;
+    case kEdsCameraCommand_BulbStart:
+    case kEdsCameraCommand_BulbEnd:
+        return bulb(inCommand == kEdsCameraCommand_BulbStart);
+    case kEdsCameraCommand_PressShutterButton:
+        if ((inParam & 0xFF) == 3)
+            return bulb_mode ? bulb(1) : take_picture();
+        if ((inParam & 0xFF) == 0 && c->bulb)
+            return bulb(0);
+        return EDS_ERR_OK;
+    case kEdsCameraCommand_DoEvfAf:
+    case kEdsCameraCommand_DriveLensEvf:
+        return live_view_on() ? EDS_ERR_OK : EDS_ERR_OBJECT_NOTREADY;
+    case kEdsCameraCommand_DoClickWBEvf:
+        return live_view_on() ? click_wb(inParam) : EDS_ERR_OBJECT_NOTREADY;
+    case kEdsCameraCommand_StoreCatalog:
+        return eds_card_store_ctg((EdsBaseRef)(intptr_t)inParam);
+    default:
+        return EDS_ERR_NOT_SUPPORTED;
+    }
+}
+
+EdsError EdsSendStatusCommand(EdsBaseRef inCameraRef, uint32_t inCameraState, int32_t inParam)
+{
+    (void)inParam;
+    eds_camera *c = eds_object_data(inCameraRef, EDS_KIND_CAMERA);
+    if (c == NULL)
+        return EDS_ERR_INVALID_HANDLE;
+    if (!c->session)
+        return EDS_ERR_SESSION_NOT_OPEN;
+    switch (inCameraState) {
+    case kEdsCameraState_UILock:
+    case kEdsCameraState_UIUnLock:
+        c->ui_locked = inCameraState == kEdsCameraState_UILock;
+        return EDS_ERR_OK;
+    case kEdsCameraState_EnterDirectTransfer:
+    case kEdsCameraState_ExitDirectTransfer:
+        c->direct_transfer = inCameraState == kEdsCameraState_EnterDirectTransfer;
+        return EDS_ERR_OK;
+    default:
+        return EDS_ERR_INVALID_PARAMETER;
+    }
+}
+
+typedef struct { int32_t numberOfFreeClusters, bytesPerSector, reset; } EdsCapacity;
+
+/* The host's free space, for pictures saved there. */
+EdsError EdsSetCapacity(EdsBaseRef inCameraRef, EdsCapacity inCapacity)
+{
+    eds_camera *c = eds_object_data(inCameraRef, EDS_KIND_CAMERA);
+    if (c == NULL)
+        return EDS_ERR_INVALID_HANDLE;
+    if (!c->session)
+        return EDS_ERR_SESSION_NOT_OPEN;
+    eds_prop_put(&c->props, 0x7FFF0001, 0, kEdsDataType_ByteBlock, &inCapacity, sizeof inCapacity);
+    return EDS_ERR_OK;
+}
+
+/* ---- live view ---- */
+
+static void evf_destroy(void *data)
+{
+    evf_image *evf = data;
+    EdsRelease(evf->stream);
+    eds_props_free(&evf->props);
+    free(evf);
+}
+
+EdsError EdsCreateEvfImageRef(EdsStreamRef inStreamRef, EdsBaseRef *outEvfImageRef)
+{
+    if (outEvfImageRef == NULL)
+        return EDS_ERR_INVALID_PARAMETER;
+    *outEvfImageRef = NULL;
+    if (eds_object_data(inStreamRef, EDS_KIND_STREAM) == NULL)
+        return EDS_ERR_INVALID_HANDLE;
+    evf_image *evf = calloc(1, sizeof *evf);
+    if (evf == NULL)
+        return EDS_ERR_MEM_ALLOC_FAILED;
+    EdsRetain(inStreamRef);
+    evf->stream = inStreamRef;
+    *outEvfImageRef = eds_object_new(EDS_KIND_EVF_IMAGE, evf, evf_destroy);
+    if (*outEvfImageRef == NULL) {
+        evf_destroy(evf);
+        return EDS_ERR_MEM_ALLOC_FAILED;
+    }
+    return EDS_ERR_OK;
+}
+
+/* Renders the next frame as a JPEG into the live view image's stream, with the frame's
+ * properties: zoom, zoom position and rectangle, histogram (Y, R, G, B, 256 values each). */
+EdsError EdsDownloadEvfImage(EdsBaseRef inCameraRef, EdsBaseRef inEvfImageRef)
+{
+    eds_camera *c = eds_object_data(inCameraRef, EDS_KIND_CAMERA);
+    evf_image *evf = eds_object_data(inEvfImageRef, EDS_KIND_EVF_IMAGE);
+    if (c == NULL || evf == NULL)
+        return EDS_ERR_INVALID_HANDLE;
+    if (!c->session)
+        return EDS_ERR_SESSION_NOT_OPEN;
+    pthread_mutex_lock(&lock);
+    int on = live_view_on();
+    EdsRect rect = zoom_rect();
+    uint32_t zoom = eds_prop_u32(&c->props, kEdsPropID_Evf_Zoom, 0, 1);
+    uint32_t frame = c->frame++;
+    pthread_mutex_unlock(&lock);
+    if (!on)
+        return EDS_ERR_OBJECT_NOTREADY;
+    eds_bitmap bitmap;
+    if (render(rect, EVF_W, EVF_H, frame, &bitmap) != 0)
+        return EDS_ERR_MEM_ALLOC_FAILED;
+    int32_t histogram[4 * 256] = { 0 };
+    for (size_t i = 0; i < (size_t)EVF_W * EVF_H; i++) {
+        const uint8_t *px = bitmap.rgb + i * 3;
+        histogram[(px[0] * 299 + px[1] * 587 + px[2] * 114) / 1000]++;
+        histogram[256 + px[0]]++;
+        histogram[512 + px[1]]++;
+        histogram[768 + px[2]]++;
+    }
+    size_t length;
+    uint8_t *jpeg = eds_jpeg_encode(&bitmap, NULL, NULL, &length);
+    free(bitmap.rgb);
+    if (jpeg == NULL)
+        return EDS_ERR_MEM_ALLOC_FAILED;
+    eds_stream_truncate(evf->stream);
+    EdsError err = eds_stream_write(evf->stream, jpeg, length);
+    free(jpeg);
+    if (err != EDS_ERR_OK)
+        return err;
+    EdsPoint position = { rect.x, rect.y }, image = { 0, 0 }, coordinates = { SENSOR_W, SENSOR_H };
+    uint32_t status = 1, movie = 0;
+    struct {
+        EdsRect imageRect;
+        uint32_t pointNumber;
+        struct { uint32_t valid, selected, justFocus; EdsRect rect; uint32_t reserved; } point[128];
+        uint32_t executeMode;
+    } focus = { { 0, 0, SENSOR_W, SENSOR_H }, 1,
+                { { 1, 1, 0, { SENSOR_W / 2 - 60, SENSOR_H / 2 - 40, 120, 80 }, 0 } }, 0 };
+    pthread_mutex_lock(&lock);
+    eds_propset *set = &evf->props;
+    eds_prop_put_u32(set, kEdsPropID_Evf_Zoom, 0, zoom);
+    eds_prop_put(set, kEdsPropID_Evf_ZoomPosition, 0, kEdsDataType_Point, &position, sizeof position);
+    eds_prop_put(set, kEdsPropID_Evf_ImagePosition, 0, kEdsDataType_Point, &image, sizeof image);
+    eds_prop_put(set, kEdsPropID_Evf_ZoomRect, 0, kEdsDataType_Rect, &rect, sizeof rect);
+    eds_prop_put(set, kEdsPropID_Evf_CoordinateSystem, 0, kEdsDataType_Point, &coordinates, sizeof coordinates);
+    eds_prop_put(set, kEdsPropID_Evf_Histogram, 0, kEdsDataType_UInt32_Array, histogram, sizeof histogram);
+    eds_prop_put_u32(set, kEdsPropID_Evf_HistogramStatus, 0, status);
+    eds_prop_put_u32(set, kEdsPropID_Evf_MovieMode, 0, movie);
+    eds_prop_put(set, kEdsPropID_FocusInfo, 0, kEdsDataType_FocusInfo, &focus, sizeof focus);
+    pthread_mutex_unlock(&lock);
+    return EDS_ERR_OK;
+}
