@@ -160,6 +160,26 @@ namespace EOSUtility
             get { return items; }
         }
 
+        /// <summary>
+        /// Whatever a window keeps with the item (its thumbnail, its place in a music list).
+        /// </summary>
+        public object Incidental { get; set; }
+
+        /// <summary>
+        /// True when a print or transfer order's picture path ("../DCIM/100CANON/IMG_0001.JPG")
+        /// names this item or a further file of its shot.
+        /// </summary>
+        public bool IsIncluded(string mark)
+        {
+            string path = sourcePath.Substring(sourcePath.IndexOf(':') + 1).Replace('\\', '/').TrimStart('/');
+            string marked = mark.Replace('\\', '/');
+            while (marked.StartsWith("../") || marked.StartsWith("./"))
+            {
+                marked = marked.Substring(marked.IndexOf('/') + 1);
+            }
+            return string.Equals(path, marked, StringComparison.OrdinalIgnoreCase) || items.Exists(i => i.IsIncluded(mark));
+        }
+
         public virtual bool IsVolume
         {
             get { return false; }
