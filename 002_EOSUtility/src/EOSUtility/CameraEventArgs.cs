@@ -86,4 +86,11 @@ namespace EOSUtility
             get { return ready; }
         }
     }
+
+    /// <summary>
+    /// A step of a timer shooting series.
+    /// </summary>
+    public class TimerShootingEventArgs : EventArgs
+    {
+    }
 }

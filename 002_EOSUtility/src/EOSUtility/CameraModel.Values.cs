@@ -144,6 +144,14 @@ namespace EOSUtility
         public uint PictureStyleUser2 { get { return uintProperty(EDSDK.PropID_PictureStyle, (int)EDSDK.PictureStyle_User2); } }
         public uint PictureStyleUser3 { get { return uintProperty(EDSDK.PropID_PictureStyle, (int)EDSDK.PictureStyle_User3); } }
 
+        /// <summary>
+        /// For a user set that holds a style from the computer (PC1 to PC3), the style that one
+        /// is based on.
+        /// </summary>
+        public uint PictureStyleUserParam1 { get { return uintProperty(PropertyID.UserSetPictureStyle, (int)EDSDK.PictureStyle_User1); } }
+        public uint PictureStyleUserParam2 { get { return uintProperty(PropertyID.UserSetPictureStyle, (int)EDSDK.PictureStyle_User2); } }
+        public uint PictureStyleUserParam3 { get { return uintProperty(PropertyID.UserSetPictureStyle, (int)EDSDK.PictureStyle_User3); } }
+
         public EDSDK.EdsPictureStyleDesc PictureStyleStandardDesc { get { return pictureStyleDesc(EDSDK.PictureStyle_Standard); } }
         public EDSDK.EdsPictureStyleDesc PictureStylePortraitDesc { get { return pictureStyleDesc(EDSDK.PictureStyle_Portrait); } }
         public EDSDK.EdsPictureStyleDesc PictureStyleLandscapeDesc { get { return pictureStyleDesc(EDSDK.PictureStyle_Landscape); } }
