@@ -44,7 +44,7 @@ enum {
     kEdsPropID_AEMode = 0x400, kEdsPropID_DriveMode = 0x401, kEdsPropID_ISOSpeed = 0x402,
     kEdsPropID_MeteringMode = 0x403, kEdsPropID_AFMode = 0x404, kEdsPropID_Av = 0x405,
     kEdsPropID_Tv = 0x406, kEdsPropID_ExposureCompensation = 0x407,
-    kEdsPropID_AvailableShots = 0x40A, kEdsPropID_LensStatus = 0x416,
+    kEdsPropID_AvailableShots = 0x40A, kEdsPropID_LensName = 0x40D, kEdsPropID_LensStatus = 0x416,
     kEdsPropID_Artist = 0x418, kEdsPropID_Copyright = 0x419,
     kEdsPropID_Evf_OutputDevice = 0x500, kEdsPropID_Evf_Mode = 0x501,
     kEdsPropID_Evf_WhiteBalance = 0x502, kEdsPropID_Evf_ColorTemperature = 0x503,
@@ -55,7 +55,7 @@ enum {
     kEdsPropID_Evf_ZoomRect = 0x541, kEdsPropID_FocusInfo = 0x01000111,
     kEdsPropID_Evf_MovieMode = 0x01000142, kEdsPropID_Record = 0x01000510,
     kEdsPropID_StroboSetting = 0x01000115, kEdsPropID_StroboWirelessSetting = 0x01000116,
-    kEdsPropID_Rating = 0x01000212, kEdsPropID_MusicID = 0x01000222, kEdsPropID_MusicTitle = 0x01000221,
+    kEdsPropID_LensList = 0x0100021D, kEdsPropID_Rating = 0x01000212, kEdsPropID_MusicID = 0x01000222, kEdsPropID_MusicTitle = 0x01000221,
 };
 
 /* Events. */

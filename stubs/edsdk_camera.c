@@ -208,9 +208,23 @@ static void camera_init(void)
     SETTABLE(kEdsPropID_Record, 0, 0, 4);
     EdsPoint centre = { SENSOR_W / 2, SENSOR_H / 2 };
     set_block(kEdsPropID_Evf_ZoomPosition, 0, kEdsDataType_Point, &centre, sizeof centre);
-    uint8_t strobe[64] = { 0 }, wireless[64] = { 0 };
+    /* The strobe block of the custom file parser: item 0x20nn at byte nn (1: status). */
+    uint8_t strobe[96] = { 0 };
+    strobe[0x0B] = strobe[0x0C] = strobe[0x13] = 1;
     set_block(kEdsPropID_StroboSetting, 0, kEdsDataType_ByteBlock, strobe, sizeof strobe);
-    set_block(kEdsPropID_StroboWirelessSetting, 0, kEdsDataType_ByteBlock, wireless, sizeof wireless);
+    set_block(kEdsPropID_StroboWirelessSetting, 0, kEdsDataType_ByteBlock, strobe, sizeof strobe);
+    /* User sets (valid, size, caption, data): white balance 1-5, picture styles User1-3. */
+    uint8_t userset[8 + 32 + 24] = { 0 };
+    for (int32_t i = 1; i <= 5; i++)
+        set_block(0x01000101, i, kEdsDataType_ByteBlock, userset, 8 + 32 + 12);
+    set_block(0x01000104, 1, kEdsDataType_ByteBlock, userset, 8 + 32 + 12);
+    set_block(0x01000506, 0, kEdsDataType_ByteBlock, userset, 8 + 32 + 12);
+    for (int32_t i = 0x21; i <= 0x23; i++)
+        set_block(0x01000203, i, kEdsDataType_ByteBlock, userset, sizeof userset);
+    /* The lens on the camera and the lenses registered for aberration correction. */
+    eds_prop_put_str(set, kEdsPropID_LensName, 0, "Zoom 24-70mm f/2.8");
+    uint32_t lens_list[2] = { MODEL_ID, 0 };
+    set_block(kEdsPropID_LensList, 0, kEdsDataType_ByteBlock, lens_list, sizeof lens_list);
 }
 
 /* Every CFn item reads as 0 until it is set. */
@@ -490,7 +504,7 @@ EdsError EdsGetPropertyData(EdsBaseRef inRef, uint32_t inPropertyID, int32_t inP
 }
 
 /* The camera answers a strobe setting block at once: it keeps the block with its status
- * byte (the first) set to OK. */
+ * byte (item 0x2001, the second) set to OK. */
 EdsError EdsSetPropertyData(EdsBaseRef inRef, uint32_t inPropertyID, int32_t inParam,
                             int32_t inPropertySize, const void *inPropertyData)
 {
@@ -529,8 +543,8 @@ EdsError EdsSetPropertyData(EdsBaseRef inRef, uint32_t inPropertyID, int32_t inP
             err = EDS_ERR_MEM_ALLOC_FAILED;
         } else {
             memcpy(data, inPropertyData, (uint32_t)inPropertySize < size ? (uint32_t)inPropertySize : size);
-            if (inPropertyID == kEdsPropID_StroboSetting || inPropertyID == kEdsPropID_StroboWirelessSetting)
-                data[0] = 0;
+            if ((inPropertyID == kEdsPropID_StroboSetting || inPropertyID == kEdsPropID_StroboWirelessSetting) && size > 1)
+                data[1] = 0;
             free(p->data);
             p->data = data;
             p->size = size;
