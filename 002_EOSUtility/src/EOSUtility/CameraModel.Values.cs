@@ -133,6 +133,8 @@ namespace EOSUtility
         public int WB { get { return intProperty(EDSDK.PropID_WhiteBalance); } }
         public uint PictureStyle { get { return uintProperty(EDSDK.PropID_PictureStyle); } }
         public uint BuiltinStroboMode { get { return uintProperty(0x01000434); } }
+        public byte[] StroboSetting { get { return getProperty(EDSDK.ExtendedPropID.StroboSetting, 0) as byte[]; } }
+        public byte[] StroboWirelessSetting { get { return getProperty(EDSDK.ExtendedPropID.StroboWirelessSetting, 0) as byte[]; } }
         public uint[] MyMenu { get { return getProperty(0x0000000E, 0) as uint[] ?? new uint[0]; } }
 
         /// <summary>
@@ -141,6 +143,14 @@ namespace EOSUtility
         public uint PictureStyleUser1 { get { return uintProperty(EDSDK.PropID_PictureStyle, (int)EDSDK.PictureStyle_User1); } }
         public uint PictureStyleUser2 { get { return uintProperty(EDSDK.PropID_PictureStyle, (int)EDSDK.PictureStyle_User2); } }
         public uint PictureStyleUser3 { get { return uintProperty(EDSDK.PropID_PictureStyle, (int)EDSDK.PictureStyle_User3); } }
+
+        /// <summary>
+        /// For a user set that holds a style from the computer (PC1 to PC3), the style that one
+        /// is based on.
+        /// </summary>
+        public uint PictureStyleUserParam1 { get { return uintProperty(PropertyID.UserSetPictureStyle, (int)EDSDK.PictureStyle_User1); } }
+        public uint PictureStyleUserParam2 { get { return uintProperty(PropertyID.UserSetPictureStyle, (int)EDSDK.PictureStyle_User2); } }
+        public uint PictureStyleUserParam3 { get { return uintProperty(PropertyID.UserSetPictureStyle, (int)EDSDK.PictureStyle_User3); } }
 
         public EDSDK.EdsPictureStyleDesc PictureStyleStandardDesc { get { return pictureStyleDesc(EDSDK.PictureStyle_Standard); } }
         public EDSDK.EdsPictureStyleDesc PictureStylePortraitDesc { get { return pictureStyleDesc(EDSDK.PictureStyle_Portrait); } }
