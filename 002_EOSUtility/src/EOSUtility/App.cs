@@ -70,8 +70,9 @@ namespace EOSUtility
         }
 
         /// <summary>
-        /// Everything up to the first window. An event of a camera that is not supported ends
-        /// here (false); without a camera the main window opens with the camera's screens off.
+        /// Everything up to the first window: the main window, then the screen the launch-action
+        /// setting names. An event of a camera that is not supported ends here (false); without
+        /// a camera the main window opens with the camera's screens off.
         /// </summary>
         public bool Start(string[] args)
         {
@@ -106,6 +107,7 @@ namespace EOSUtility
                 mainMenu.setCameraController(controller);
                 mainMenu.FormClosed += windowClosed;
                 mainMenu.Show();
+                mainMenu.PerformLaunchAction();
             }
             return true;
         }

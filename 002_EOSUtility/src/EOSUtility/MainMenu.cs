@@ -43,6 +43,20 @@ namespace EOSUtility
             this.cameraController = controller;
         }
 
+        /// <summary>
+        /// Opens the screen the launch-action setting names, as its button would.
+        /// </summary>
+        public void PerformLaunchAction()
+        {
+            Button button = AppSettings.Default.LaunchActionCapture ? this.btnCapture
+                : AppSettings.Default.LaunchActionDownload ? this.btnDownload
+                : AppSettings.Default.LaunchActionSelectDownload ? this.btnSelectDownload : null;
+            if (button != null && button.Enabled)
+            {
+                button.PerformClick();
+            }
+        }
+
         #region Registry and install folder
 
         /// <summary>
