@@ -221,18 +221,26 @@ static void camera_init(void)
     set_block(0x01000506, 0, kEdsDataType_ByteBlock, userset, 8 + 32 + 12);
     for (int32_t i = 0x21; i <= 0x23; i++)
         set_block(0x01000203, i, kEdsDataType_ByteBlock, userset, sizeof userset);
+    /* Settings the program reads and writes by number, that the camera only keeps. */
+    static const uint32_t plain[] = { 0x00E, 0x104, 0x40B, 0x40E, 0x01000021, 0x01000040, 0x01000041,
+        0x0100020D, 0x01000210, 0x01000211, 0x01000415, 0x0100041C, 0x01000434, 0x01000505,
+        0x0100050D, 0x01000131, 0x01000511, 0x01000512, 0x01000513, 0x01000514, 0x01000516 };
+    for (size_t i = 0; i < sizeof plain / sizeof plain[0]; i++)
+        set_block(plain[i], 0, kEdsDataType_UInt32, "\0\0\0", 4);
     /* The lens on the camera and the lenses registered for aberration correction. */
     eds_prop_put_str(set, kEdsPropID_LensName, 0, "Zoom 24-70mm f/2.8");
     uint32_t lens_list[2] = { MODEL_ID, 0 };
     set_block(kEdsPropID_LensList, 0, kEdsDataType_ByteBlock, lens_list, sizeof lens_list);
 }
 
-/* Every CFn item reads as 0 until it is set. */
+/* Every custom function (CFn) reads as 0 until it is set; custom white balance data (one block
+ * for each white balance) is empty until it is set. */
 static eds_prop *camera_prop(uint32_t id, int32_t param)
 {
     eds_prop *p = eds_prop_find(&camera->props, id, param);
-    if (p == NULL && id == kEdsPropID_CFn) {
-        p = eds_prop_put(&camera->props, id, param, kEdsDataType_UInt32, "\0\0\0", 4);
+    if (p == NULL && (id == kEdsPropID_CFn || id == 0x01000201 || id == 0x01000204)) {
+        p = eds_prop_put(&camera->props, id, param,
+                         id == kEdsPropID_CFn ? kEdsDataType_UInt32 : kEdsDataType_ByteBlock, "\0\0\0", 4);
         if (p != NULL)
             p->ndesc = 0;
     }
