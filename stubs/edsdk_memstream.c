@@ -6,6 +6,7 @@
 #include <pthread.h>
 #include <stdlib.h>
 #include <string.h>
+#include <sys/stat.h>
 #include <sys/types.h>
 #include <unistd.h>
 #include <wchar.h>
@@ -22,6 +23,8 @@ typedef struct memstream {
 
 static memstream *memstreams;
 static pthread_mutex_t memstreams_lock = PTHREAD_MUTEX_INITIALIZER;
+
+static void forget_progress(EdsBaseRef ref);
 
 static ssize_t mem_read(void *cookie, char *buf, size_t size)
 {
@@ -118,6 +121,7 @@ EdsStreamRef eds_memstream_new(void *buffer, size_t size, int growable)
         free(m);
         return NULL;
     }
+    forget_progress(ref);
     pthread_mutex_lock(&memstreams_lock);
     m->next = memstreams;
     memstreams = m;
@@ -304,9 +308,13 @@ EdsError EdsSeek(EdsStreamRef inStreamRef, int32_t inSeekOffset, uint32_t inSeek
     return fseeko(file, inSeekOffset, whence) == 0 ? EDS_ERR_OK : EDS_ERR_FILE_IO;
 }
 
-/* Progress callbacks, by stream. */
+/* Progress callbacks, by stream. A stream's reference is reused once the stream is gone, so a
+ * callback is kept with what tells its stream from a later one: the stream's file (device and
+ * inode), or for a memory stream nothing, as a new memory stream drops the callback. */
 typedef struct progress {
     EdsBaseRef ref;
+    dev_t dev;
+    ino_t ino;
     EdsProgressCallback callback;
     uint32_t option;
     void *context;
@@ -314,6 +322,27 @@ typedef struct progress {
 } progress;
 
 static progress *progresses;
+
+static void identify(EdsBaseRef ref, dev_t *dev, ino_t *ino)
+{
+    FILE *file = file_of(ref);
+    struct stat st;
+    *dev = 0;
+    *ino = 0;
+    if (file != NULL && fileno(file) >= 0 && fstat(fileno(file), &st) == 0) {
+        *dev = st.st_dev;
+        *ino = st.st_ino;
+    }
+}
+
+static void forget_progress(EdsBaseRef ref)
+{
+    pthread_mutex_lock(&memstreams_lock);
+    for (progress *p = progresses; p != NULL; p = p->next)
+        if (p->ref == ref)
+            p->callback = NULL;
+    pthread_mutex_unlock(&memstreams_lock);
+}
 
 EdsError EdsSetProgressCallback(EdsBaseRef inRef, EdsProgressCallback inProgressFunc,
                                 uint32_t inProgressOption, void *inContext)
@@ -330,6 +359,7 @@ EdsError EdsSetProgressCallback(EdsBaseRef inRef, EdsProgressCallback inProgress
         progresses = p;
     }
     if (p != NULL) {
+        identify(inRef, &p->dev, &p->ino);
         p->callback = inProgressFunc;
         p->option = inProgressOption;
         p->context = inContext;
@@ -342,9 +372,12 @@ int eds_stream_progress(EdsStreamRef ref, uint32_t percent)
 {
     EdsProgressCallback callback = NULL;
     void *context = NULL;
+    dev_t dev;
+    ino_t ino;
+    identify(ref, &dev, &ino);
     pthread_mutex_lock(&memstreams_lock);
     for (progress *p = progresses; p != NULL; p = p->next)
-        if (p->ref == ref && p->option != kEdsProgressOption_NoReport
+        if (p->ref == ref && p->dev == dev && p->ino == ino && p->option != kEdsProgressOption_NoReport
             && (p->option == kEdsProgressOption_Periodically || percent == 100)) {
             callback = p->callback;
             context = p->context;
