@@ -435,7 +435,7 @@ EdsError EdsGetDeviceInfo(EdsBaseRef inCameraRef, EdsDeviceInfo *outDeviceInfo)
     memset(outDeviceInfo, 0, sizeof *outDeviceInfo);
     strcpy(outDeviceInfo->szPortName, "usb:sim,001");
     strcpy(outDeviceInfo->szDeviceDescription, PRODUCT_NAME);
-    outDeviceInfo->deviceSubType = 1;
+    outDeviceInfo->deviceSubType = 2;   /* the PTP protocol of this camera family */
     return EDS_ERR_OK;
 }
 
