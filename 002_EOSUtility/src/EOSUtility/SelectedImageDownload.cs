@@ -178,7 +178,7 @@ namespace EOSUtility
 		private System.Windows.Forms.PictureBox pictureBox3;
 		private System.Windows.Forms.PictureBox pictureBox4;
 		private System.Windows.Forms.ImageList imageList1;
-		private CustomControl.EuCustomListView euFolderListView;
+		private CustomControl.LensListView euFolderListView;
 		private System.Windows.Forms.Panel panel4;
 		private System.Windows.Forms.ComboBox directoryStructureComboBox;
 		private CustomControl.BitmapButton bitmapButtonDelete;
@@ -2584,7 +2584,7 @@ namespace EOSUtility
             this.bitmapButtonCF = new CustomControl.BitmapToggleButton();
             this.panel4 = new System.Windows.Forms.Panel();
             this.directoryStructureComboBox = new System.Windows.Forms.ComboBox();
-            this.euFolderListView = new CustomControl.EuCustomListView(this.components);
+            this.euFolderListView = new CustomControl.LensListView(this.components);
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.thumbnailView1 = new CustomControl.ThumbnailView();
             this.panel3 = new System.Windows.Forms.Panel();

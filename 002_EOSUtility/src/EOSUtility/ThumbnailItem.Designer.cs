@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace EOSUtility
+namespace CustomControl
 {
 	public partial class ThumbnailItem : UserControl
 	{

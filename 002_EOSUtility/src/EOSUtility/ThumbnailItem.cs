@@ -4,28 +4,12 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace EOSUtility
+namespace CustomControl
 {
-	public delegate void ThumbnailItemUpdateEventHandler( object sender , ThumbnailItemUpdateArgs e );
-	public delegate IThumbnailItem CreateThumbnailItem();
-
-	public interface IThumbnailItem {
-		event ThumbnailItemUpdateEventHandler ThumbnailItemUpdate;
-		Image Image { get; set; }
-		void SetImageSize(int size);
-		Control GetControl(string name);
-		Control ToolTipArea { get; }
-		string LabelNmae { get; set; }
-		bool Selected { get; set; }
-		bool ItemFocused { get; set; }
-		Point Location { get; set; }
-		Size Size { get; set; }
-		void Dispose();
-		void Show();
-		void Refresh();
-		void Hide();
-	}
-
+	/// <summary>
+	/// One thumbnail of the download window: image, file label, movie duration, rating, badges,
+	/// check box, selection and focus.
+	/// </summary>
 	public partial class ThumbnailItem : UserControl,IThumbnailItem
 	{
 		private const int WM_KEYDOWN = 0x0100;
@@ -50,13 +34,17 @@ namespace EOSUtility
 			PROTECTED = 4,
 			MOVE = 8,
 			AEB = 16,
-			DOWNLOAD = 32,
-			WAV = 64
+			DOWNLOADED = 32,
+			WAV = 64,
+			sRAW = 128,
+			mRAW = 256
 		}
 
 		private bool selected;
 		private bool itemFocused;
 		private IconType iconType;
+		private string labelDuration;
+		private int rating;
 
 		public ThumbnailItem()
 		{
@@ -97,7 +85,31 @@ namespace EOSUtility
 				this.checkBox1.Text = value;
 			}
 		}
-		public string LabelNmae {
+		/// <summary>
+		/// 動画の長さ（空なら表示しない）
+		/// </summary>
+		public string LabelDuration {
+			get {
+				return this.labelDuration;
+			}
+			set {
+				this.labelDuration = value;
+				Invalidate();
+			}
+		}
+		/// <summary>
+		/// レーティング（0 は表示しない）
+		/// </summary>
+		public int Rating {
+			get {
+				return this.rating;
+			}
+			set {
+				this.rating = value;
+				Invalidate();
+			}
+		}
+		public string LabelName {
 			get {
 				return this.label1.Text;
 			}
@@ -185,6 +197,18 @@ namespace EOSUtility
 			}
 		}
 
+		/// <summary>
+		/// Called by the view for a click at a point of this item; a click on the check box toggles
+		/// it, and the click is then reported as one on the control under the point.
+		/// </summary>
+		public void OnClicked(MouseEventArgs e) {
+			Control hit = GetChildAtPoint(e.Location);
+			if (hit == checkBox1) {
+				checkBox1.Checked = !checkBox1.Checked;
+			}
+			ThumbnailItem_Click(hit ?? this, e);
+		}
+
 		private void ThumbnailItem_Paint( object sender , PaintEventArgs e ) {
 		}
 
@@ -201,12 +225,13 @@ namespace EOSUtility
 			// Badges are drawn only once an image is set.
 			if (pictureBox1.Image != null) {
 				bool isWidth = (pictureBox1.Image.Width > pictureBox1.Image.Height);
-				if ((iconType & IconType.DOWNLOAD) != 0) {
+				if ((iconType & IconType.DOWNLOADED) != 0) {
 					pe.Graphics.DrawImage(imageList1.Images["DOWNLOAD.bmp"], new Point(this.Size.Width-20, 4));
 				}
 				int x = 4, y = 4;
 				// RAW, RAW+JPEG and movie share the first slot at (4,4).
-				if ((iconType & IconType.RAW) != 0) {
+				// sRAW and mRAW are sizes of RAW and show its badge.
+				if ((iconType & (IconType.RAW | IconType.sRAW | IconType.mRAW)) != 0) {
 					pe.Graphics.DrawImage(imageList1.Images["RAW.bmp"], new Point(x, y));
 				}
 				if ((iconType & IconType.RAW_JPEG) != 0) {
@@ -242,6 +267,14 @@ namespace EOSUtility
 				if ((iconType & IconType.WAV) != 0) {
 					pe.Graphics.DrawImage(imageList1.Images["WAV.bmp"], new Point(x, y));
 				}
+			}
+			// The rating and the movie duration are written along the bottom of the picture.
+			Rectangle bottom = new Rectangle(pictureBox1.Left, pictureBox1.Bottom - Font.Height, pictureBox1.Width, Font.Height);
+			if (rating > 0) {
+				TextRenderer.DrawText(pe.Graphics, new string('\u2605', rating), Font, bottom, Color.FromArgb(80, 125, 185), TextFormatFlags.Left);
+			}
+			if (!string.IsNullOrEmpty(labelDuration)) {
+				TextRenderer.DrawText(pe.Graphics, labelDuration, Font, bottom, ForeColor, TextFormatFlags.Right);
 			}
 			// The focus outline is drawn only while the parent has focus and this tile is the
 			// focused item.
