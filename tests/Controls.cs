@@ -160,4 +160,16 @@ public class ControlsTests
         }
         Assert.True(form.IsDisposed);
     }
+
+    // The rule the folder browser applies before it accepts a folder.
+    [Fact]
+    public void FolderAssistAcceptsOnlyUsableFoldersOutsideTheDisabledOnes()
+    {
+        string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "folder-" + Guid.NewGuid().ToString("N"));
+        System.IO.Directory.CreateDirectory(dir);
+        Assert.True(FolderAssist.IsFolderCanBeSet(dir, null));
+        Assert.False(FolderAssist.IsFolderCanBeSet(dir, new List<string> { dir + "*" }));
+        Assert.False(FolderAssist.IsFolderCanBeSet(System.IO.Path.Combine(dir, "missing"), null));
+        Assert.False(FolderAssist.IsFolderCanBeSet(System.IO.Directory.CreateDirectory(System.IO.Path.Combine(dir, ".hidden")).FullName, null));
+    }
 }

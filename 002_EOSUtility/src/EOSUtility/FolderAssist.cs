@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Text;
 using CustomControl;
 
-using CustomControl.Win32API;
+using static CustomControl.Win32API;
 using System.Runtime.InteropServices;
 
 namespace EOSUtility
