@@ -83,6 +83,7 @@ namespace EOSUtility
         public void notifyShutDown(EventArgs e)
         {
             ShutDown?.Invoke(this, e);
+            notifyPropertyChanged(new PropertyChangedEventArgs(PropertyID.DisconnectCamera));
         }
 
         public void notifySessionClosed(EventArgs e)

@@ -5,6 +5,11 @@ namespace EOSUtility
 {
 	partial class OLCExposureCompensationStep3 : OLCItem
 	{
+		public OLCExposureCompensationStep3()
+		{
+			Initialize();
+		}
+
 		void Initialize()
 		{
 			// The width is 224 so that the last marker, at x 206, still fits. If markers are added

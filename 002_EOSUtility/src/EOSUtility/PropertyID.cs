@@ -43,5 +43,7 @@ namespace EOSUtility
         public const uint CustomWhiteBalance = 0x01000201;
         public const uint UserSetPictureStyle = 0x01000203;
         public const uint LevelInfo = 0x01000014;
+        /// <summary>No camera property: raised by CameraModel.notifyShutDown when the camera goes away.</summary>
+        public const uint DisconnectCamera = 0xFFFFFFFF;
     }
 }
