@@ -125,19 +125,9 @@ namespace EOSUtility
             DownloadStart?.Invoke(this, e);
         }
 
-        public void notifyDownloadStartDT(DownloadStartEventArgs e)
-        {
-            DownloadStartDT?.Invoke(this, e);
-        }
-
         public void notifyDownloadComplete(DownloadEventArgs e)
         {
             DownloadComplete?.Invoke(this, e);
-        }
-
-        public void notifyCompleteDT(DownloadEventArgs e)
-        {
-            CompleteDT?.Invoke(this, e);
         }
 
         public void notifyDownloadCompleteThumbnail(DownloadEventArgs e)
@@ -175,11 +165,6 @@ namespace EOSUtility
             Progress?.Invoke(this, e);
         }
 
-        public void notifyProgressDT(ProgressEventArgs e)
-        {
-            ProgressDT?.Invoke(this, e);
-        }
-
         public void notifyProgressTS(ProgressEventArgs e)
         {
             ProgressTS?.Invoke(this, e);
@@ -193,11 +178,6 @@ namespace EOSUtility
         public void notifyCtgInfoChanged(CtgInfoEventArgs e)
         {
             CtgInfoChanged?.Invoke(this, e);
-        }
-
-        public void notifyCtgInfoCheckCompleted(ObjectEventArgs e)
-        {
-            CtgInfoCheckCompleted?.Invoke(this, e);
         }
 
         public void notifyQuickPreview(ObjectEventArgs e)
