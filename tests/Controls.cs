@@ -172,4 +172,27 @@ public class ControlsTests
         Assert.False(FolderAssist.IsFolderCanBeSet(System.IO.Path.Combine(dir, "missing"), null));
         Assert.False(FolderAssist.IsFolderCanBeSet(System.IO.Directory.CreateDirectory(System.IO.Path.Combine(dir, ".hidden")).FullName, null));
     }
+
+    class StrobeItem : OlcStrbItem
+    {
+        public List<int> Seen = new List<int>();
+        protected override void updateValue(object sender, EOSUtility.PropertyChangedEventArgs e) { Seen.Add((int)e.Data); }
+    }
+
+    // The strobe controller names only the changed property; the item reads its value back.
+    [Fact]
+    public void OlcStrbItemReadsBackTheValueOfItsProperty()
+    {
+        uint zoom = (uint)EDSDKLib.EdsCFParse.EdsStroboSettingID.STROBO_SETTING_ZOOM_VALUE;
+        uint count = (uint)EDSDKLib.EdsCFParse.EdsStroboSettingID.STROBO_SETTING_FLASH_COUNT;
+        var strobe = new StroboController();
+        strobe.SetProperty(zoom, 5);
+        var item = new StrobeItem { PropertyID = zoom };
+        item.setStroboController(strobe);
+        MethodInfo send = typeof(StroboController).GetMethod("SendPropertyChangedEvent", BindingFlags.NonPublic | BindingFlags.Instance);
+        send.Invoke(strobe, new object[] { count });
+        send.Invoke(strobe, new object[] { zoom });
+        Assert.Equal(new[] { 5 }, item.Seen.ToArray());
+        Assert.Equal(5, item.CurrentValue);
+    }
 }
