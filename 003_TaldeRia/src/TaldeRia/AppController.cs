@@ -1543,8 +1543,8 @@ namespace TaldeRia
                 }
                 else if (err == XMCController.EDS_ERR_OK)
                 {
-                    // Only a user logon opens the main menu. An administrator logon is refused and
-                    // logged out again, so the card does not stay logged on.
+                    // Only the administrator's logon opens the main menu. A general user's logon is
+                    // refused and logged out again, so the card does not stay logged on.
                     if (xmcController.m_loginAttribute == XMCController.XMCLOGINATTRIBUTE_USER_LOGON)	// Already User-Login
                     {
                         err = xmcController.GetUserAllData();

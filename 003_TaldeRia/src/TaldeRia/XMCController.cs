@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Text;
 using System.IO;
 using Microsoft.VisualBasic.ApplicationServices;
+using MELRITOR;
 
 namespace TaldeRia
 {
@@ -615,7 +616,7 @@ namespace TaldeRia
             EDSDK.EdsSecUserInfo userinfo;
             userinfo.userName = l_user;
             // The activating account is always registered as Admin.
-            userinfo.userAttribute = (UInt32)EDSDK.EdsSecUserAttribute.kEdsSecUserAttribute_Admin;
+            userinfo.userAttribute = (UInt32)EDSDK.EdsSecUserAttributes.kEdsSecSecUserAttr_Administrator;
 
             UInt32 error = EDSDK.EdsSecActivateXMC(xmc_deviceRef, 0, userinfo, l_pass);
 
@@ -961,6 +962,37 @@ namespace TaldeRia
         /// </summary>
         public String[] m_reference_modelName;//
 
+        public const uint EDS_ERR_OK = EDSDKOriginal.EDS_ERR_OK;
+        /// <summary>
+        /// GetXMCID and InitXMC get this from a card in its initial (not activated) state.
+        /// </summary>
+        public const uint ODS_ERR_XMC_ALREADY_INITIALIZED = EDSDK.EDS_ERR_XMC_NOT_ACTIVATED;
+        /// <summary>
+        /// AuthUserData gets this for a wrong user name or password.
+        /// </summary>
+        public const uint ODS_ERR_XMC_NOT_AUTHORIZED = EDSDK.EDS_ERR_USER_LOGIN;
+        /// <summary>
+        /// Passed to ConnectApplet as its verify_flag, so the connection is authenticated.
+        /// </summary>
+        public const uint XMC_SlotNumber1 = 1;
+        // Values of m_xmcAttribute, set by GetXMCID.
+        public const uint XMCATTRIBUTE_INIT_MODE = (uint)XmcAttribute.kXMCAttribute_XmcNotActive;
+        public const uint XMCATTRIBUTE_AUTH_MODE = (uint)XmcAttribute.kXMCAttribute_XmcIsActive;
+        // Values of m_loginAttribute: the card reports the attribute of the user who logged on.
+        // The administrator may use this program; a general user's logon needs an administrator.
+        public const uint XMCLOGINATTRIBUTE_USER_LOGON = (uint)EDSDK.EdsSecUserAttributes.kEdsSecSecUserAttr_Administrator;
+        public const uint XMCLOGINATTRIBUTE_ADMIN_LOGON = (uint)EDSDK.EdsSecUserAttributes.kEdsSecSecUserAttr_User;
+        // Checks made by AppController.CheckUserInfo: a new user (NORMAL), the wizard's general
+        // user (LIMIT), a new password only (PASSWORD_ONLY).
+        public const uint USER_DIALOG_FLAG_NORMAL = 0;
+        public const uint USER_DIALOG_FLAG_LIMIT = 1;
+        public const uint USER_DIALOG_FLAG_PASSWORD_ONLY = 2;
+        // Checks made by AppController.CheckCameraInfo: a new camera from the menu (NORMAL) or the
+        // wizard (LIMIT), a new description only (PASSWORD_ONLY).
+        public const uint CAMERA_DIALOG_FLAG_NORMAL = 0;
+        public const uint CAMERA_DIALOG_FLAG_LIMIT = 1;
+        public const uint CAMERA_DIALOG_FLAG_PASSWORD_ONLY = 2;
+
         private const UInt32 MAX_REGIST_USER = 10;
         private const UInt32 MAX_REGIST_CAMERA = 10;
         private const UInt32 USER_ELEMENTS = 2;
@@ -1025,6 +1057,34 @@ namespace TaldeRia
     #endregion
 
 
+
+    #region ENUM
+
+    /// <summary>
+    /// Attributes of a user slot (the card's own user attributes) and of the card itself.
+    /// </summary>
+    enum XmcAttribute : uint
+    {
+        kXMCAttribute_XmcNoRegist = 0,
+        kXMCAttribute_RegistAdmin = (uint)EDSDK.EdsSecUserAttributes.kEdsSecSecUserAttr_Administrator,
+        kXMCAttribute_RegistNormalUser = (uint)EDSDK.EdsSecUserAttributes.kEdsSecSecUserAttr_User,
+        kXMCAttribute_XmcNotActive = 3,
+        kXMCAttribute_XmcIsActive = 4
+    }
+
+    /// <summary>
+    /// Column of each value in the rows that MakeUserView and MakeCameraView build.
+    /// </summary>
+    enum ElementIdentifier : uint
+    {
+        kElementIdentifier_UserName = 0,
+        kElementIdentifier_UserAttribute = 1,
+        kElementIdentifier_CameraModelID = 0,
+        kElementIdentifier_CameraBodyID = 1,
+        kElementIdentifier_CameraDescription = 2
+    }
+
+    #endregion
 
     #region DELEGATE
 

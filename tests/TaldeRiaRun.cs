@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using TaldeRia;
+using Xunit;
+
+// Runs TaldeRia from its Main on the test thread against the stand-in card reader, and plays a
+// script on its windows as a user would: each step waits until its window is the one in front,
+// then types, clicks or answers a message box.
+sealed class TaldeRiaRun
+{
+    public const string Admin = "admin", AdminPass = "password1";
+    public readonly string CardDir;
+    public readonly List<string> Messages = new List<string>();
+    readonly Queue<KeyValuePair<Func<Form>, Action<Form>>> steps = new Queue<KeyValuePair<Func<Form>, Action<Form>>>();
+
+    // An empty card folder with the given card in the reader.
+    public TaldeRiaRun(uint serial = 1001)
+    {
+        CardDir = Path.Combine(Path.GetTempPath(), "taldeRia-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(CardDir);
+        Insert(serial);
+    }
+
+    public void Insert(uint serial)
+    {
+        File.WriteAllText(Path.Combine(CardDir, "reader"), serial + "\n");
+    }
+
+    public string Card(uint serial = 1001)
+    {
+        string path = Path.Combine(CardDir, serial + ".card");
+        return File.Exists(path) ? File.ReadAllText(path) : "";
+    }
+
+    // Writes an active card holding the administrator and the given extra lines.
+    public void ActiveCard(string extra = "", uint serial = 1001)
+    {
+        File.WriteAllText(Path.Combine(CardDir, serial + ".card"), "id 7\nuser 1\t" + Admin + "\t" + AdminPass + "\n" + extra);
+    }
+
+    public TaldeRiaRun On<T>(Action<T> act) where T : Form
+    {
+        steps.Enqueue(new KeyValuePair<Func<Form>, Action<Form>>(() => Front(f => f is T), f => act((T)f)));
+        return this;
+    }
+
+    // Answers the next message box and keeps its text.
+    public TaldeRiaRun Answer(DialogResult answer)
+    {
+        steps.Enqueue(new KeyValuePair<Func<Form>, Action<Form>>(() => Front(IsMessageBox), f =>
+        {
+            Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+            f.DialogResult = answer;
+        }));
+        return this;
+    }
+
+    // Logs on as the administrator and waits for the main menu.
+    public TaldeRiaRun LogOn(string user = Admin, string pass = AdminPass)
+    {
+        return On<UserAuthDlg>(d => { Type(d, "UserAuthTextBox1", user); Type(d, "UserAuthTextBox2", pass); Click(d, "UserAuthOK"); });
+    }
+
+    // Quits from the main menu.
+    public TaldeRiaRun Quit()
+    {
+        return On<OSKMenuDlg>(d => Click(d, "OSKUtilExit")).Answer(DialogResult.Yes);
+    }
+
+    // Runs the program until it ends; fails if it does not end within the time or steps are left.
+    public void Run(int seconds = 60)
+    {
+        Environment.SetEnvironmentVariable("EDS_SECURITY_CARD_DIR", CardDir);
+        DateTime end = DateTime.Now.AddSeconds(seconds);
+        bool late = false, acting = false;
+        var timer = new Timer { Interval = 50 };
+        timer.Tick += delegate
+        {
+            if (!late && DateTime.Now > end)
+            {
+                late = true;
+                Application.Exit();
+            }
+            Form box = Front(IsMessageBox);
+            if (late && box != null)
+            {
+                box.DialogResult = DialogResult.Yes;
+            }
+            if (late || acting || steps.Count == 0)
+            {
+                return;
+            }
+            var step = steps.Peek();
+            Form form = step.Key();
+            if (form != null)
+            {
+                // Acts after the tick, from the message loop: a timer does not tick again while its
+                // handler runs, and the act may open a modal dialog.
+                steps.Dequeue();
+                acting = true;
+                form.BeginInvoke((Action)(() => { acting = false; step.Value(form); }));
+            }
+        };
+        timer.Start();
+        typeof(WizardStartDlg).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
+        timer.Dispose();
+        Assert.False(late, "the program did not end in time; steps left: " + steps.Count);
+        Assert.Empty(steps);
+    }
+
+    static bool IsMessageBox(Form f)
+    {
+        return f.GetType().Name == "MessageBoxForm";
+    }
+
+    // The visible form that matches, if nothing is open above it: message boxes above the
+    // progress dialog, above other modal dialogs, above the other windows.
+    static Form Front(Func<Form, bool> match)
+    {
+        Func<Form, int> rank = f => IsMessageBox(f) ? 3 : f is ProgressDlg ? 2 : f.Modal ? 1 : 0;
+        var shown = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+        Form found = shown.FirstOrDefault(match);
+        return found != null && !shown.Any(f => rank(f) > rank(found)) ? found : null;
+    }
+
+    public static T Get<T>(Control form, string name) where T : Control
+    {
+        return (T)form.Controls.Find(name, true).Single();
+    }
+
+    public static void Type(Control form, string name, string text)
+    {
+        Get<TextBox>(form, name).Text = text;
+    }
+
+    public static void Click(Control form, string name)
+    {
+        Get<Button>(form, name).PerformClick();
+    }
+
+    public static void Menu(Form form, string name)
+    {
+        ((ToolStripMenuItem)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+    }
+
+    // The rows of a list view as "column|column|...".
+    public static string[] Rows(Control form, string name)
+    {
+        return Get<ListView>(form, name).Items.Cast<ListViewItem>()
+            .Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
+    }
+
+    public static void Select(Control form, string name, int row)
+    {
+        ListView list = Get<ListView>(form, name);
+        list.Focus();
+        list.Items[row].Selected = true;
+    }
+}
