@@ -83,6 +83,7 @@ namespace EOSUtility
         public void notifyShutDown(EventArgs e)
         {
             ShutDown?.Invoke(this, e);
+            notifyPropertyChanged(new PropertyChangedEventArgs(PropertyID.DisconnectCamera));
         }
 
         public void notifySessionClosed(EventArgs e)
@@ -125,19 +126,9 @@ namespace EOSUtility
             DownloadStart?.Invoke(this, e);
         }
 
-        public void notifyDownloadStartDT(DownloadStartEventArgs e)
-        {
-            DownloadStartDT?.Invoke(this, e);
-        }
-
         public void notifyDownloadComplete(DownloadEventArgs e)
         {
             DownloadComplete?.Invoke(this, e);
-        }
-
-        public void notifyCompleteDT(DownloadEventArgs e)
-        {
-            CompleteDT?.Invoke(this, e);
         }
 
         public void notifyDownloadCompleteThumbnail(DownloadEventArgs e)
@@ -175,11 +166,6 @@ namespace EOSUtility
             Progress?.Invoke(this, e);
         }
 
-        public void notifyProgressDT(ProgressEventArgs e)
-        {
-            ProgressDT?.Invoke(this, e);
-        }
-
         public void notifyProgressTS(ProgressEventArgs e)
         {
             ProgressTS?.Invoke(this, e);
@@ -193,11 +179,6 @@ namespace EOSUtility
         public void notifyCtgInfoChanged(CtgInfoEventArgs e)
         {
             CtgInfoChanged?.Invoke(this, e);
-        }
-
-        public void notifyCtgInfoCheckCompleted(ObjectEventArgs e)
-        {
-            CtgInfoCheckCompleted?.Invoke(this, e);
         }
 
         public void notifyQuickPreview(ObjectEventArgs e)
