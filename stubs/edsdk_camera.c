@@ -395,7 +395,8 @@ EdsError EdsGetChildCount(EdsBaseRef inRef, int32_t *outCount)
     if (outCount == NULL)
         return EDS_ERR_INVALID_PARAMETER;
     if (eds_object_data(inRef, EDS_KIND_CAMERA_LIST) != NULL) {
-        *outCount = 1;
+        /* EDSDK_NO_CAMERA set: the camera is not connected, the list is empty. */
+        *outCount = getenv("EDSDK_NO_CAMERA") == NULL;
         return EDS_ERR_OK;
     }
     int count = 0;

@@ -190,7 +190,8 @@ namespace EOSUtility
         }
 
         /// <summary>
-        /// Closes the session, the camera thread and the SDK, then the windows and the loop.
+        /// Closes the session, the camera thread and the SDK, then the windows and the loop. (The
+        /// listening window stays: Mono can't destroy a window that is no control's.)
         /// </summary>
         protected override void ExitThreadCore()
         {
@@ -216,7 +217,6 @@ namespace EOSUtility
             {
                 mainMenu.Close();
             }
-            nextInstance.DestroyHandle();
             base.ExitThreadCore();
         }
     }
