@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Resources;
@@ -66,8 +67,13 @@ public class ResourcesTests
             // The layout of a form whose resources hold it.
             if (Eos.GetManifestResourceInfo(type.FullName + ".resources") != null)
                 foreach (Control child in Descendants(control))
-                    if (child.Name != "" && (child.Width <= 0 || child.Height <= 0 || child.Right > child.Parent.ClientSize.Width || child.Bottom > child.Parent.ClientSize.Height))
-                        faults.Add(type.Name + "." + child.Name + " at " + child.Bounds + " outside " + child.Parent.ClientSize);
+                {
+                    // A tab control sizes its pages when it lays them out; until then the page's
+                    // area is the tab control's display rectangle.
+                    Size area = child.Parent is TabPage ? child.Parent.Parent.DisplayRectangle.Size : child.Parent.ClientSize;
+                    if (child.Name != "" && (child.Width <= 0 || child.Height <= 0 || child.Right > area.Width || child.Bottom > area.Height))
+                        faults.Add(type.Name + "." + child.Name + " at " + child.Bounds + " outside " + area);
+                }
             control.Dispose();
         }
         Assert.True(faults.Count == 0, string.Join("\n", faults));
