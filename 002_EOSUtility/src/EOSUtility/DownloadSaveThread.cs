@@ -141,6 +141,9 @@ namespace EOSUtility
 			{
 				thread = new Thread(new ThreadStart(run));
 				thread.IsBackground = true;
+				// Set before the thread starts, so a caller polling Active does not take the
+				// time before the thread runs for its end.
+				running = true;
 				thread.Start();
 			}
 			return (thread != null);
