@@ -96,13 +96,13 @@ public class Camera : IDisposable
     {
         controller.actionPerformedSync("getproperty", new PropertyChangedEventArgs(EDSDK.PropID_Tv, 0));
         uint kept = model.Tv;
-        List<uint> errors = new List<uint>();
-        model.Error += (s, e) => errors.Add(e.ErrorCode);
-        PropertyChangedEventArgs again = Wait<PropertyChangedEventArgs>(h => model.PropertyChanged += (s, e) => h(e),
-            e => e.PropertyID == EDSDK.PropID_Tv,
+        List<object> announced = new List<object>();
+        model.PropertyChanged += (s, e) => { if (e.PropertyID == EDSDK.PropID_Tv) announced.Add(e.Data); };
+        EOSUtility.ErrorEventArgs error = Wait<EOSUtility.ErrorEventArgs>(h => model.Error += (s, e) => h(e), e => true,
             () => controller.actionPerformed("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_Tv, 0, 4, 0xFFFFu)));
-        Assert.Equal(kept, (uint)again.Data);
-        Assert.Single(errors);
+        Assert.NotEqual(EDSDK.EDS_ERR_OK, error.ErrorCode);
+        Assert.Equal(new object[] { kept }, announced);
+        Assert.Equal(kept, model.Tv);
     }
 
     [Fact]
