@@ -65,7 +65,6 @@ public class Camera : IDisposable
     [Fact]
     public void OpensTheSessionWithTheModelOfTheCamera()
     {
-        Assert.True(model.IsSessionOpened);
         Assert.NotEqual(0u, model.ModelID);
         Assert.Equal("CameraModelK" + (model.ModelID & 0xFFF).ToString("X3"), model.GetType().Name);
         Assert.NotEqual(string.Empty, model.FirmVersion);
@@ -180,6 +179,6 @@ public class Camera : IDisposable
         }
         Assert.Equal(EDSDK.EDS_ERR_OK, result);
         Assert.True(closed);
-        Assert.False(model.IsSessionOpened);
+        Assert.Equal(EDSDK.EDS_ERR_SESSION_NOT_OPEN, controller.actionPerformedSync("getproperty", new PropertyChangedEventArgs(EDSDK.PropID_Tv, 0)));
     }
 }

@@ -37,11 +37,6 @@ namespace EOSUtility
             set { deviceInfo = value; }
         }
 
-        public bool IsSessionOpened
-        {
-            get { return sessionOpened; }
-        }
-
         /// <summary>
         /// Opens the session and reads the values every screen starts from.
         /// </summary>
