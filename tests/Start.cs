@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
+using EDSDKLib;
 using EOSUtility;
 using Xunit;
 
@@ -17,6 +18,12 @@ public class StartTests
         }
     }
 
+    // The session is open while the camera answers a command that needs it.
+    static uint ReadProperty(CameraController controller)
+    {
+        return controller.actionPerformedSync("getproperty", new PropertyChangedEventArgs(EDSDK.PropID_Tv, 0));
+    }
+
     static App Started()
     {
         App app = new App();
@@ -30,13 +37,12 @@ public class StartTests
     public void OpensTheCameraSessionAndTheMainWindowAndQuittingClosesThem()
     {
         App app = Started();
-        CameraModel model = app.CameraController.CameraModel;
-        Until(() => model.IsSessionOpened);
-        Assert.True(model.IsSessionOpened);
-        Assert.Equal(model.DeviceInfo.szDeviceDescription, app.MainMenu.Controls["labelCamera"].Text);
+        CameraController controller = app.CameraController;
+        Assert.Equal(EDSDK.EDS_ERR_OK, ReadProperty(controller));
+        Assert.Equal(controller.CameraModel.DeviceInfo.szDeviceDescription, app.MainMenu.Controls["labelCamera"].Text);
 
         app.MainMenu.Close();
-        Assert.False(model.IsSessionOpened);
+        Assert.Equal(EDSDK.EDS_ERR_SESSION_NOT_OPEN, ReadProperty(controller));
         Assert.True(app.MainMenu.IsDisposed);
     }
 
@@ -63,18 +69,18 @@ public class StartTests
     public void TheCameraShuttingDownEndsTheProgramOnceShutDownDelayIsCleared()
     {
         App app = Started();
-        CameraModel model = app.CameraController.CameraModel;
-        Until(() => model.IsSessionOpened);
+        CameraController controller = app.CameraController;
+        Assert.Equal(EDSDK.EDS_ERR_OK, ReadProperty(controller));
 
         app.ShutDownDelay = true;
-        model.notifyShutDown(EventArgs.Empty);
+        controller.CameraModel.notifyShutDown(EventArgs.Empty);
         Until(() => app.MainMenu.IsDisposed, 40);
         Assert.True(app.MainMenu.Visible);
 
         app.ShutDownDelay = false;
         Until(() => app.MainMenu.IsDisposed);
         Assert.True(app.MainMenu.IsDisposed);
-        Assert.False(model.IsSessionOpened);
+        Assert.Equal(EDSDK.EDS_ERR_SESSION_NOT_OPEN, ReadProperty(controller));
     }
 
     [Fact]
