@@ -14,7 +14,7 @@ namespace EOSUtility
         /// <summary>
         /// The program's key under the local machine; it holds the culture the installer chose.
         /// </summary>
-        private const string RegistryKeyName = @"SOFTWARE\Canon\EOS Utility";
+        private const string RegistryKeyName = @"SOFTWARE\Selnevel\EOS Utility";
 
         private static App instance;
 

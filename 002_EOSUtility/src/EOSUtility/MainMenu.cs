@@ -13,8 +13,8 @@ namespace EOSUtility
     /// </summary>
     public class MainMenu : Form
     {
-        private const string NewRegistryKey = @"SOFTWARE\Canon\";
-        private const string OldRegistryKey = @"SOFTWARE\Wow6432Node\Canon\";
+        private const string NewRegistryKey = @"SOFTWARE\Selnevel\";
+        private const string OldRegistryKey = @"SOFTWARE\Wow6432Node\Selnevel\";
 
         public event EventHandler ShowCapture;
         public event EventHandler StartDownload;
