@@ -102,7 +102,7 @@ EdsStreamRef eds_memstream_new(void *buffer, size_t size, int growable)
         return NULL;
     m->growable = growable;
     m->capacity = size;
-    m->length = growable ? 0 : size;
+    m->length = size;             /* a stream made with a size holds that many bytes from the start */
     m->buffer = growable ? calloc(size ? size : 1, 1) : buffer;
     cookie_io_functions_t io = { mem_read, mem_write, mem_seek, mem_close };
     m->file = m->buffer == NULL ? NULL : fopencookie(m, "r+", io);

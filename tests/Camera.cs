@@ -113,8 +113,10 @@ public class Camera : IDisposable
         DownloadEventArgs done = Wait<DownloadEventArgs>(h => model.DownloadComplete += (s, e) => h(e),
             e => true, () => controller.actionPerformed("takepicture"));
         Assert.Equal(saveFolder, Path.GetDirectoryName(done.FileName));
-        Assert.True(File.Exists(done.FileName));
-        Assert.Contains(created, i => i.DirectoryInfo.szFileName == done.ItemInfo.DirectoryInfo.szFileName);
+        Assert.Equal(done.ItemInfo.DirectoryInfo.Size, (ulong)new FileInfo(done.FileName).Length);
+        ObjectItemInfo shot = created.Find(i => i.DirectoryInfo.szFileName == done.ItemInfo.DirectoryInfo.szFileName);
+        Assert.StartsWith(@"SD:\DCIM\", shot.SourcePath);
+        Assert.EndsWith(@"\" + shot.DirectoryInfo.szFileName, shot.SourcePath);
         Assert.Equal(0, model.UILockCount);
     }
 

@@ -185,7 +185,7 @@ public class EdsdkCameraTests : IDisposable
         Assert.Equal(OK, EDSDK.EdsSetPropertyData(camera, EDSDK.PropID_SaveTo, 0, 4, (object)EDSDK.EdsSaveTo_Camera));
         Assert.Equal(OK, EDSDK.EdsSendCommand(camera, EDSDK.CameraCommand_TakePicture, 0));
         Assert.Equal(OK, EDSDK.EdsGetEvent());
-        Assert.Equal(new[] { @"SD\DCIM\100IMAGE\IMG_0003.JPG" }, created);
+        Assert.Equal(new[] { @"SD:\DCIM\100IMAGE" }, created);
         Assert.True(File.Exists(Path.Combine(card, "DCIM", "100IMAGE", "IMG_0003.JPG")));
         GC.KeepAlive(handler);
     }

@@ -699,8 +699,8 @@ namespace EDSDKLib
 		}
 
 		/// <summary>
-		/// The path of a card item as the camera shows it, volume first ("CF\DCIM\100EOS\IMG_0001.JPG"),
-		/// or an empty string when the reference is no directory item.
+		/// The path of the folder that holds a card item, volume first, as the directory tree writes
+		/// it ("CF:\DCIM\100EOS"), or an empty string when the reference is no directory item.
 		/// </summary>
 		public static string CameraPath(IntPtr inDirItemRef)
 		{
@@ -709,7 +709,7 @@ namespace EDSDKLib
 			{
 				return string.Empty;
 			}
-			string path = info.szFileName;
+			string path = null;
 			IntPtr parent;
 			IntPtr item = inDirItemRef;
 			while (EdsGetParent(item, out parent) == EDS_ERR_OK && parent != IntPtr.Zero)
@@ -718,11 +718,12 @@ namespace EDSDKLib
 				EdsDirectoryItemInfo folder;
 				if (EdsGetDirectoryItemInfo(parent, out folder) == EDS_ERR_OK)
 				{
-					path = folder.szFileName + "\\" + path;
+					path = path == null ? folder.szFileName : folder.szFileName + "\\" + path;
 				}
 				else if (EdsGetVolumeInfo(parent, out volume) == EDS_ERR_OK)
 				{
-					path = volume.szVolumeLabel + "\\" + path;
+					string label = new EOSUtility.VolumeItemInfo(EOSUtility.ObjectItemEvent.Non, parent, volume).SourcePath;
+					path = path == null ? label : label + "\\" + path;
 				}
 				if (item != inDirItemRef)
 				{
@@ -734,7 +735,7 @@ namespace EDSDKLib
 			{
 				EdsRelease(item);
 			}
-			return path;
+			return path ?? string.Empty;
 		}
 		#endregion
 	}
