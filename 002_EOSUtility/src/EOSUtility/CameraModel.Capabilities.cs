@@ -15,6 +15,19 @@ namespace EOSUtility
     }
 
     /// <summary>
+    /// Values of CameraModel.TypeOfMovieControl: how the camera enters movie shooting.
+    /// </summary>
+    public static class TypeOfMovieControls
+    {
+        /// <summary>The live view mode property (stills and movie) selects it.</summary>
+        public const int PropertyControl = 0;
+        /// <summary>The movie position of the mode dial (AE mode movie).</summary>
+        public const int HardControl = 1;
+        /// <summary>The camera's movie switch (MovieSwStatus).</summary>
+        public const int RecordStartStop = 2;
+    }
+
+    /// <summary>
     /// What a camera can do, and the sizes and limits of its pictures. The values here are those
     /// of a camera that no model class describes; each CameraModelKNNN overrides its own.
     /// </summary>

@@ -196,7 +196,12 @@ namespace EOSUtility
             set { storeProperty(EDSDK.PropID_Evf_OutputDevice, 0, value); }
         }
 
-        public uint EvfMode { get { return uintProperty(EDSDK.PropID_Evf_Mode); } }
+        public uint EvfMode
+        {
+            get { return uintProperty(EDSDK.PropID_Evf_Mode); }
+            set { storeProperty(EDSDK.PropID_Evf_Mode, 0, value); }
+        }
+
         public int EvfWhiteBalance { get { return intProperty(EDSDK.PropID_Evf_WhiteBalance); } }
         public uint EvfColorTemperature { get { return uintProperty(EDSDK.PropID_Evf_ColorTemperature); } }
         public uint EvfDepthOfFieldPreview { get { return uintProperty(EDSDK.PropID_Evf_DepthOfFieldPreview); } }
@@ -211,6 +216,19 @@ namespace EOSUtility
         public uint MirrorUpStetus { get { return uintProperty(0x01000421); } }
         public uint MovieSwStatus { get { return uintProperty(0x01000422); } }
         public uint MovieParam { get { return uintProperty(0x01000423); } }
+        /// <summary>
+        /// True while the camera is in its movie shooting mode with live view on its own screen,
+        /// where it shows its movie warning; the computer's settings wait then.
+        /// </summary>
+        public bool IsMovieWarningOnTFT
+        {
+            get { return IsSupportMovie && AEMode == EDSDK.AEMode_Movie && (EvfOutputDevice & EDSDK.Evf_OutputDevice_TFT) != 0; }
+        }
+
+        /// <summary>
+        /// The state of a wireless file transmitter on the camera (0: none).
+        /// </summary>
+        public uint WFTStatus { get { return uintProperty(0x01000021); } }
         public EDSDK.EdsFocusInfo QuickAfFocusInfo { get { return structProperty<EDSDK.EdsFocusInfo>(PropertyID.FocusInfo, 0); } }
 
         /// <summary>
