@@ -76,6 +76,13 @@ public class ResourcesTests
                 }
             control.Dispose();
         }
+        // The windows these controls made leave messages behind that would end the next test's
+        // message loop at once.
+        for (int i = 0; i < 10; i++)
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(20);
+        }
         Assert.True(faults.Count == 0, string.Join("\n", faults));
     }
 

@@ -135,7 +135,7 @@ namespace EOSUtility
         public uint BuiltinStroboMode { get { return uintProperty(0x01000434); } }
         public byte[] StroboSetting { get { return getProperty(EDSDK.ExtendedPropID.StroboSetting, 0) as byte[]; } }
         public byte[] StroboWirelessSetting { get { return getProperty(EDSDK.ExtendedPropID.StroboWirelessSetting, 0) as byte[]; } }
-        public uint[] MyMenu { get { return getProperty(0x0000000E, 0) as uint[] ?? new uint[0]; } }
+        public int[] MyMenu { get { return getProperty(0x0000000E, 0) as int[] ?? new int[0]; } }
 
         /// <summary>
         /// The style each user set is based on.
