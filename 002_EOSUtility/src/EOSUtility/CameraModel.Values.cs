@@ -133,6 +133,10 @@ namespace EOSUtility
         public int WB { get { return intProperty(EDSDK.PropID_WhiteBalance); } }
         public uint PictureStyle { get { return uintProperty(EDSDK.PropID_PictureStyle); } }
         public uint BuiltinStroboMode { get { return uintProperty(0x01000434); } }
+        /// <summary>
+        /// Nonzero while the camera's flash is firing; its mode is not changed then.
+        /// </summary>
+        public uint StroboFiring { get { return uintProperty(0x01000517); } }
         public byte[] StroboSetting { get { return getProperty(EDSDK.ExtendedPropID.StroboSetting, 0) as byte[]; } }
         public byte[] StroboWirelessSetting { get { return getProperty(EDSDK.ExtendedPropID.StroboWirelessSetting, 0) as byte[]; } }
         public int[] MyMenu { get { return getProperty(0x0000000E, 0) as int[] ?? new int[0]; } }

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using OSPDotNET.Command.SDKDefinitions;
-using OSPDotNET.Command;
 
 namespace EOSUtility {
 	

@@ -676,6 +676,14 @@ namespace EOSUtility
         protected OPERATION operation = OPERATION.OP_NONE;
 
         /// <summary>
+        /// The operation under way, as its number (0: none).
+        /// </summary>
+        public int Operation
+        {
+            get { return (int)operation; }
+        }
+
+        /// <summary>
         /// Raw setting blocks last received from the camera, kept whole so they can be parsed again
         /// later.
         /// </summary>

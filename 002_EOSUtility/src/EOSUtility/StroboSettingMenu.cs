@@ -446,7 +446,7 @@ namespace EOSUtility
             else
             {
                 this.disableMenu();
-                if (e.SettingPhase == StroboController.StroboCtrlPhase.SettingComp)
+                if (e.SettingPhase == StroboController.Phase.NONE)
                 {
                     MenuItemBase menuItem = this.getMenuItem(MenuList.StroboSetting);
                     if (menuItem != null)
