@@ -110,6 +110,24 @@ namespace EOSUtility
         public EDSDK.EdsTime DateTime { get { return structProperty<EDSDK.EdsTime>(EDSDK.PropID_DateTime, 0); } }
         public string CurrentStorage { get { return stringProperty(PropertyID.CurrentStorage); } }
 
+        /// <summary>
+        /// The folder layout of the camera's hard disk (property 0x20): the one in use at
+        /// parameter 0, the ones to choose from at parameters 1, 2, ...
+        /// </summary>
+        public string HDDirectoryStructure { get { return stringProperty(0x20); } }
+        public List<string> HDDirectoryStructureList
+        {
+            get
+            {
+                List<string> list = new List<string>();
+                for (int param = 1; getProperty(0x20, param) is string; param++)
+                {
+                    list.Add((string)getProperty(0x20, param));
+                }
+                return list;
+            }
+        }
+
         public uint SaveTo
         {
             get { return uintProperty(EDSDK.PropID_SaveTo); }

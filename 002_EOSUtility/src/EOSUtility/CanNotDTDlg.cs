@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using ComponentLibrary;
 using EDSDKLib;
 
 namespace EOSUtility

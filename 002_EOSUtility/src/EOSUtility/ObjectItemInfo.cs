@@ -124,6 +124,7 @@ namespace EOSUtility
         public ObjectItemEvent Event
         {
             get { return eventCode; }
+            set { eventCode = value; }
         }
 
         public IntPtr ObjectRef

@@ -1,4 +1,3 @@
-using MyMWArg;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,0 +1,21 @@
+namespace EOSUtility
+{
+	/// <summary>
+	/// State shared with the linked editor (Digital Photo Professional): whether it is connected,
+	/// and the folder that folder watch hands it.
+	/// </summary>
+	public class DppInterface
+	{
+		/// <summary>
+		/// True while the editor is connected; it then chooses the save folder, so no subfolder
+		/// rule applies.
+		/// </summary>
+		public static bool ConnectFlag;
+
+		/// <summary>
+		/// The watched folder, with "*" at its end when its subfolders are watched too; empty
+		/// while folder watch is off.
+		/// </summary>
+		public static string folderWatcherPath = string.Empty;
+	}
+}
