@@ -62,14 +62,14 @@ namespace EOSUtility {
                 this.cameraController.CameraModel.AfOnResult += new VirtualCameraEventHandler(afOnResult);
                 this.cameraController.CameraModel.SpecialPropertyChanged += new SpecialPropertyChangedEventHandler(cameraSpecialPropertyChangedEventHandler);
                 // When release is on the camera, AF control from this panel is disabled.
-                btnAfOFF.Enabled = (this.cameraController.CameraModel.TypeOfRelease == PhysicalCamera.ReleaseType.ReleaseOnCamera) ? false : true;
-                btnAfON.Enabled = (this.cameraController.CameraModel.TypeOfRelease == PhysicalCamera.ReleaseType.ReleaseOnCamera) ? false : true;
-                comboBoxLvAFMode.Enabled = (this.cameraController.CameraModel.TypeOfRelease == PhysicalCamera.ReleaseType.ReleaseOnCamera) ? false : true;
+                btnAfOFF.Enabled = (this.cameraController.CameraModel.TypeOfRelease == TypeOfRelease.OnCamera) ? false : true;
+                btnAfON.Enabled = (this.cameraController.CameraModel.TypeOfRelease == TypeOfRelease.OnCamera) ? false : true;
+                comboBoxLvAFMode.Enabled = (this.cameraController.CameraModel.TypeOfRelease == TypeOfRelease.OnCamera) ? false : true;
                 if (btnAfOFF.Enabled) {
                     btnAfOFF.Checked = true;
                 }
 
-                if (this.cameraController.CameraModel.TypeOfRelease != PhysicalCamera.ReleaseType.ReleaseOnCamera) {
+                if (this.cameraController.CameraModel.TypeOfRelease != TypeOfRelease.OnCamera) {
                     // The keys are the values the camera lists in evfAfModeDesc. A listed value
                     // outside 0 to 2 throws KeyNotFoundException.
                     afDictionary = new Dictionary<int, string>();
@@ -88,7 +88,7 @@ namespace EOSUtility {
                     this.cameraController.actionPerformed("getproperty", new PropertyChangedEventArgs((uint)PropertyID.EvfAFMode, 0));
                 }
 
-                if (this.cameraController.CameraModel.TypeOfRelease != PhysicalCamera.ReleaseType.ReleaseOnCamera) {
+                if (this.cameraController.CameraModel.TypeOfRelease != TypeOfRelease.OnCamera) {
                     addQuickAFSeclectItem();
                     comboAfFrameSelect.DropDownWidth = 210; // 210 is actually the width of the frame box - or else the frame box seems to grow by itself
                 }
@@ -153,7 +153,7 @@ namespace EOSUtility {
 
         private void updateValue(object sender, PropertyChangedEventArgs e) {
             bool invokeRequired = this.InvokeRequired;
-            switch ((PropertyID)e.PropertyID) {
+            switch (e.PropertyID) {
                 case PropertyID.EvfAFMode:
                     if (!invokeRequired) {
                         uint value = (uint) e.Data;
@@ -191,7 +191,7 @@ namespace EOSUtility {
                         setLvAfFrameSelectComboStatus();
                         // Quick AF that reports focus info has finished, so AF is scheduled to
                         // turn off 3 s later.
-                        if (cameraController.CameraModel.IsAFOn && cameraController.CameraModel.EvfAFMode == (uint) AFMode.Quick) {
+                        if (cameraController.CameraModel.IsAFOn && cameraController.CameraModel.EvfAFMode == (uint)EDSDK.EdsLvAFMode.Quick) {
                             // If AF is On and finished, off AF.
                             AutoAfOff();
                             updateButtonStatus();
@@ -205,11 +205,6 @@ namespace EOSUtility {
                     }
                     break;
                  case PropertyID.AvailableShots:
-                    if (!invokeRequired) {
-                        updateButtonStatus();
-                    }
-                    break;
-                case PropertyID.BusyState:
                     if (!invokeRequired) {
                         updateButtonStatus();
                     }
@@ -235,7 +230,7 @@ namespace EOSUtility {
                     PropertyDescChangedEventHandler handler = new PropertyDescChangedEventHandler(updateList);
                     this.BeginInvoke(handler, new object[] { sender, e });
                 } else {
-                    if (cameraController.CameraModel.TypeOfRelease != PhysicalCamera.ReleaseType.ReleaseOnCamera && cameraController.CameraModel.evfAfModeDesc.NumElements > 0) {
+                    if (cameraController.CameraModel.TypeOfRelease != TypeOfRelease.OnCamera && cameraController.CameraModel.evfAfModeDesc.NumElements > 0) {
                         // Clearing the items drops the selection, so the current mode is
                         // reselected below. An empty description leaves the old list in place.
                         comboBoxLvAFMode.Items.Clear();
@@ -253,12 +248,12 @@ namespace EOSUtility {
 
         private void updateButtonStatus() {
             bool b1 = (lensStatus != 0);
-            bool b2 = (afMode != (uint) AFMode.Manual);
+            bool b2 = (afMode != (uint)EDSDK.EdsAFMode.MF);
             bool b3 = (LiveViewMovieFuncSettingEx.decodeMovieParam(cameraController.CameraModel.MovieParam).zoom == 0);
             // AF on and off are allowed only when release is not on the camera, a lens is
             // reported, AF mode is not manual, at least one shot is available, and movie zoom is
             // 0.
-            bool newEnable = ((cameraController.CameraModel.TypeOfRelease == PhysicalCamera.ReleaseType.ReleaseOnCamera) || !b1 || !b2 || ((long)cameraController.CameraModel.AvailableShots <= 0) || !b3) ? false : true;
+            bool newEnable = ((cameraController.CameraModel.TypeOfRelease == TypeOfRelease.OnCamera) || !b1 || !b2 || ((long)cameraController.CameraModel.AvailableShots <= 0) || !b3) ? false : true;
             bool oldEnable = btnAfON.Enabled;
             btnAfON.Enabled = newEnable;
             btnAfOFF.Enabled = newEnable;
@@ -276,9 +271,9 @@ namespace EOSUtility {
             btnNear3.Enabled = !b1 ? false : b2;
 
             // for combo AF mode select
-            comboBoxLvAFMode.Enabled = (cameraController.CameraModel.TypeOfRelease != PhysicalCamera.ReleaseType.ReleaseOnCamera) &&
+            comboBoxLvAFMode.Enabled = (cameraController.CameraModel.TypeOfRelease != TypeOfRelease.OnCamera) &&
                                         !cameraController.CameraModel.IsAFOn && 
-                                        (recordStatus != (uint)(ExposureState.BULB_SHOOTING)) && 
+                                        (recordStatus != EDSDK.RecordStart) && 
                                         (aparture == 0) && 
                                         (cameraController.CameraModel.AvailableShots != 0);
 
@@ -293,9 +288,9 @@ namespace EOSUtility {
 
         private void setLvAfPaneleEnabel(bool enable, bool status, bool af) {
             bool liveview = false;
-            liveview = (cameraController.CameraModel.TypeOfRelease == PhysicalCamera.ReleaseType.ReleaseOnCamera) ? false : true;
+            liveview = (cameraController.CameraModel.TypeOfRelease == TypeOfRelease.OnCamera) ? false : true;
             liveview = (cameraController.CameraModel.IsAFOn) ? false : liveview;
-            liveview = (recordStatus == (uint)(ExposureState.BULB_SHOOTING)) ? false : liveview;
+            liveview = (recordStatus == EDSDK.RecordStart) ? false : liveview;
             liveview = (aparture != 0) ? false : liveview;
 
             // Disabling the UserControl disables every child, so the panel stays enabled if any
@@ -314,14 +309,14 @@ namespace EOSUtility {
 
         private void setLvAfFrameSelectComboStatus() {
             bool bAfStatus = false;
-            if (bAfStatus = cameraController.CameraModel.EvfAFMode == (uint) AFMode.Quick) {
+            if (bAfStatus = cameraController.CameraModel.EvfAFMode == (uint)EDSDK.EdsLvAFMode.Quick) {
                 bAfStatus = (comboBoxLvAFMode.Enabled && btnAfON.Enabled);
                 bAfStatus = !(cameraController.CameraModel.ImageMode);
             }
 
             if (bAfStatus) {
                 comboAfFrameSelect.Visible = fp_select_combo_visible;
-                if(cameraController.CameraModel.AFMode == (uint)AFMode.Manual) {
+                if(cameraController.CameraModel.AFMode == (uint)EDSDK.EdsAFMode.MF) {
                     // Under manual AF, no frame applies, so the text is cleared.
                     comboAfFrameSelect.Text = null;
                 }
@@ -352,7 +347,7 @@ namespace EOSUtility {
 
             // Frame selection follows the AF mode combo and is never enabled under manual AF.
             comboAfFrameSelect.Enabled = comboBoxLvAFMode.Enabled && 
-                                        !(cameraController.CameraModel.AFMode == (uint)AFMode.Manual);
+                                        !(cameraController.CameraModel.AFMode == (uint)EDSDK.EdsAFMode.MF);
             comboAfFrameSelect.Invalidate();
         }
 
@@ -502,11 +497,11 @@ namespace EOSUtility {
                 uint param = 0xffffffff;
                 string strValue = comboBoxLvAFMode.SelectedItem.ToString();
                 if (strValue == StringTable.STR_EVF_AFMODE_QUICK) {
-                    param = (uint)(AFMode.Quick);
+                    param = (uint)EDSDK.EdsLvAFMode.Quick;
                 } else if (strValue == StringTable.STR_EVF_AFMODE_LIVE) {
-                    param = (uint)(AFMode.Live);
+                    param = (uint)EDSDK.EdsLvAFMode.Live;
                 } else if (strValue == StringTable.STR_EVF_AFMODE_LIVE_FACE) {
-                    param = (uint)(AFMode.LiveFace);
+                    param = (uint)EDSDK.EdsLvAFMode.LiveFace;
                 }
 
                 if (param != 0xffffffff) {
@@ -566,7 +561,7 @@ namespace EOSUtility {
                 timerAfOff.Stop();
 
                 // Only Quick mode gets the safety timer.
-                if (cameraController.CameraModel.EvfAFMode == (uint) AFMode.Quick) {
+                if (cameraController.CameraModel.EvfAFMode == (uint)EDSDK.EdsLvAFMode.Quick) {
                     // Safety timer to turn AF off when no AF result arrives.
                     if (SafetyAfOffTimer == null) {
                         SafetyAfOffTimer = new System.Windows.Forms.Timer();

@@ -194,7 +194,7 @@ namespace EOSUtility
 
             // In VIEW mode no arrow is drawn. At y = 20 the arrow fills the bottom 7 px of the 27
             // px icon.
-            if (cameraController.CameraModel.TypeOfRelease != SDKTypeOfRelease.VIEW)
+            if (cameraController.CameraModel.TypeOfRelease != TypeOfRelease.OnCamera)
             {
                 if (descDrvMode.NumElements != 0)
                 {
@@ -294,7 +294,7 @@ namespace EOSUtility
             if (e.Button == MouseButtons.Right)
             {
                 // Uses the model's current DriveModeDesc, not the copy kept in descDrvMode.
-                if (this.cameraController.CameraModel.TypeOfRelease != SDKTypeOfRelease.VIEW &&
+                if (this.cameraController.CameraModel.TypeOfRelease != TypeOfRelease.OnCamera &&
                     cameraController.CameraModel.DriveModeDesc.NumElements != 0)
                 {
                     OLCSetDriveMode olc = new OLCSetDriveMode();

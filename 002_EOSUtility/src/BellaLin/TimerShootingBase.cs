@@ -353,7 +353,7 @@ namespace EOSUtility {
 
 			this.WaitTimeSecond = 0;
 
-			if (this.IsExposuring && this.IsBulb && this.cameraController.CameraModel.TypeOfRelease != CameraModelBase.ReleaseType.ModeAdjust) {
+			if (this.IsExposuring && this.IsBulb && this.cameraController.CameraModel.TypeOfRelease != TypeOfRelease.OnCamera) {
 				this.stopBulbRelease();
 				this.BulbTotalTimeSecond = 0;
 				this.IsExposuring = false;
@@ -500,7 +500,7 @@ namespace EOSUtility {
 		}
 
 		protected virtual void updateValue(Object sender, PropertyChangedEventArgs e) {
-			if (e.PropertyID == EdsSDK.PropID_AEMode || e.PropertyID == EdsSDK.PropID_Tv) {
+			if (e.PropertyID == EDSDKLib.EDSDK.PropID_AEMode || e.PropertyID == EDSDKLib.EDSDK.PropID_Tv) {
 				if (this.InvokeRequired) {
 					PropertyChangedEventHandler d = new PropertyChangedEventHandler(this.updateValue);
 					this.BeginInvoke(d, new object[] { sender, e });

@@ -99,7 +99,7 @@ namespace EOSUtility {
 		/// change aborts the series.
 		/// </summary>
 		protected override void updateValue(Object sender, PropertyChangedEventArgs e) {
-			if (e.PropertyID == EdsSDK.PropID_AEMode) {	// AEモードが変更された場合(終了)
+			if (e.PropertyID == EDSDKLib.EDSDK.PropID_AEMode) {	// AEモードが変更された場合(終了)
 				if (this.InvokeRequired) {
 					PropertyChangedEventHandler d = new PropertyChangedEventHandler(this.updateValue);
 					this.BeginInvoke(d, new object[] { sender, e });
@@ -108,7 +108,7 @@ namespace EOSUtility {
 				base.fail();
 			}
 			
-			if (e.PropertyID == EdsSDK.PropID_Tv) {	// バルブで設定が変更された場合(終了)
+			if (e.PropertyID == EDSDKLib.EDSDK.PropID_Tv) {	// バルブで設定が変更された場合(終了)
 				if (this.InvokeRequired) {
 					PropertyChangedEventHandler d = new PropertyChangedEventHandler(this.updateValue);
 					this.BeginInvoke(d, new object[] { sender, e });

@@ -2,8 +2,6 @@ namespace EOSUtility {
 	using System;
 	using System.Collections.Generic;
 
-	using EOSUtility.Model;
-	using EOSUtility.Controller;
 	using EDSDKLib;
 	using System.Windows.Forms;
 	using System.Drawing;

@@ -12,6 +12,10 @@ namespace EOSUtility
         /// One take-picture command releases the shutter.
         /// </summary>
         public const int Normal = 0;
+        /// <summary>
+        /// The shutter is released on the camera itself, not from here (no model here is one).
+        /// </summary>
+        public const int OnCamera = 3;
     }
 
     /// <summary>

@@ -33,10 +33,10 @@ namespace EOSUtility.View.CameraSetting
             this.labelTitle = new CustomControl.AntiAliasLabel();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.btnReturn = new EOSUtility.View.CameraSetting.CameraSettingTextBox();
+            this.btnReturn = new EOSUtility.CameraSettingTextBox();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.btnUseLiveView = new EOSUtility.View.CameraSetting.CameraSettingTextBox();
-            this.btnNoUseLiveView = new EOSUtility.View.CameraSetting.CameraSettingTextBox();
+            this.btnUseLiveView = new EOSUtility.CameraSettingTextBox();
+            this.btnNoUseLiveView = new EOSUtility.CameraSettingTextBox();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.panel2.SuspendLayout();
             this.panel1.SuspendLayout();
