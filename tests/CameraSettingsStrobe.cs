@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using EDSDKLib;
+using EOSUtility;
+using Xunit;
+
+// The camera settings, picture style, white balance shift and strobe screens of EOS Utility,
+// each on a form with a controller on the stand-in camera, used as a user would.
+[Collection("Camera")]
+public class CameraSettingsStrobeTests : IDisposable
+{
+    readonly CameraController controller;
+    readonly CameraModel model;
+    readonly Form form = new Form();
+
+    public CameraSettingsStrobeTests()
+    {
+        Assert.Equal(EDSDK.EDS_ERR_OK, EDSDK.EdsInitializeSDK());
+        IntPtr list, camera;
+        EDSDK.EdsGetCameraList(out list);
+        EDSDK.EdsGetChildAtIndex(list, 0, out camera);
+        EDSDK.EdsRelease(list);
+        controller = new CameraController(camera);
+        model = controller.CameraModel;
+        Assert.Equal(EDSDK.EDS_ERR_OK, controller.actionPerformedSync("delay", new DelayEventArgs(0)));
+        form.Show();
+    }
+
+    public void Dispose()
+    {
+        form.Dispose();
+        controller.actionPerformedSync("terminate", EventArgs.Empty);
+    }
+
+    static void Until(Func<bool> done)
+    {
+        for (int i = 0; i < 400 && !done(); i++)
+        {
+            Application.DoEvents();
+            Thread.Sleep(25);
+        }
+        Assert.True(done());
+    }
+
+    // Acts once on the first shown form of type T, from the message loop (also a modal one).
+    static void OnForm<T>(Action<T> act) where T : Form
+    {
+        var timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += delegate
+        {
+            T found = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+            if (found != null)
+            {
+                timer.Dispose();
+                act(found);
+            }
+        };
+        timer.Start();
+    }
+
+    static void Raise(Control c, string method, object args)
+    {
+        c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new[] { args });
+    }
+
+    static T Find<T>(Control parent, string name) where T : Control
+    {
+        return (T)parent.Controls.Find(name, true).Single();
+    }
+
+    [Fact]
+    public void SettingMenuListsTheCameraSettingsAndItsDateDialogSetsTheCameraTime()
+    {
+        var menu = new SettingMenu();
+        form.Controls.Add(menu);
+        menu.SetCameraController(controller);
+        var selected = new List<SettingMenu.MenuList>();
+        menu.SelectMenuChanged += (s, e) => selected.Add(e.SelectMenu);
+
+        MenuItemBase[] items = Enumerable.Range(1, 7).Select(i => Find<MenuItemBase>(menu, "menuItem" + i)).ToArray();
+        // The firmware item is left out for this camera's device sub type (2), the transfer
+        // caption while no transmitter is attached.
+        Assert.Equal(new object[] { SettingMenu.MenuList.OwnerName, SettingMenu.MenuList.Artist, SettingMenu.MenuList.Copyright,
+                                    SettingMenu.MenuList.DateTime, SettingMenu.MenuList.LiveViewMovie, null, null },
+                     items.Select(m => m.Tag).ToArray());
+
+        OnForm<DateTimeSettingDlg>(d =>
+        {
+            d.Controls.OfType<DateTimePicker>().Single().Value = new DateTime(2031, 2, 3, 4, 5, 6);
+            d.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
+        });
+        Raise(items[3], "OnClick", EventArgs.Empty);
+        Assert.Equal(new[] { SettingMenu.MenuList.DateTime }, selected.ToArray());
+        Until(() => model.DateTime.Year == 2031 && model.DateTime.Second == 6);
+        Until(() => model.UILockCount == 0);
+    }
+
+    [Fact]
+    public void PictureStyleSetsTheCameraStyleAndGoesBackToTheMenu()
+    {
+        var styles = new PictureStyle();
+        form.Controls.Add(styles);
+        styles.setCameraController(controller);
+        bool back = false;
+        styles.BackToMenu += (s, e) => back = true;
+
+        Raise(Find<Control>(styles, "btnPortrait"), "OnClick", EventArgs.Empty);
+        Until(() => back && model.PictureStyle == EDSDK.PictureStyle_Portrait);
+        Raise(Find<Control>(styles, "btnStandard"), "OnClick", EventArgs.Empty);
+        Until(() => model.PictureStyle == EDSDK.PictureStyle_Standard);
+    }
+
+    [Fact]
+    public void WhiteBalanceShiftSetsTheGridStepUnderThePointer()
+    {
+        var shift = new WhiteBalanceShift();
+        form.Controls.Add(shift);
+        shift.setCameraController(controller);
+
+        // The grid's zero is at (49, 40); a step is 5 pixels across (A/B) and 4 down (G/M).
+        Raise(Find<PictureBox>(shift, "wbShiftBox"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 49 + 10, 40 - 4, 0));
+        Until(() => model.getProperty(EDSDK.PropID_WhiteBalanceShift, 0) is int[] v && v[0] == 2 && v[1] == 1);
+        Raise(Find<PictureBox>(shift, "wbShiftBox"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 49, 40, 0));
+        Until(() => model.getProperty(EDSDK.PropID_WhiteBalanceShift, 0) is int[] v && v[0] == 0 && v[1] == 0);
+    }
+}
