@@ -72,6 +72,16 @@ public class CameraSettingsStrobeTests : IDisposable
         return (T)parent.Controls.Find(name, true).Single();
     }
 
+    static IEnumerable<Control> Descendants(Control parent)
+    {
+        foreach (Control c in parent.Controls)
+        {
+            yield return c;
+            foreach (Control d in Descendants(c))
+                yield return d;
+        }
+    }
+
     [Fact]
     public void SettingMenuListsTheCameraSettingsAndItsDateDialogSetsTheCameraTime()
     {
@@ -126,5 +136,26 @@ public class CameraSettingsStrobeTests : IDisposable
         Until(() => model.getProperty(EDSDK.PropID_WhiteBalanceShift, 0) is int[] v && v[0] == 2 && v[1] == 1);
         Raise(Find<PictureBox>(shift, "wbShiftBox"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 49, 40, 0));
         Until(() => model.getProperty(EDSDK.PropID_WhiteBalanceShift, 0) is int[] v && v[0] == 0 && v[1] == 0);
+    }
+
+    // The camera's flash setting block is read under the stand-in's protocol for it: the strobe
+    // controller of this model (V2) reads the block under another property (see README).
+    [Fact]
+    public void StrobeMenuOpensTheStrobeSettingsWhichStartReadingTheFlash()
+    {
+        var menu = new StroboSettingMenu();
+        form.Controls.Add(menu);
+        menu.SetCameraController(controller);
+        MenuItemBase item = Enumerable.Range(1, 7).Select(i => Find<MenuItemBase>(menu, "menuItem" + i))
+            .Single(m => Equals(m.Tag, StroboSettingMenu.MenuList.StroboSetting));
+        Raise(item, "OnClick", EventArgs.Empty);
+        StroboSetting window = menu.StroboSettingView;
+        Assert.True(window.Visible);
+        Assert.Single(Descendants(window).OfType<StroboWirelessPanel>());
+        Assert.Single(Descendants(window).OfType<EOSUtility.View.Strobo.strbFlashMode>(), c => c.Parent is StroboSettingPanel && !(c.Parent is StroboWirelessPanel));
+        // Activation takes the camera's controls for the flash setting.
+        Until(() => model.UILockCount == 1);
+        controller.actionPerformedSync("UIUnLock", new UILockedEventArgs());
+        window.Dispose();
     }
 }
