@@ -12,6 +12,23 @@ namespace EOSUtility
         /// One take-picture command releases the shutter.
         /// </summary>
         public const int Normal = 0;
+        /// <summary>
+        /// The shutter is released on the camera itself, not from here (no model here is one).
+        /// </summary>
+        public const int OnCamera = 3;
+    }
+
+    /// <summary>
+    /// Values of CameraModel.TypeOfMovieControl: how the camera enters movie shooting.
+    /// </summary>
+    public static class TypeOfMovieControls
+    {
+        /// <summary>The live view mode property (stills and movie) selects it.</summary>
+        public const int PropertyControl = 0;
+        /// <summary>The movie position of the mode dial (AE mode movie).</summary>
+        public const int HardControl = 1;
+        /// <summary>The camera's movie switch (MovieSwStatus).</summary>
+        public const int RecordStartStop = 2;
     }
 
     /// <summary>
