@@ -9,19 +9,28 @@ using Xunit;
 
 /// <summary>
 /// The download, folder watch and preference screens of EOS Utility, on the stand-in camera
-/// (whose card the Camera tests set up) with the save folder in a fresh temporary folder.
+/// with a fresh copy of its card and the save folder in a fresh temporary folder.
 /// </summary>
+[Collection("Camera")]
 public class Downloads : IDisposable
 {
-    static Downloads()
-    {
-        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Camera).TypeHandle);
-    }
+    private readonly string card = EdsdkCameraTests.CopyCard();
 
-    private readonly CameraController controller;
+    private CameraController controller;
     private readonly string saveFolder = Path.Combine(Path.GetTempPath(), "eu-dl-" + Guid.NewGuid().ToString("N"));
 
     public Downloads()
+    {
+        Environment.SetEnvironmentVariable("EDSDK_CARD", card);
+        Assert.Equal(EDSDK.EDS_ERR_OK, EDSDK.EdsInitializeSDK());
+        OpenSession();
+        Directory.CreateDirectory(saveFolder);
+        Settings.Reset();
+        Settings["SaveFolder"] = saveFolder;
+        Settings.Save();
+    }
+
+    void OpenSession()
     {
         IntPtr list, camera;
         Assert.Equal(EDSDK.EDS_ERR_OK, EDSDK.EdsGetCameraList(out list));
@@ -29,16 +38,16 @@ public class Downloads : IDisposable
         EDSDK.EdsRelease(list);
         controller = new CameraController(camera);
         Assert.Equal(EDSDK.EDS_ERR_OK, controller.actionPerformedSync("delay", new DelayEventArgs(0)));
-        Directory.CreateDirectory(saveFolder);
-        Settings.Reset();
-        Settings["SaveFolder"] = saveFolder;
-        Settings.Save();
+        // The windows share one reading of the card per camera session.
+        SelectedImageDownload.theTree = null;
     }
 
     public void Dispose()
     {
         controller.actionPerformedSync("terminate", EventArgs.Empty);
         Directory.Delete(saveFolder, true);
+        Directory.Delete(card, true);
+        Environment.SetEnvironmentVariable("EDSDK_CARD", null);
         Settings.Reset();
     }
 
@@ -77,8 +86,7 @@ public class Downloads : IDisposable
     [Fact]
     public void SelectedImageDownloadListsTheCardAndDownloadsTheCheckedImages()
     {
-        string[] card = Directory.GetFiles(Environment.GetEnvironmentVariable("EDSDK_CARD"), "*.JPG", SearchOption.AllDirectories)
-            .Select(Path.GetFileName).OrderBy(n => n).ToArray();
+        string[] images = Directory.GetFiles(card, "*.JPG", SearchOption.AllDirectories).Select(Path.GetFileName).OrderBy(n => n).ToArray();
         using (SelectedImageDownload window = new SelectedImageDownload(controller))
         using (ApplicationSettings settings = new ApplicationSettings())
         {
@@ -89,19 +97,37 @@ public class Downloads : IDisposable
             // The stand-in camera reports no current card, so the user picks the card's tab.
             Until("card read", () => SelectedImageDownload.theTree.InitFlag);
             Click(Field<Control>(window, "bitmapButtonSD"));
-            Until("card listed", () => view.ItemCount == card.Length);
+            Until("card listed", () => view.ItemCount == images.Length);
 
             Field<CustomControl.BitmapButton>(window, "bitmapButtonInvertSel").PerformClick();
             CustomControl.BitmapButton download = Field<CustomControl.BitmapButton>(window, "bitmapButtonDL");
             Assert.True(download.Enabled);
             Click(download);
-            Until("download", () => Directory.GetFiles(saveFolder, "*", SearchOption.AllDirectories).Length == card.Length && Application.OpenForms.Count == 1,
+            Until("download", () => Directory.GetFiles(saveFolder, "*", SearchOption.AllDirectories).Length == images.Length && Application.OpenForms.Count == 1,
                 f => { if (f is DownloadFolderConfirmDlg) f.DialogResult = DialogResult.OK; });
             window.Close();
         }
         // The default settings put each image, under its own name, in a folder of its shooting date.
         string[] saved = Directory.GetFiles(saveFolder, "*", SearchOption.AllDirectories);
-        Assert.Equal(card, saved.Select(Path.GetFileName).OrderBy(n => n).ToArray());
+        Assert.Equal(images, saved.Select(Path.GetFileName).OrderBy(n => n).ToArray());
         Assert.All(saved, f => Assert.Matches(@"^\d{4}_\d{2}_\d{2}$", Path.GetFileName(Path.GetDirectoryName(f))));
+    }
+
+    // EOSUtility.AutoDownloader.Run: mode 0 downloads the images not downloaded yet, 1 all.
+    bool AutoDownload(int mode)
+    {
+        object downloader = Activator.CreateInstance(typeof(CameraModel).Assembly.GetType("EOSUtility.AutoDownloader"), controller);
+        return (bool)downloader.GetType().GetMethod("Run").Invoke(downloader, new object[] { mode });
+    }
+
+    [Fact]
+    public void AutoDownloaderDownloadsTheNewImagesOnce()
+    {
+        Assert.True(AutoDownload(0));
+        Assert.Equal(Directory.GetFiles(card, "*.JPG", SearchOption.AllDirectories).Length, Directory.GetFiles(saveFolder, "*", SearchOption.AllDirectories).Length);
+        // The card marks what was downloaded; the next session finds nothing new.
+        controller.actionPerformedSync("terminate", EventArgs.Empty);
+        OpenSession();
+        Assert.False(AutoDownload(0));
     }
 }
