@@ -130,4 +130,25 @@ public class Downloads : IDisposable
         OpenSession();
         Assert.False(AutoDownload(0));
     }
+
+    [Fact]
+    public void FolderWatcherReportsANewImageInTheWatchedFolder()
+    {
+        string watched = Path.Combine(saveFolder, "..", Path.GetFileName(saveFolder) + "-watched");
+        Directory.CreateDirectory(watched);
+        string detected = null;
+        using (FolderWatcher window = new FolderWatcher())
+        {
+            window.Detect += (o, e) => detected = e.FileName;
+            window.Show();
+            Field<TextBox>(window, "textBoxFolderNameToWatch").Text = watched;
+            Click(Field<Control>(window, "bitmapButtonStart"));
+            string image = Path.Combine(watched, "IMG_0001.JPG");
+            File.Copy(Directory.GetFiles(card, "*.JPG", SearchOption.AllDirectories)[0], image);
+            Until("detection", () => detected != null);
+            Assert.Equal(image, detected);
+            window.Close();
+        }
+        Directory.Delete(watched, true);
+    }
 }

@@ -8,8 +8,6 @@ using EDSDKLib;
 
 namespace EOSUtility
 {
-	public delegate void DownloadEventHandler(Object sender, DownloadEventArgs e);
-
 	public partial class FolderWatcher : Form
 	{
 		public event DownloadEventHandler Detect;
