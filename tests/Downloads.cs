@@ -151,4 +151,54 @@ public class Downloads : IDisposable
         }
         Directory.Delete(watched, true);
     }
+
+    [Fact]
+    public void PreferencesShowTheSettingsAndSaveTheChanges()
+    {
+        Settings["FileNamePrefix"] = "TRIP";
+        Settings["SubFolderDownload"] = false;
+        Settings.Save();
+        if (App.Instance == null)
+            new App();
+        using (ApplicationSettings dialog = new ApplicationSettings())
+        {
+            dialog.SetCameraController(controller);
+            dialog.Show();
+            Assert.Equal(saveFolder, Field<TextBox>(dialog, "textSaveFolder").Text);
+            Assert.Equal("TRIP", Field<TextBox>(dialog, "textFileNamePrefix").Text);
+            CheckBox subFolder = Field<CheckBox>(dialog, "checkSubFolderDownload");
+            Assert.False(subFolder.Checked);
+
+            subFolder.Checked = true;
+            Field<TextBox>(dialog, "textFileNamePrefix").Text = "HOLIDAY";
+            Click(Field<Button>(dialog, "btnOK"));
+        }
+        Settings.Reload();
+        Assert.Equal("HOLIDAY", Settings["FileNamePrefix"]);
+        Assert.Equal(true, Settings["SubFolderDownload"]);
+    }
+
+    // The file name rule "prefix_number": the number counts on and is kept for the next start,
+    // and a name that is taken (by any extension) gets a suffix.
+    [Fact]
+    public void RenamingNumbersTheFilesAndKeepsTakenNamesApart()
+    {
+        Settings["FileCustomizeIndex"] = 1;
+        Settings["FileNamePrefix"] = "TRIP";
+        Settings["FileNameNumber"] = 7;
+        Settings.Save();
+        File.WriteAllText(Path.Combine(saveFolder, "TRIP_0008.CR2"), "");
+        string[] downloads = new string[2];
+        for (int i = 0; i < 2; i++)
+        {
+            downloads[i] = Path.Combine(card, "IMG_000" + (i + 1) + ".JPG");
+            File.WriteAllText(downloads[i], "");
+        }
+        RenameCountroller rename = new RenameCountroller();
+        Assert.Equal(Path.Combine(saveFolder, "TRIP_0007.JPG"), rename.Execute(new ObjectItemInfo(downloads[0]), false));
+        Assert.Equal(Path.Combine(saveFolder, "TRIP_0008_1.JPG"), rename.Execute(new ObjectItemInfo(downloads[1]), false));
+        Assert.True(File.Exists(Path.Combine(saveFolder, "TRIP_0008_1.JPG")));
+        Settings.Reload();
+        Assert.Equal(9, Settings["FileNameNumber"]);
+    }
 }

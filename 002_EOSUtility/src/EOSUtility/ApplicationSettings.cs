@@ -565,6 +565,11 @@ namespace EOSUtility
 			string ret = String.Empty;
 
 			string startup = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
+			// A system without a Startup folder (Mono on Linux gives an empty path) has none.
+			if (!Directory.Exists(startup))
+			{
+				return ret;
+			}
 			string[] files = Directory.GetFiles(startup);
 			foreach(string shortcut in files)
 			{
