@@ -15,7 +15,7 @@ namespace EOSUtility
         // Events of the SDK that the binding does not name.
         private const uint StateEvent_InternalError = 0x00000306;
 
-        private readonly CameraModel model;
+        private CameraModel model;
         private readonly LinkedList<Entry> queue = new LinkedList<Entry>();
         private readonly Thread thread;
         private volatile bool running = true;
@@ -63,6 +63,7 @@ namespace EOSUtility
         public CameraModel CameraModel
         {
             get { return model; }
+            set { model = value; }
         }
 
         #region Choosing the model

@@ -17,5 +17,16 @@ namespace EOSUtility
 		/// while folder watch is off.
 		/// </summary>
 		public static string folderWatcherPath = string.Empty;
+
+		/// <summary>
+		/// True while shots come to the computer as JPEG only (the RAW of a RAW+JPEG shot stays on
+		/// the card), as the save mode item tells it.
+		/// </summary>
+		public static bool JpegOnlySending;
+
+		public static void setJpegOnlySendingState(bool jpegOnly)
+		{
+			JpegOnlySending = jpegOnly;
+		}
 	}
 }

@@ -166,7 +166,7 @@ namespace EOSUtility
                 {
                     this.ComboBox_PersonalWB.Items.Add(string.Empty);
                     this.ComboBox_PersonalWB.SelectedIndex = 0;
-                    string empty = cameraModel.ManualWbData1;
+                    string empty = cameraModel.ManualWbData1.szCaption;
                     empty = StringTable.STR_WB_MANUAL + ":";
                     this.ComboBox_PersonalWB.Items[0] = empty;
                     this.TextBox_Caption.Text = "";
