@@ -22,6 +22,12 @@ namespace EOSUtility
             get { return IsSupportMovie && AEMode == EDSDK.AEMode_Movie; }
         }
 
+        /// <summary>True when live view can be started from here: the camera has it and is not busy.</summary>
+        public bool IsLiveViewEnable
+        {
+            get { return IsSupportLiveView && JobStatus == 0; }
+        }
+
         /// <summary>The state of the camera's one-touch RAW button (0: off); no model here has one.</summary>
         public virtual uint OneshotRawOn { get { return 0; } }
 

@@ -226,7 +226,11 @@ namespace EOSUtility
 
         public int EvfWhiteBalance { get { return intProperty(EDSDK.PropID_Evf_WhiteBalance); } }
         public uint EvfColorTemperature { get { return uintProperty(EDSDK.PropID_Evf_ColorTemperature); } }
-        public uint EvfDepthOfFieldPreview { get { return uintProperty(EDSDK.PropID_Evf_DepthOfFieldPreview); } }
+        public uint EvfDepthOfFieldPreview
+        {
+            get { return uintProperty(EDSDK.PropID_Evf_DepthOfFieldPreview); }
+            set { storeProperty(EDSDK.PropID_Evf_DepthOfFieldPreview, 0, value); }
+        }
         public uint EvfAFMode { get { return uintProperty(EDSDK.PropID_Evf_AFMode); } }
         public uint EvfViewType { get { return uintProperty(EDSDK.PropID_Evf_ViewType); } }
         public uint EvfSharpness { get { return uintProperty(0x01000115); } }

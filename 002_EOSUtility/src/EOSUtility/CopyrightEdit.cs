@@ -11,26 +11,31 @@ namespace EOSUtility
 	/// </summary>
 	public class CopyrightEdit : UserControl
 	{
-		/// <summary>
-		/// The longest text the camera keeps.
-		/// </summary>
-		private const int MaxLength = 63;
-
 		public event EventHandler BackToMenu;
 
 		private CameraController cameraController;
+		private readonly uint propertyID;
 		private Label labelTitle = new Label();
 		private TextBox textBox = new TextBox();
 		private Button buttonApply = new Button();
 		private Button buttonReturn = new Button();
 
-		public CopyrightEdit()
+		public CopyrightEdit() : this(EDSDK.PropID_Copyright, StringTable.STR_COPYRIGHT, 63)
 		{
-			labelTitle.Text = StringTable.STR_COPYRIGHT;
+		}
+
+		/// <summary>
+		/// A page for another text of the camera (owner name, artist): its property, its title and
+		/// the longest text the camera keeps.
+		/// </summary>
+		protected CopyrightEdit(uint propertyID, string title, int maxLength)
+		{
+			this.propertyID = propertyID;
+			labelTitle.Text = title;
 			labelTitle.ForeColor = Color.White;
 			labelTitle.Location = new Point(8, 8);
 			labelTitle.Size = new Size(220, 20);
-			textBox.MaxLength = MaxLength;
+			textBox.MaxLength = maxLength;
 			textBox.Location = new Point(8, 32);
 			textBox.Size = new Size(220, 20);
 			buttonApply.Text = StringTable.STR_OK;
@@ -57,13 +62,13 @@ namespace EOSUtility
 		public void setCameraController(CameraController cameraController)
 		{
 			this.cameraController = cameraController;
-			this.textBox.Text = Preview(false, cameraController.CameraModel.Copyright);
+			this.textBox.Text = Preview(propertyID == EDSDK.PropID_Artist, cameraController.CameraModel.getProperty(propertyID, 0) as string);
 			this.cameraController.CameraModel.PropertyChanged += new PropertyChangedEventHandler(this.updateValue);
 		}
 
 		private void updateValue(object sender, PropertyChangedEventArgs e)
 		{
-			if (e.PropertyID != EDSDK.PropID_Copyright)
+			if (e.PropertyID != propertyID)
 			{
 				return;
 			}
@@ -72,7 +77,7 @@ namespace EOSUtility
 				this.BeginInvoke(new PropertyChangedEventHandler(this.updateValue), new object[] { sender, e });
 				return;
 			}
-			this.textBox.Text = Preview(false, e.Data as string);
+			this.textBox.Text = Preview(propertyID == EDSDK.PropID_Artist, e.Data as string);
 		}
 
 		private void buttonApply_Click(object sender, EventArgs e)
@@ -81,7 +86,7 @@ namespace EOSUtility
 			{
 				string text = this.textBox.Text;
 				this.cameraController.actionPerformed("setproperty", new PropertyChangedEventArgs(
-					EDSDK.PropID_Copyright, 0, EDSDK.ToBytes(text).Length, text));
+					propertyID, 0, EDSDK.ToBytes(text).Length, text));
 			}
 			buttonReturn_Click(sender, e);
 		}

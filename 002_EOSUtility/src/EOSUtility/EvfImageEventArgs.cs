@@ -111,5 +111,7 @@ namespace EOSUtility
             get { return focusInfo; }
             set { focusInfo = value; }
         }
+        /// <summary>The error of reading the frame (0: none; frames that fail are not handed on).</summary>
+        public uint EdsError { get; set; }
     }
 }

@@ -998,9 +998,9 @@ namespace EOSUtility
 				// グリッド表示
 				if (isDrawGrid)
 				{
-					if (this.btnSelectGrid.SelectPattern == LvGridButton.PATTERN_CUSTOM)
+					if (this.btnSelectGrid.SelectPattern == (uint)LvGridButton.PatternType.SetGridNum)
 					{
-						LiveViewPaint.DrawCustomGrid(e.Graphics, getImageRectangle(), AppSettings.Default.LvGridNumHrizon, AppSettings.Default.LvGridNumVertical);
+						LiveViewPaint.DrawCrossGrid(e.Graphics, getImageRectangle(), AppSettings.Default.LvGridNumHrizon, AppSettings.Default.LvGridNumVertical);
 					}
 					else
 					{

@@ -159,6 +159,7 @@ namespace EOSUtility
         public List<ObjectItemInfo> Items
         {
             get { return items; }
+            set { items = value; }
         }
 
         /// <summary>
