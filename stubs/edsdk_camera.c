@@ -198,7 +198,7 @@ static void camera_init(void)
     SETTABLE(kEdsPropID_Tv, 0x60, TV_BULB, 0x50, 0x58, 0x60, 0x68, 0x70, 0x78, 0x80);
     SETTABLE(kEdsPropID_ExposureCompensation, 0, 0x18, 0x15, 0x13, 0x10, 0x0D, 0x0B, 0x08, 0x05, 0x03,
              0x00, 0xFD, 0xFB, 0xF8, 0xF5, 0xF3, 0xF0, 0xED, 0xEB, 0xE8);
-    SETTABLE(kEdsPropID_Evf_OutputDevice, 1, 0, 1, 2, 3);
+    SETTABLE(kEdsPropID_Evf_OutputDevice, 0, 0, 1, 2, 3);
     SETTABLE(kEdsPropID_Evf_Mode, 1, 0, 1, 2);
     SETTABLE(kEdsPropID_Evf_WhiteBalance, 0, 0, 1, 2, 3, 4, 5, 6, 8, 9, 10, 11, 12, 20, 21);
     SETTABLE(kEdsPropID_Evf_ColorTemperature, 5200, 2500, 3000, 4000, 5000, 5200, 5500, 6500, 8000, 10000);
@@ -374,10 +374,15 @@ EdsError EdsInitializeSDK(void)
     return eds_the_camera() == NULL ? EDS_ERR_MEM_ALLOC_FAILED : EDS_ERR_OK;
 }
 
+/* The SDK lets go of the program's callbacks with the session. */
 EdsError EdsTerminateSDK(void)
 {
-    if (camera != NULL)
+    if (camera != NULL) {
+        pthread_mutex_lock(&lock);
         camera->session = 0;
+        camera->on_property = camera->on_object = camera->on_state = (handler_slot){ 0 };
+        pthread_mutex_unlock(&lock);
+    }
     return EDS_ERR_OK;
 }
 

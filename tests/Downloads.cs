@@ -52,7 +52,7 @@ public class Downloads : IDisposable
     }
 
     // The program's settings (EOSUtility.AppSettings).
-    static readonly System.Configuration.ApplicationSettingsBase Settings = (System.Configuration.ApplicationSettingsBase)
+    internal static readonly System.Configuration.ApplicationSettingsBase Settings = (System.Configuration.ApplicationSettingsBase)
         typeof(CameraModel).Assembly.GetType("EOSUtility.AppSettings").GetProperty("Default", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
 
     static T Field<T>(object o, string name)
@@ -60,7 +60,7 @@ public class Downloads : IDisposable
         return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
     }
 
-    static void Click(Control c)
+    internal static void Click(Control c)
     {
         c.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
     }
@@ -103,7 +103,7 @@ public class Downloads : IDisposable
             CustomControl.BitmapButton download = Field<CustomControl.BitmapButton>(window, "bitmapButtonDL");
             Assert.True(download.Enabled);
             Click(download);
-            Until("download", () => Directory.GetFiles(saveFolder, "*", SearchOption.AllDirectories).Length == images.Length && Application.OpenForms.Count == 1,
+            Until("download", () => Directory.GetFiles(saveFolder, "*", SearchOption.AllDirectories).Length == images.Length && !Application.OpenForms.OfType<DownloadProgress>().Any(),
                 f => { if (f is DownloadFolderConfirmDlg) f.DialogResult = DialogResult.OK; });
             window.Close();
         }

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using EDSDKLib;
@@ -61,6 +63,8 @@ public class StartTests
         }
         Assert.Null(app.CameraController);
         Assert.Equal("MSG_NOT_FOUND_CAMERA", app.MainMenu.Controls["labelCamera"].Text);
+        Assert.False(Find(app.MainMenu, "btnCapture").Enabled);
+        Assert.True(Find(app.MainMenu, "btnFolderWatcher").Enabled);
         app.MainMenu.Close();
         Assert.True(app.MainMenu.IsDisposed);
     }
@@ -90,5 +94,181 @@ public class StartTests
         app.CameraController.actionPerformed("terminate");
         Until(() => app.MainMenu.IsDisposed);
         Assert.True(app.MainMenu.IsDisposed);
+    }
+
+    // The main window's buttons open their screens, and the screens switch between each other.
+
+    const System.Reflection.BindingFlags Flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+
+    static Control Find(Form window, string name)
+    {
+        return window.Controls.Find(name, true).Single();
+    }
+
+    // Clicks the button while a timer hands each modal window that opens to answer.
+    static void ClickAnswering(Control button, Action<Form> answer)
+    {
+        using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    answer(f);
+            };
+            timer.Start();
+            ((Button)button).PerformClick();
+        }
+    }
+
+    [Fact]
+    public void RemoteShootingOpensFromTheMainWindowAndGoesBackToIt()
+    {
+        App app = Started();
+        ((Button)Find(app.MainMenu, "btnCapture")).PerformClick();
+        Assert.True(app.CaptureView.Visible);
+        Assert.False(app.MainMenu.Visible);
+
+        ((Button)Find(app.CaptureView, "btnMainMenu")).PerformClick();
+        Until(() => app.MainMenu.Visible);
+        Assert.True(app.MainMenu.Visible);
+        Assert.False(app.CaptureView.Visible);
+        app.MainMenu.Close();
+    }
+
+    // A fresh copy of the card and the save folder in a fresh temporary folder, for one test.
+    static void OnFreshCard(Action<string, string> test)
+    {
+        string card = EdsdkCameraTests.CopyCard();
+        string saveFolder = Path.Combine(Path.GetTempPath(), "eu-start-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(saveFolder);
+        Environment.SetEnvironmentVariable("EDSDK_CARD", card);
+        Downloads.Settings.Reset();
+        Downloads.Settings["SaveFolder"] = saveFolder;
+        Downloads.Settings.Save();
+        try
+        {
+            test(card, saveFolder);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("EDSDK_CARD", null);
+            Downloads.Settings.Reset();
+            Directory.Delete(card, true);
+            Directory.Delete(saveFolder, true);
+        }
+    }
+
+    static string[] Saved(string saveFolder)
+    {
+        return Directory.GetFiles(saveFolder, "*", SearchOption.AllDirectories).Select(Path.GetFileName).OrderBy(n => n).ToArray();
+    }
+
+    [Fact]
+    public void DownloadDownloadsTheNewImagesOfTheCard()
+    {
+        OnFreshCard((card, saveFolder) =>
+        {
+            SelectedImageDownload.theTree = null;
+            App app = Started();
+            int images = Directory.GetFiles(card, "*.JPG", SearchOption.AllDirectories).Length;
+            ((Button)Find(app.MainMenu, "btnDownload")).PerformClick();
+            Until(() => Saved(saveFolder).Length == images);
+            Assert.Equal(images, Saved(saveFolder).Length);
+            app.MainMenu.Close();
+        });
+    }
+
+    // The selected-image download and the remote shooting window open each other, and both go
+    // back to the main window.
+    [Fact]
+    public void SelectedImageDownloadOpensFromTheMainWindowAndSwitchesToRemoteShooting()
+    {
+        SelectedImageDownload.theTree = null;
+        App app = Started();
+        ((Button)Find(app.MainMenu, "btnSelectDownload")).PerformClick();
+        Assert.True(app.SelectedImageDownload.Visible);
+        Assert.False(app.MainMenu.Visible);
+
+        ((Button)Find(app.SelectedImageDownload, "bitmapButtonCapture")).PerformClick();
+        Until(() => app.CaptureView != null && app.CaptureView.Visible);
+        Assert.True(app.CaptureView.Visible);
+        Assert.False(app.SelectedImageDownload.Visible);
+
+        Until(() => Find(app.CaptureView, "btnEtc").Enabled);
+        ((Button)Find(app.CaptureView, "btnEtc")).PerformClick();
+        // The menu of the button holds the selected-image download.
+        ContextMenuStrip menu = (ContextMenuStrip)typeof(CaptureView).GetField("context", Flags).GetValue(app.CaptureView);
+        typeof(ToolStrip).GetMethod("OnItemClicked", Flags).Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(menu.Items["DL"]) });
+        Until(() => app.SelectedImageDownload.Visible);
+        Assert.False(app.CaptureView.Visible);
+
+        ((Button)Find(app.SelectedImageDownload, "bitmapButtonMainMenu")).PerformClick();
+        Until(() => app.MainMenu.Visible);
+        Assert.False(app.SelectedImageDownload.Visible);
+        app.MainMenu.Close();
+    }
+
+    // Folder watch moves a new image of the watched folder into the save folder.
+    [Fact]
+    public void FolderWatchMovesANewImageIntoTheSaveFolder()
+    {
+        OnFreshCard((card, saveFolder) =>
+        {
+            string watched = saveFolder + "-watched";
+            Directory.CreateDirectory(watched);
+            App app = Started();
+            bool started = false;
+            DateTime end = DateTime.Now.AddSeconds(20);
+            ClickAnswering(Find(app.MainMenu, "btnFolderWatcher"), f =>
+            {
+                if (!started)
+                {
+                    Find(f, "textBoxFolderNameToWatch").Text = watched;
+                    Downloads.Click(Find(f, "bitmapButtonStart"));
+                    File.Copy(Directory.GetFiles(card, "*.JPG", SearchOption.AllDirectories)[0], Path.Combine(watched, "IMG_0100.JPG"));
+                    started = true;
+                }
+                else if (Saved(saveFolder).Length > 0 || DateTime.Now > end)
+                {
+                    Downloads.Click(Find(f, "bitmapButtonStop"));
+                    ((Button)Find(f, "button3")).PerformClick();
+                }
+            });
+            Assert.Equal(new[] { "IMG_0100.JPG" }, Saved(saveFolder));
+            Assert.Empty(Directory.GetFiles(watched));
+            app.MainMenu.Close();
+            Directory.Delete(watched, true);
+        });
+    }
+
+    [Fact]
+    public void PreferencesOpenFromTheMainWindow()
+    {
+        App app = Started();
+        Form shown = null;
+        ClickAnswering(Find(app.MainMenu, "btnPreferences"), f => { shown = f; f.Close(); });
+        Assert.Same(app.ApplicationSettings, shown);
+        app.MainMenu.Close();
+    }
+
+    [Fact]
+    public void TheLaunchActionOpensItsScreenFirst()
+    {
+        Downloads.Settings["LaunchActionMainMenu"] = false;
+        Downloads.Settings["LaunchActionCapture"] = true;
+        Downloads.Settings.Save();
+        App app;
+        try
+        {
+            app = new App();
+            Assert.True(app.Start(new string[0]));
+        }
+        finally
+        {
+            Downloads.Settings.Reset();
+        }
+        Assert.True(app.CaptureView.Visible);
+        Assert.False(app.MainMenu.Visible);
+        app.MainMenu.Close();
     }
 }

@@ -422,15 +422,16 @@ namespace CustomControl {
             // Each click on the arrows or the track moves one column.
             hs.SmallChange = hs.LargeChange = 1;
             // The bar appears once the items overflow a single column at full height. The buffer
-            // is then cut shorter by the bar height so the bar is not painted over.
+            // is then cut shorter by the bar height so the bar is not painted over. A control not
+            // laid out yet (its handle is made in the constructor, at size 0) gets a 1-pixel buffer.
             if (this.items.Count > dcnt) {
                 hs.Visible = true;
                 // A new buffer is created on every resize without disposing the old one.
-                offScreen = new Bitmap(this.ClientSize.Width - 2, this.ClientSize.Height - SCROLL_WIDTH - 1);
+                offScreen = new Bitmap(Math.Max(this.ClientSize.Width - 2, 1), Math.Max(this.ClientSize.Height - SCROLL_WIDTH - 1, 1));
             } else {
                 hs.Visible = false;
                 hs.Value = 0;
-                offScreen = new Bitmap(this.ClientSize.Width - 2, ClientSize.Height - 2);
+                offScreen = new Bitmap(Math.Max(this.ClientSize.Width - 2, 1), Math.Max(ClientSize.Height - 2, 1));
             }
 
             if ((viewHCount > 0) && (items.Count > 0)) {

@@ -23,6 +23,11 @@ namespace EOSUtility
         private StartupNextInstance nextInstance;
         private CameraController controller;
         private MainMenu mainMenu;
+        private ApplicationSettings appSettings;
+        private CaptureView captureView;
+        private SelectedImageDownload selectDownload;
+        private FolderWatcher folderWatcher;
+        private RenameCountroller folderWatcherRename;
         private Timer shutDownTimer;
         private bool sdkInitialized;
         private bool terminated;
@@ -103,14 +108,146 @@ namespace EOSUtility
                     controller.CameraModel.SessionClosed += sessionClosed;
                 }
 
+                appSettings = new ApplicationSettings();
+                appSettings.SetCameraController(controller);
                 mainMenu = new MainMenu();
                 mainMenu.setCameraController(controller);
                 mainMenu.FormClosed += windowClosed;
+                mainMenu.ShowCapture += showCapture;
+                mainMenu.StartDownload += startDownload;
+                mainMenu.ShowSelectDownload += showSelectDownload;
+                mainMenu.ShowFolderWatcher += showFolderWatcher;
+                mainMenu.ShowPreferences += showPreferences;
                 mainMenu.Show();
                 mainMenu.PerformLaunchAction();
             }
             return true;
         }
+
+        public CaptureView CaptureView
+        {
+            get { return captureView; }
+        }
+
+        public SelectedImageDownload SelectedImageDownload
+        {
+            get { return selectDownload; }
+        }
+
+        public FolderWatcher FolderWatcher
+        {
+            get { return folderWatcher; }
+        }
+
+        public ApplicationSettings ApplicationSettings
+        {
+            get { return appSettings; }
+        }
+
+        #region Switching between the windows
+
+        /// <summary>
+        /// The window that asks for another one steps back while that one shows.
+        /// </summary>
+        private void switchTo(object sender, Form window)
+        {
+            ((Form)sender).Hide();
+            window.Show();
+            window.Activate();
+        }
+
+        private void showMainMenu(object sender, EventArgs e)
+        {
+            switchTo(sender, mainMenu);
+        }
+
+        /// <summary>
+        /// The remote shooting window, made once with the camera and the shared preferences. Each
+        /// time it opens, shots go to the computer again (and to the card as the preferences say):
+        /// leaving it set them to the card alone.
+        /// </summary>
+        private void showCapture(object sender, EventArgs e)
+        {
+            if (captureView == null)
+            {
+                captureView = new CaptureView();
+                captureView.AppSettingDlg = appSettings;
+                captureView.setCameraController(controller);
+                captureView.ShowMainMenu += showMainMenu;
+                captureView.ShowSelectDownload += showSelectDownload;
+                captureView.FormClosed += windowClosed;
+            }
+            switchTo(sender, captureView);
+            captureView.SetSaveToModeSync();
+        }
+
+        /// <summary>
+        /// The selected-image download window, made once: it reads the card when it is made.
+        /// </summary>
+        private void showSelectDownload(object sender, EventArgs e)
+        {
+            if (selectDownload == null)
+            {
+                selectDownload = new SelectedImageDownload(controller);
+                selectDownload.AppSettingDlg = appSettings;
+                selectDownload.InitializeController();
+                selectDownload.ShowMainMenu += showMainMenu;
+                selectDownload.ShowCapture += showCapture;
+                selectDownload.FormClosed += windowClosed;
+            }
+            switchTo(sender, selectDownload);
+        }
+
+        /// <summary>
+        /// Downloads the images the preferences name (new, all, print- or transfer-marked).
+        /// </summary>
+        private void startDownload(object sender, EventArgs e)
+        {
+            new AutoDownloader(controller).Run(AppSettings.Default.DownloadSource);
+        }
+
+        /// <summary>
+        /// Folder watch runs as a dialog over the main window; it keeps watching once closed.
+        /// </summary>
+        private void showFolderWatcher(object sender, EventArgs e)
+        {
+            if (folderWatcher == null)
+            {
+                folderWatcher = new FolderWatcher();
+                folderWatcher.AppSettingDlg = appSettings;
+                folderWatcher.Detect += folderWatcherDetect;
+            }
+            folderWatcher.ShowDialog(mainMenu);
+        }
+
+        /// <summary>
+        /// A new file in the watched folder moves into the save folder under the name the
+        /// preferences give, as a download from the camera does. A save folder that is gone or
+        /// full stops the watch.
+        /// </summary>
+        private void folderWatcherDetect(object sender, DownloadEventArgs e)
+        {
+            if (folderWatcherRename == null)
+            {
+                folderWatcherRename = new RenameCountroller();
+            }
+            try
+            {
+                folderWatcherRename.Execute(e.ItemInfo, AppSettings.Default.SubFolderFolderWatcher);
+            }
+            catch (System.IO.IOException)
+            {
+                e.Cancel = true;
+                MessageBox.Show(folderWatcher, StringTable.MSG_DISK_FULL.Replace("\\n", "\n"), "EOS Utility");
+            }
+        }
+
+        private void showPreferences(object sender, EventArgs e)
+        {
+            appSettings.ShowDialog(mainMenu);
+        }
+
+        #endregion
 
         /// <summary>
         /// The camera the device event names by its port, else the first one connected.
@@ -163,7 +300,7 @@ namespace EOSUtility
 
         /// <summary>
         /// The camera was switched off or disconnected: the program ends, once ShutDownDelay is
-        /// cleared.
+        /// cleared and the remote shooting window's timer dialogs (CloseCancel) are closed.
         /// </summary>
         private void cameraShutDown(object sender, EventArgs e)
         {
@@ -175,7 +312,7 @@ namespace EOSUtility
 
         private void endWhenNotDelayed()
         {
-            if (!ShutDownDelay)
+            if (!ShutDownDelay && (captureView == null || !captureView.CloseCancel))
             {
                 ExitThread();
                 return;
@@ -190,8 +327,10 @@ namespace EOSUtility
         }
 
         /// <summary>
-        /// Closes the session, the camera thread and the SDK, then the windows and the loop. (The
-        /// listening window stays: Mono can't destroy a window that is no control's.)
+        /// Closes the windows, then the session, the camera thread and the SDK, saves the window
+        /// places and ends the loop. The remote shooting window is left alone: it has run its own
+        /// close (which ends the session) or is hidden behind the others. (The listening
+        /// window stays: Mono can't destroy a window that is no control's.)
         /// </summary>
         protected override void ExitThreadCore()
         {
@@ -204,6 +343,20 @@ namespace EOSUtility
             {
                 shutDownTimer.Dispose();
             }
+            foreach (Form window in new Form[] { folderWatcher, selectDownload, mainMenu })
+            {
+                if (window != null && !window.IsDisposed)
+                {
+                    window.Close();
+                }
+            }
+            foreach (Form window in new Form[] { folderWatcher, appSettings })
+            {
+                if (window != null)
+                {
+                    window.Dispose();
+                }
+            }
             if (controller != null)
             {
                 controller.actionPerformedSync("terminate", EventArgs.Empty);
@@ -213,10 +366,7 @@ namespace EOSUtility
             {
                 EDSDK.EdsTerminateSDK();
             }
-            if (!mainMenu.IsDisposed)
-            {
-                mainMenu.Close();
-            }
+            Properties.Settings.Default.Save();
             base.ExitThreadCore();
         }
     }
