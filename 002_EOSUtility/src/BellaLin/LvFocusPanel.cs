@@ -102,7 +102,7 @@ namespace EOSUtility {
 
         private void addQuickAFSeclectItem() {
             comboAfFrameSelect.Items.Clear();
-            int[] maxAvail = (int[]) (cameraController.CameraModel.SpecialProperty("select af area selec mode"));
+            int[] maxAvail = cameraController.CameraModel.SpecialProperty("select af area selec mode") as int[];
             if (maxAvail != null) {
                 // Element 0 decides whether element 1 is read as a FocusAreaEnable mask. For
                 // example, avail 0b10011 = 19 lists Spot, Manual and Auto, in that order.

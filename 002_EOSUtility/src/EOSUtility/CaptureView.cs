@@ -413,7 +413,7 @@ namespace EOSUtility
         private void startSettingTimer()
         {
             // 操作パネルを消すための方策
-            this.settingTimer = new System.Windows.Forms.Timer();
+            this.settingTimer = new System.Windows.Forms.Timer(this.components);
             this.settingTimer.Tick += this.SettingTimer_Tick;
             this.settingTimer.Interval = 1000;
             this.panelOlc2.MouseEnter += this.olc_MouseEnter;
