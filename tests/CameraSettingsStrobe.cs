@@ -158,4 +158,25 @@ public class CameraSettingsStrobeTests : IDisposable
         controller.actionPerformedSync("UIUnLock", new UILockedEventArgs());
         window.Dispose();
     }
+
+    [Fact]
+    public void MyMenuPageOpensTheMyMenuEditorAndTheLensAdjustSettingOfTheCamera()
+    {
+        var page = new MyMenu();
+        form.Controls.Add(page);
+        page.SetCameraController(controller);
+        MenuItemBase[] items = page.Controls.OfType<MenuItemBase>().ToArray();
+        int lenses = -1;
+        OnForm<LensAdjustSetting>(d =>
+        {
+            lenses = Descendants(d).OfType<CustomControl.LensListView>().Single().Items.Count;
+            d.Close();
+        });
+        Raise(items[1], "OnClick", EventArgs.Empty);
+        Assert.True(lenses > 0);
+        bool edited = false;
+        OnForm<MyMenuEditor>(d => { edited = true; d.Close(); });
+        Raise(items[0], "OnClick", EventArgs.Empty);
+        Assert.True(edited);
+    }
 }

@@ -8,6 +8,9 @@ using System.Windows.Forms;
 using Xunit;
 
 // The resources of EOS Utility are compiled by the build from the .resx beside each class.
+// Mono's Windows Forms can't be used from two threads at once: the tests that make windows share
+// one collection, which runs one test at a time.
+[Collection("TaldeRia")]
 public class ResourcesTests
 {
     static readonly Assembly Eos = Assembly.Load("EOS Utility");
@@ -46,6 +49,17 @@ public class ResourcesTests
     public void EveryFormAndControlIsCreatedAndLaidOut()
     {
         var faults = new List<string>();
+        // On a thread of its own, so that nothing the controls leave (timers, a synchronization
+        // context) reaches the next test's message loop.
+        var thread = new System.Threading.Thread(() => CreateAll(faults));
+        thread.SetApartmentState(System.Threading.ApartmentState.STA);
+        thread.Start();
+        thread.Join();
+        Assert.True(faults.Count == 0, string.Join("\n", faults));
+    }
+
+    static void CreateAll(List<string> faults)
+    {
         foreach (Type type in Eos.GetTypes().Where(t => typeof(Control).IsAssignableFrom(t) && !t.IsAbstract && !t.ContainsGenericParameters))
         {
             ConstructorInfo ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
@@ -76,14 +90,6 @@ public class ResourcesTests
                 }
             control.Dispose();
         }
-        // The windows these controls made leave messages behind that would end the next test's
-        // message loop at once.
-        for (int i = 0; i < 10; i++)
-        {
-            Application.DoEvents();
-            System.Threading.Thread.Sleep(20);
-        }
-        Assert.True(faults.Count == 0, string.Join("\n", faults));
     }
 
     static IEnumerable<Control> Descendants(Control parent)

@@ -425,12 +425,13 @@ namespace CustomControl {
             // is then cut shorter by the bar height so the bar is not painted over.
             if (this.items.Count > dcnt) {
                 hs.Visible = true;
-                // A new buffer is created on every resize without disposing the old one.
-                offScreen = new Bitmap(this.ClientSize.Width - 2, this.ClientSize.Height - SCROLL_WIDTH - 1);
+                // A new buffer is created on every resize without disposing the old one. A window
+                // still too small for a buffer (as when its handle is made) gets one of 1 pixel.
+                offScreen = new Bitmap(Math.Max(1, this.ClientSize.Width - 2), Math.Max(1, this.ClientSize.Height - SCROLL_WIDTH - 1));
             } else {
                 hs.Visible = false;
                 hs.Value = 0;
-                offScreen = new Bitmap(this.ClientSize.Width - 2, ClientSize.Height - 2);
+                offScreen = new Bitmap(Math.Max(1, this.ClientSize.Width - 2), Math.Max(1, ClientSize.Height - 2));
             }
 
             if ((viewHCount > 0) && (items.Count > 0)) {
