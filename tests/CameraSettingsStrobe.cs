@@ -165,18 +165,18 @@ public class CameraSettingsStrobeTests : IDisposable
         var page = new MyMenu();
         form.Controls.Add(page);
         page.SetCameraController(controller);
-        MenuItemBase[] items = page.Controls.OfType<MenuItemBase>().ToArray();
+        Button[] buttons = page.Controls.OfType<Button>().ToArray();
         int lenses = -1;
         OnForm<LensAdjustSetting>(d =>
         {
             lenses = Descendants(d).OfType<CustomControl.LensListView>().Single().Items.Count;
             d.Close();
         });
-        Raise(items[1], "OnClick", EventArgs.Empty);
+        buttons[1].PerformClick();
         Assert.True(lenses > 0);
         bool edited = false;
         OnForm<MyMenuEditor>(d => { edited = true; d.Close(); });
-        Raise(items[0], "OnClick", EventArgs.Empty);
+        buttons[0].PerformClick();
         Assert.True(edited);
     }
 }

@@ -108,6 +108,10 @@ sealed class TaldeRiaRun
         timer.Start();
         typeof(WizardStartDlg).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
         timer.Dispose();
+        // The ended program's windows would otherwise stay open for the tests that follow, as
+        // they would not in a process of its own.
+        foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            form.Dispose();
         Assert.False(late, "the program did not end in time; steps left: " + steps.Count);
         Assert.Empty(steps);
     }

@@ -124,6 +124,7 @@ namespace EOSUtility
         public ObjectItemEvent Event
         {
             get { return eventCode; }
+            set { eventCode = value; }
         }
 
         public IntPtr ObjectRef
@@ -158,6 +159,7 @@ namespace EOSUtility
         public List<ObjectItemInfo> Items
         {
             get { return items; }
+            set { items = value; }
         }
 
         /// <summary>
