@@ -25,7 +25,7 @@ namespace EOSUtility
         public event BulbExposureTimeEventHandler BulbExposureTime;
         public event TimerSettingReadyEventHandler TimerSettingReady;
         public event DownloadStartEventHandler DownloadStart;
-        public event DownloadStartEventHandler DownloadStartDT;
+        public event DownloadEventHandler DownloadStartDT;
         public event DownloadEventHandler DownloadComplete;
         public event DownloadEventHandler CompleteDT;
         public event DownloadEventHandler DownloadCompleteThumbnail;
