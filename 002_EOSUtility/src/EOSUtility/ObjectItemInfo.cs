@@ -181,6 +181,18 @@ namespace EOSUtility
             return string.Equals(path, marked, StringComparison.OrdinalIgnoreCase) || items.Exists(i => i.IsIncluded(mark));
         }
 
+        /// <summary>
+        /// Lets go of the camera's reference to the item.
+        /// </summary>
+        public void Dispose()
+        {
+            if (objectRef != IntPtr.Zero)
+            {
+                EDSDK.EdsRelease(objectRef);
+                objectRef = IntPtr.Zero;
+            }
+        }
+
         public virtual bool IsVolume
         {
             get { return false; }
