@@ -165,18 +165,18 @@ public class CameraSettingsStrobeTests : IDisposable
         var page = new MyMenu();
         form.Controls.Add(page);
         page.SetCameraController(controller);
-        Button[] buttons = page.Controls.OfType<Button>().ToArray();
+        MenuItemBase[] items = page.Controls.OfType<MenuItemBase>().ToArray();
         int lenses = -1;
         OnForm<LensAdjustSetting>(d =>
         {
             lenses = Descendants(d).OfType<CustomControl.LensListView>().Single().Items.Count;
             d.Close();
         });
-        buttons[1].PerformClick();
+        Raise(items[1], "OnClick", EventArgs.Empty);
         Assert.True(lenses > 0);
         bool edited = false;
         OnForm<MyMenuEditor>(d => { edited = true; d.Close(); });
-        buttons[0].PerformClick();
+        Raise(items[0], "OnClick", EventArgs.Empty);
         Assert.True(edited);
     }
 }

@@ -25,6 +25,7 @@ public class Downloads : IDisposable
         Assert.Equal(EDSDK.EDS_ERR_OK, EDSDK.EdsInitializeSDK());
         OpenSession();
         Directory.CreateDirectory(saveFolder);
+        Assert.StartsWith(Path.GetTempPath(), Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
         Settings.Reset();
         Settings["SaveFolder"] = saveFolder;
         Settings.Save();
@@ -42,9 +43,19 @@ public class Downloads : IDisposable
         SelectedImageDownload.theTree = null;
     }
 
-    public void Dispose()
+    // Ends the session; the camera keeps no handler of this controller for later tests.
+    void CloseSession()
     {
         controller.actionPerformedSync("terminate", EventArgs.Empty);
+        IntPtr camera = controller.CameraModel.Camera;
+        EDSDK.EdsSetPropertyEventHandler(camera, EDSDK.PropertyEvent_All, null, IntPtr.Zero);
+        EDSDK.EdsSetObjectEventHandler(camera, EDSDK.ObjectEvent_All, null, IntPtr.Zero);
+        EDSDK.EdsSetCameraStateEventHandler(camera, EDSDK.StateEvent_All, null, IntPtr.Zero);
+    }
+
+    public void Dispose()
+    {
+        CloseSession();
         Directory.Delete(saveFolder, true);
         Directory.Delete(card, true);
         Environment.SetEnvironmentVariable("EDSDK_CARD", null);
@@ -126,7 +137,7 @@ public class Downloads : IDisposable
         Assert.True(AutoDownload(0));
         Assert.Equal(Directory.GetFiles(card, "*.JPG", SearchOption.AllDirectories).Length, Directory.GetFiles(saveFolder, "*", SearchOption.AllDirectories).Length);
         // The card marks what was downloaded; the next session finds nothing new.
-        controller.actionPerformedSync("terminate", EventArgs.Empty);
+        CloseSession();
         OpenSession();
         Assert.False(AutoDownload(0));
     }

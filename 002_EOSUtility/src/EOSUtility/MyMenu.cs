@@ -1,81 +1,80 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace EOSUtility
 {
 	/// <summary>
-	/// マイメニュータブ：カメラのマイメニューに登録された項目の数を示し、その編集画面
-	/// （MyMenuEditor）を開く。 For a camera with lens aberration correction it also opens the lens
-	/// adjust setting (LensAdjustSetting).
+	/// The capture window's "My Menu" page: it opens the editor of the camera's my menu and, for a
+	/// camera with lens aberration correction, the lens adjust setting.
 	/// </summary>
 	public class MyMenu : UserControl
 	{
-		private const uint MyMenuPropertyID = 0x0000000E;
 		private CameraController cameraController;
-		private Label label = new Label();
-		private Button buttonEdit = new Button();
-		private Button buttonLensAdjust = new Button();
+		private MenuItemBase menuMyMenu = new MenuItemBase();
+		private MenuItemBase menuLensAdjust = new MenuItemBase();
 
 		public MyMenu()
 		{
-			label.ForeColor = Color.White;
-			label.Location = new Point(8, 8);
-			label.Size = new Size(220, 40);
-			buttonEdit.Text = "My Menu...";
-			buttonEdit.BackColor = SystemColors.Control;
-			buttonEdit.Location = new Point(8, 52);
-			buttonEdit.Size = new Size(120, 23);
-			buttonEdit.Click += new EventHandler(buttonEdit_Click);
-			buttonLensAdjust.Text = StringTable.STR_LENS_ADJUST_SETTING;
-			buttonLensAdjust.BackColor = SystemColors.Control;
-			buttonLensAdjust.Location = new Point(134, 52);
-			buttonLensAdjust.Size = new Size(120, 23);
-			buttonLensAdjust.Click += new EventHandler(buttonLensAdjust_Click);
-			this.Controls.AddRange(new Control[] { label, buttonEdit, buttonLensAdjust });
+			// Each item is named by the title of the window it opens.
+			menuMyMenu.TextItem = new ComponentResourceManager(typeof(MyMenuEditor)).GetString("$this.Text");
+			menuLensAdjust.TextItem = StringTable.STR_LENS_ADJUST_SETTING;
+			foreach (MenuItemBase item in new MenuItemBase[] { menuMyMenu, menuLensAdjust })
+			{
+				item.BackColor = Color.FromArgb(87, 87, 87);
+				item.ForeColor = Color.White;
+				item.ItemWidth = 240;
+				item.Size = new Size(250, 30);
+				item.Location = new Point(8, 8 + this.Controls.Count * 36);
+				item.Enabled = false;
+				item.Click += new EventHandler(this.menuItem_Selected);
+				item.KeyDown += new KeyEventHandler(this.menuItem_KeyDown);
+				this.Controls.Add(item);
+			}
+			this.Size = new Size(266, 80);
 		}
 
 		public void SetCameraController(CameraController cameraController)
 		{
 			this.cameraController = cameraController;
-			this.Enabled = cameraController.CameraModel.IsSupportMyMenu;
-			buttonLensAdjust.Visible = cameraController.CameraModel.IsSupportLensAdjust;
-			cameraController.CameraModel.PropertyChanged += new PropertyChangedEventHandler(updateValue);
-			update();
+			CameraModel model = cameraController.CameraModel;
+			menuMyMenu.Enabled = model.IsSupportMyMenu;
+			menuLensAdjust.Enabled = model.IsSupportLensAdjust;
 		}
 
-		private void updateValue(object sender, PropertyChangedEventArgs e)
+		/// <summary>
+		/// The Return key acts the same as a click.
+		/// </summary>
+		private void menuItem_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.PropertyID != MyMenuPropertyID)
-				return;
-			if (this.InvokeRequired)
+			if (e.KeyCode == Keys.Return)
 			{
-				this.BeginInvoke(new PropertyChangedEventHandler(updateValue), sender, e);
-				return;
-			}
-			update();
-		}
-
-		private void update()
-		{
-			label.Text = "My Menu: " + cameraController.CameraModel.MyMenu.Length;
-		}
-
-		private void buttonEdit_Click(object sender, EventArgs e)
-		{
-			using (MyMenuEditor editor = new MyMenuEditor())
-			{
-				editor.setCameraController(cameraController);
-				editor.ShowDialog(this);
+				this.menuItem_Selected(sender, e);
 			}
 		}
 
-		private void buttonLensAdjust_Click(object sender, EventArgs e)
+		private void menuItem_Selected(object sender, EventArgs e)
 		{
-			using (LensAdjustSetting dialog = new LensAdjustSetting())
+			if (this.cameraController == null)
 			{
-				dialog.setCameraController(cameraController);
-				dialog.ShowDialog(this);
+				return;
+			}
+			if (sender == menuMyMenu)
+			{
+				using (MyMenuEditor dlg = new MyMenuEditor())
+				{
+					dlg.setCameraController(this.cameraController);
+					dlg.ShowDialog(this.ParentForm);
+				}
+			}
+			if (sender == menuLensAdjust)
+			{
+				using (LensAdjustSetting dlg = new LensAdjustSetting())
+				{
+					dlg.setCameraController(this.cameraController);
+					dlg.ShowDialog(this.ParentForm);
+				}
 			}
 		}
 	}
