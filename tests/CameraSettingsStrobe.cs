@@ -33,6 +33,9 @@ public class CameraSettingsStrobeTests : IDisposable
     public void Dispose()
     {
         form.Dispose();
+        // The camera's last events are taken before the session ends, so none is left for the
+        // next test.
+        controller.actionPerformedSync("delay", new DelayEventArgs(100));
         controller.actionPerformedSync("terminate", EventArgs.Empty);
     }
 
