@@ -599,7 +599,7 @@ uint32_t EdsSecBackupLogicalXMC(void *inDeviceRef, uint32_t inXMCIndex, const ch
     return err;
 }
 
-/* Reads a backup from the stream and writes it, in steps, onto a blank card. */
+/* Takes a backup from the stream in steps, checks it and writes it onto a blank card. */
 uint32_t EdsSecRestoreLogicalXMC(void *inDeviceRef, uint32_t inXMCIndex, const char *inPassword,
                                  void *inRestoreStream)
 {
@@ -619,6 +619,10 @@ uint32_t EdsSecRestoreLogicalXMC(void *inDeviceRef, uint32_t inXMCIndex, const c
     }
     if (err != EDS_ERR_OK)
         return err;
+    for (int step = 1; step <= STEPS; step++) {
+        usleep(STEP_MS * 1000);
+        report(dev, 100 * step / STEPS);
+    }
     data[length] = '\0';
     char *text = strchr(data, '\n');
     unsigned password_check, content_check;
@@ -633,10 +637,6 @@ uint32_t EdsSecRestoreLogicalXMC(void *inDeviceRef, uint32_t inXMCIndex, const c
     if (fnv(text, text_length, 2166136261u) != content_check || !parse_card(text, &restored)
         || restored.id == 0)
         return ERR_INVALID_BACKUP_FILE;
-    for (int step = 1; step <= STEPS; step++) {
-        usleep(STEP_MS * 1000);
-        report(dev, 100 * step / STEPS);
-    }
     dev->card = restored;
     return save(dev);
 }

@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using TaldeRia;
 using Xunit;
 
@@ -25,9 +29,10 @@ sealed class TaldeRiaRun
         Insert(serial);
     }
 
-    public void Insert(uint serial)
+    public TaldeRiaRun Insert(uint serial)
     {
         File.WriteAllText(Path.Combine(CardDir, "reader"), serial + "\n");
+        return this;
     }
 
     public string Card(uint serial = 1001)
@@ -59,6 +64,12 @@ sealed class TaldeRiaRun
         return this;
     }
 
+    // Waits for the progress dialog and keeps its title and text.
+    public TaldeRiaRun Progress()
+    {
+        return On<ProgressDlg>(d => Messages.Add(d.Text + ": " + d.RWString));
+    }
+
     // Logs on as the administrator and waits for the main menu.
     public TaldeRiaRun LogOn(string user = Admin, string pass = AdminPass)
     {
@@ -71,15 +82,46 @@ sealed class TaldeRiaRun
         return On<OSKMenuDlg>(d => Click(d, "OSKUtilExit")).Answer(DialogResult.Yes);
     }
 
+    // Every run of the program is on this one thread, as it would be in its own process.
+    static readonly BlockingCollection<Action> uiWork = StartUiThread();
+
+    static BlockingCollection<Action> StartUiThread()
+    {
+        var work = new BlockingCollection<Action>();
+        var thread = new Thread(() => { foreach (Action action in work.GetConsumingEnumerable()) action(); }) { IsBackground = true };
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+        return work;
+    }
+
     // Runs the program until it ends; fails if it does not end within the time or steps are left.
     public void Run(int seconds = 60)
+    {
+        Exception error = null;
+        var done = new ManualResetEventSlim();
+        uiWork.Add(() =>
+        {
+            try { RunHere(seconds); }
+            catch (Exception e) { error = e; }
+            finally { done.Set(); }
+        });
+        Assert.True(done.Wait(TimeSpan.FromSeconds(seconds + 30)), "the program hung");
+        if (error != null)
+        {
+            ExceptionDispatchInfo.Capture(error is TargetInvocationException ? error.InnerException : error).Throw();
+        }
+    }
+
+    void RunHere(int seconds)
     {
         Environment.SetEnvironmentVariable("EDS_SECURITY_CARD_DIR", CardDir);
         DateTime end = DateTime.Now.AddSeconds(seconds);
         bool late = false, acting = false;
+        var seen = new HashSet<Form>();
         var timer = new Timer { Interval = 50 };
         timer.Tick += delegate
         {
+            seen.UnionWith(Application.OpenForms.Cast<Form>());
             if (!late && DateTime.Now > end)
             {
                 late = true;
@@ -90,7 +132,7 @@ sealed class TaldeRiaRun
             {
                 box.DialogResult = DialogResult.Yes;
             }
-            if (late || acting || steps.Count == 0)
+            if (late || acting || steps.Count == 0 || Closing())
             {
                 return;
             }
@@ -108,8 +150,23 @@ sealed class TaldeRiaRun
         timer.Start();
         typeof(WizardStartDlg).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
         timer.Dispose();
+        // The program's windows would otherwise stay into the next run, or be finalized later on
+        // another thread.
+        foreach (Form form in seen.Union(Application.OpenForms.Cast<Form>()).ToList())
+        {
+            form.Dispose();
+        }
         Assert.False(late, "the program did not end in time; steps left: " + steps.Count);
         Assert.Empty(steps);
+    }
+
+    // Whether a modal dialog has ended but its ShowDialog, further down this stack, has not
+    // returned yet: its owner's code is not done.
+    static bool Closing()
+    {
+        int calls = new System.Diagnostics.StackTrace().GetFrames()
+            .Count(f => f.GetMethod().Name == "ShowDialog" && f.GetMethod().GetParameters().Length == 1);
+        return calls > Application.OpenForms.Cast<Form>().Count(f => f.Modal);
     }
 
     static bool IsMessageBox(Form f)
@@ -118,13 +175,14 @@ sealed class TaldeRiaRun
     }
 
     // The visible form that matches, if nothing is open above it: message boxes above the
-    // progress dialog, above other modal dialogs, above the other windows.
+    // progress dialog, above other modal dialogs, above the other windows. A modal dialog is
+    // open until its ShowDialog returns.
     static Form Front(Func<Form, bool> match)
     {
         Func<Form, int> rank = f => IsMessageBox(f) ? 3 : f is ProgressDlg ? 2 : f.Modal ? 1 : 0;
-        var shown = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
-        Form found = shown.FirstOrDefault(match);
-        return found != null && !shown.Any(f => rank(f) > rank(found)) ? found : null;
+        var open = Application.OpenForms.Cast<Form>().Where(f => f.Visible || f.Modal).ToList();
+        Form found = open.FirstOrDefault(f => f.Visible && match(f));
+        return found != null && !open.Any(f => rank(f) > rank(found)) ? found : null;
     }
 
     public static T Get<T>(Control form, string name) where T : Control

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using Microsoft.VisualBasic.ApplicationServices;
@@ -287,7 +288,28 @@ namespace TaldeRia
             }
 
             // Because ShutdownStyle is AfterMainFormCloses, closing MainForm ends the application.
-            MainForm.Close();
+            // Under Mono it must close from the main message loop, not from a modal dialog's: a
+            // dialog still open is ended first, and MainForm closed once its loop has returned.
+            Form[] dialogs = Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray();
+            if (dialogs.Length == 0)
+            {
+                MainForm.Close();
+                return;
+            }
+            EventHandler closeAfterDialogs = null;
+            closeAfterDialogs = delegate
+            {
+                if (!dialogs.Any(f => f.Modal))
+                {
+                    Application.Idle -= closeAfterDialogs;
+                    MainForm.Close();
+                }
+            };
+            Application.Idle += closeAfterDialogs;
+            foreach (Form dialog in dialogs)
+            {
+                dialog.DialogResult = DialogResult.OK;
+            }
         }
 
         void OnClose(object sender, EventArgs e)
