@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace BellaLin {
+namespace EOSUtility {
 	/// <summary>
 	/// Runs an interval series: counts down a start delay, then fires one shot or bulb exposure per
 	/// interval. It keeps the succeeded, failed and remaining counts, which subclasses show through
@@ -353,7 +353,7 @@ namespace BellaLin {
 
 			this.WaitTimeSecond = 0;
 
-			if (this.IsExposuring && this.IsBulb && this.cameraController.CameraModel.TypeOfRelease != CameraModelBase.ReleaseType.ModeAdjust) {
+			if (this.IsExposuring && this.IsBulb && this.cameraController.CameraModel.TypeOfRelease != TypeOfRelease.OnCamera) {
 				this.stopBulbRelease();
 				this.BulbTotalTimeSecond = 0;
 				this.IsExposuring = false;
@@ -500,7 +500,7 @@ namespace BellaLin {
 		}
 
 		protected virtual void updateValue(Object sender, PropertyChangedEventArgs e) {
-			if (e.PropertyID == EdsSDK.PropID_AEMode || e.PropertyID == EdsSDK.PropID_Tv) {
+			if (e.PropertyID == EDSDKLib.EDSDK.PropID_AEMode || e.PropertyID == EDSDKLib.EDSDK.PropID_Tv) {
 				if (this.InvokeRequired) {
 					PropertyChangedEventHandler d = new PropertyChangedEventHandler(this.updateValue);
 					this.BeginInvoke(d, new object[] { sender, e });

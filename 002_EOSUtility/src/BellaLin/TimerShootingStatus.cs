@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-namespace BellaLin {
+namespace EOSUtility {
 	/// <summary>
 	/// Subscribes to camera events on load, starts the series and shows the countdown, the counts
 	/// and the bulb exposure time.
@@ -99,7 +99,7 @@ namespace BellaLin {
 		/// change aborts the series.
 		/// </summary>
 		protected override void updateValue(Object sender, PropertyChangedEventArgs e) {
-			if (e.PropertyID == EdsSDK.PropID_AEMode) {	// AEモードが変更された場合(終了)
+			if (e.PropertyID == EDSDKLib.EDSDK.PropID_AEMode) {	// AEモードが変更された場合(終了)
 				if (this.InvokeRequired) {
 					PropertyChangedEventHandler d = new PropertyChangedEventHandler(this.updateValue);
 					this.BeginInvoke(d, new object[] { sender, e });
@@ -108,7 +108,7 @@ namespace BellaLin {
 				base.fail();
 			}
 			
-			if (e.PropertyID == EdsSDK.PropID_Tv) {	// バルブで設定が変更された場合(終了)
+			if (e.PropertyID == EDSDKLib.EDSDK.PropID_Tv) {	// バルブで設定が変更された場合(終了)
 				if (this.InvokeRequired) {
 					PropertyChangedEventHandler d = new PropertyChangedEventHandler(this.updateValue);
 					this.BeginInvoke(d, new object[] { sender, e });

@@ -570,7 +570,7 @@ namespace EOSUtility
 					else if (cameraModel.IsSupportAEModeMovie && evfMode == (uint)EDSDK.EvfMode.Movie)
 					{
 						if ((cameraModel.AEMode != (uint)EDSDK.AEMode.HighSpeedShutter) ||
-							(cameraModel.AEModeMovie != (uint)EDSDK.AEMode_Movie.Manual_Movie) ||
+							(cameraModel.AEModeMovie != EDSDK.AEMode_Manual) ||
 							(LiveViewMovieFuncSettingEx.decodeMovieParam(cameraModel.MovieParam).zoom != 0))
 						{
 							return false;
@@ -998,9 +998,9 @@ namespace EOSUtility
 				// グリッド表示
 				if (isDrawGrid)
 				{
-					if (this.btnSelectGrid.SelectPattern == LvGridButton.PATTERN_CUSTOM)
+					if (this.btnSelectGrid.SelectPattern == (uint)LvGridButton.PatternType.SetGridNum)
 					{
-						LiveViewPaint.DrawCustomGrid(e.Graphics, getImageRectangle(), AppSettings.Default.LvGridNumHrizon, AppSettings.Default.LvGridNumVertical);
+						LiveViewPaint.DrawCrossGrid(e.Graphics, getImageRectangle(), AppSettings.Default.LvGridNumHrizon, AppSettings.Default.LvGridNumVertical);
 					}
 					else
 					{
