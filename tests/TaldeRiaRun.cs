@@ -35,13 +35,8 @@ sealed class TaldeRiaRun
         return this;
     }
 
-    public string Card(uint serial = 1001)
-    {
-        string path = Path.Combine(CardDir, serial + ".card");
-        return File.Exists(path) ? File.ReadAllText(path) : "";
-    }
-
-    // Writes an active card holding the administrator and the given extra lines.
+    // Writes an active card, in the stand-in reader's card file, holding the administrator and the
+    // given extra lines.
     public void ActiveCard(string extra = "", uint serial = 1001)
     {
         File.WriteAllText(Path.Combine(CardDir, serial + ".card"), "id 7\nuser 1\t" + Admin + "\t" + AdminPass + "\n" + extra);
