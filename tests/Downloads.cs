@@ -239,4 +239,20 @@ public class Downloads : IDisposable
             dialog.Close();
         }
     }
+
+    // A custom folder rule is edited as text with its keywords named, and comes back unchanged;
+    // the presets come first in the list the preferences offer.
+    [Fact]
+    public void CustomFolderRuleComesBackFromItsText()
+    {
+        using (FolderNameCustomizeDlg dialog = new FolderNameCustomizeDlg())
+        {
+            dialog.setRule(1, "<5>|\\|<1>|");
+            string[] texts = dialog.getText().ToArray();
+            Assert.Equal(3 + 3, texts.Length);
+            Assert.DoesNotContain("<5>", texts[3]);
+            Assert.Equal("<5>|\\|<1>|", dialog.getRule(1));
+            Assert.Equal("", dialog.getRule(2));
+        }
+    }
 }
