@@ -44,6 +44,7 @@ namespace EDSDKLib
 		public class EdsErrorID
 		{
 			public const uint OK = EDS_ERR_OK;
+			public const uint DEVICE_BUSY = EDS_ERR_DEVICE_BUSY;
 		}
 
 		public class EDS_ERR : EdsErrorID
