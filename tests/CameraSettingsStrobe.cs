@@ -133,12 +133,12 @@ public class CameraSettingsStrobeTests : IDisposable
         var desc = new PictureStyleDesc();
         form.Controls.Add(desc);
         desc.setCameraController(controller);
-        // Landscape's default sharpness is 4; the camera holds 3 (the stand-in raises no event
-        // for the descriptions, so it is read as the camera would announce it).
+        // Landscape's default sharpness is 4; the camera is given 1 first.
+        controller.actionPerformed("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_PictureStyleDesc, (int)EDSDK.PictureStyle_Landscape,
+            System.Runtime.InteropServices.Marshal.SizeOf(typeof(EDSDK.EdsPictureStyleDesc)), new EDSDK.EdsPictureStyleDesc { sharpness = 1 }));
         controller.actionPerformed("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_PictureStyle, 0, 4, EDSDK.PictureStyle_Landscape));
-        controller.actionPerformed("getproperty", new PropertyChangedEventArgs(EDSDK.PropID_PictureStyleDesc, (int)EDSDK.PictureStyle_Landscape));
-        Until(() => model.PictureStyle == EDSDK.PictureStyle_Landscape && model.PictureStyleLandscapeDesc.sharpness == 3);
-        Until(() => Find<Control>(desc, "labelTitle").Text.Length > 0);
+        Until(() => model.PictureStyle == EDSDK.PictureStyle_Landscape && model.PictureStyleLandscapeDesc.sharpness == 1);
+        Until(() => Find<Control>(desc, "labelTitle").Text.Contains(" : "));
         Raise(Find<Control>(desc, "btnDefault"), "OnClick", EventArgs.Empty);
         Until(() => model.PictureStyleLandscapeDesc.sharpness == 4);
         controller.actionPerformed("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_PictureStyle, 0, 4, EDSDK.PictureStyle_Standard));
