@@ -309,6 +309,10 @@ namespace EOSUtility
                 }
                 queue.Clear();
             }
+            // The SDK must not call back into handlers that go away with this controller.
+            EDSDK.EdsSetPropertyEventHandler(model.Camera, EDSDK.PropertyEvent_All, null, IntPtr.Zero);
+            EDSDK.EdsSetObjectEventHandler(model.Camera, EDSDK.ObjectEvent_All, null, IntPtr.Zero);
+            EDSDK.EdsSetCameraStateEventHandler(model.Camera, EDSDK.StateEvent_All, null, IntPtr.Zero);
         }
 
         /// <summary>
