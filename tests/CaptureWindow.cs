@@ -88,4 +88,14 @@ public class CaptureWindowTests : IDisposable
         Application.OpenForms.OfType<FitView>().Single().Close();
         Until(() => (model.EvfOutputDevice & EDSDK.EvfOutputDevice_PC) == 0);
     }
+
+    [Fact]
+    public void TheApertureKeysStepTheCameraThroughItsApertures()
+    {
+        Until(() => Find("olcAv").Text == "F5.6");
+        // C steps the aperture to the next value the camera lists (0x30 F5.6 -> 0x33 F6.3).
+        view.GetType().GetMethod("CaptureView_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .Invoke(view, new object[] { view, new KeyEventArgs(Keys.C) });
+        Until(() => Convert.ToUInt32(model.getProperty(EDSDK.PropID_Av, 0)) == 0x33 && Find("olcAv").Text == "F6.3");
+    }
 }
