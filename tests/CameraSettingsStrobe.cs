@@ -33,6 +33,9 @@ public class CameraSettingsStrobeTests : IDisposable
     public void Dispose()
     {
         form.Dispose();
+        // The camera's last events are taken before the session ends, so none is left for the
+        // next test.
+        controller.actionPerformedSync("delay", new DelayEventArgs(100));
         controller.actionPerformedSync("terminate", EventArgs.Empty);
     }
 
@@ -125,6 +128,24 @@ public class CameraSettingsStrobeTests : IDisposable
     }
 
     [Fact]
+    public void PictureStyleDescriptionPutsBackTheDefaultsOfTheCameraStyle()
+    {
+        var desc = new PictureStyleDesc();
+        form.Controls.Add(desc);
+        desc.setCameraController(controller);
+        // Landscape's default sharpness is 4; the camera is given 1 first.
+        controller.actionPerformed("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_PictureStyleDesc, (int)EDSDK.PictureStyle_Landscape,
+            System.Runtime.InteropServices.Marshal.SizeOf(typeof(EDSDK.EdsPictureStyleDesc)), new EDSDK.EdsPictureStyleDesc { sharpness = 1 }));
+        controller.actionPerformed("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_PictureStyle, 0, 4, EDSDK.PictureStyle_Landscape));
+        Until(() => model.PictureStyle == EDSDK.PictureStyle_Landscape && model.PictureStyleLandscapeDesc.sharpness == 1);
+        Until(() => Find<Control>(desc, "labelTitle").Text.Contains(" : "));
+        Raise(Find<Control>(desc, "btnDefault"), "OnClick", EventArgs.Empty);
+        Until(() => model.PictureStyleLandscapeDesc.sharpness == 4);
+        controller.actionPerformed("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_PictureStyle, 0, 4, EDSDK.PictureStyle_Standard));
+        Until(() => model.PictureStyle == EDSDK.PictureStyle_Standard);
+    }
+
+    [Fact]
     public void WhiteBalanceShiftSetsTheGridStepUnderThePointer()
     {
         var shift = new WhiteBalanceShift();
@@ -157,5 +178,26 @@ public class CameraSettingsStrobeTests : IDisposable
         Until(() => model.UILockCount == 1);
         controller.actionPerformedSync("UIUnLock", new UILockedEventArgs());
         window.Dispose();
+    }
+
+    [Fact]
+    public void MyMenuPageOpensTheMyMenuEditorAndTheLensAdjustSettingOfTheCamera()
+    {
+        var page = new MyMenu();
+        form.Controls.Add(page);
+        page.SetCameraController(controller);
+        MenuItemBase[] items = page.Controls.OfType<MenuItemBase>().ToArray();
+        int lenses = -1;
+        OnForm<LensAdjustSetting>(d =>
+        {
+            lenses = Descendants(d).OfType<CustomControl.LensListView>().Single().Items.Count;
+            d.Close();
+        });
+        Raise(items[1], "OnClick", EventArgs.Empty);
+        Assert.True(lenses > 0);
+        bool edited = false;
+        OnForm<MyMenuEditor>(d => { edited = true; d.Close(); });
+        Raise(items[0], "OnClick", EventArgs.Empty);
+        Assert.True(edited);
     }
 }

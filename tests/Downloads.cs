@@ -25,6 +25,7 @@ public class Downloads : IDisposable
         Assert.Equal(EDSDK.EDS_ERR_OK, EDSDK.EdsInitializeSDK());
         OpenSession();
         Directory.CreateDirectory(saveFolder);
+        Assert.StartsWith(Path.GetTempPath(), Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
         Settings.Reset();
         Settings["SaveFolder"] = saveFolder;
         Settings.Save();
@@ -42,9 +43,19 @@ public class Downloads : IDisposable
         SelectedImageDownload.theTree = null;
     }
 
-    public void Dispose()
+    // Ends the session; the camera keeps no handler of this controller for later tests.
+    void CloseSession()
     {
         controller.actionPerformedSync("terminate", EventArgs.Empty);
+        IntPtr camera = controller.CameraModel.Camera;
+        EDSDK.EdsSetPropertyEventHandler(camera, EDSDK.PropertyEvent_All, null, IntPtr.Zero);
+        EDSDK.EdsSetObjectEventHandler(camera, EDSDK.ObjectEvent_All, null, IntPtr.Zero);
+        EDSDK.EdsSetCameraStateEventHandler(camera, EDSDK.StateEvent_All, null, IntPtr.Zero);
+    }
+
+    public void Dispose()
+    {
+        CloseSession();
         Directory.Delete(saveFolder, true);
         Directory.Delete(card, true);
         Environment.SetEnvironmentVariable("EDSDK_CARD", null);
@@ -126,7 +137,7 @@ public class Downloads : IDisposable
         Assert.True(AutoDownload(0));
         Assert.Equal(Directory.GetFiles(card, "*.JPG", SearchOption.AllDirectories).Length, Directory.GetFiles(saveFolder, "*", SearchOption.AllDirectories).Length);
         // The card marks what was downloaded; the next session finds nothing new.
-        controller.actionPerformedSync("terminate", EventArgs.Empty);
+        CloseSession();
         OpenSession();
         Assert.False(AutoDownload(0));
     }
@@ -200,5 +211,48 @@ public class Downloads : IDisposable
         Assert.True(File.Exists(Path.Combine(saveFolder, "TRIP_0008_1.JPG")));
         Settings.Reload();
         Assert.Equal(9, Settings["FileNameNumber"]);
+    }
+
+    [Fact]
+    public void MusicSettingsRegisterAWaveFileOnTheCard()
+    {
+        // One second of 16-bit stereo silence at 44.1 kHz.
+        string wave = Path.Combine(saveFolder, "Tune.wav");
+        using (BinaryWriter w = new BinaryWriter(File.Create(wave)))
+        {
+            int data = 44100 * 4;
+            w.Write("RIFF".ToCharArray()); w.Write(36 + data); w.Write("WAVEfmt ".ToCharArray());
+            w.Write(16); w.Write((short)1); w.Write((short)2); w.Write(44100); w.Write(44100 * 4); w.Write((short)4); w.Write((short)16);
+            w.Write("data".ToCharArray()); w.Write(data); w.Write(new byte[data]);
+        }
+        Assert.Equal(EDSDK.EDS_ERR_OK, controller.actionPerformedSync("getVolumeInfo", EventArgs.Empty));
+        using (BGMSettingDlg dialog = new BGMSettingDlg())
+        {
+            Assert.True(dialog.SetCameraController(controller));
+            dialog.Show();
+            // The file the user picks in the open dialog.
+            dialog.GetType().GetMethod("musicFileAdd", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { wave, true });
+            // Clicked from the message loop, where the confirmation is answered.
+            dialog.BeginInvoke((Action)(() => Click(Field<Button>(dialog, "buttonRegist"))));
+            Until("registration", () => dialog.Enabled && Directory.Exists(Path.Combine(card, "MUSIC")) && Directory.GetFiles(Path.Combine(card, "MUSIC")).Length == 1,
+                f => { if (f.GetType().Name == "MessageBoxForm") f.DialogResult = DialogResult.OK; });
+            dialog.Close();
+        }
+    }
+
+    // A custom folder rule is edited as text with its keywords named, and comes back unchanged;
+    // the presets come first in the list the preferences offer.
+    [Fact]
+    public void CustomFolderRuleComesBackFromItsText()
+    {
+        using (FolderNameCustomizeDlg dialog = new FolderNameCustomizeDlg())
+        {
+            dialog.setRule(1, "<5>|\\|<1>|");
+            string[] texts = dialog.getText().ToArray();
+            Assert.Equal(3 + 3, texts.Length);
+            Assert.DoesNotContain("<5>", texts[3]);
+            Assert.Equal("<5>|\\|<1>|", dialog.getRule(1));
+            Assert.Equal("", dialog.getRule(2));
+        }
     }
 }

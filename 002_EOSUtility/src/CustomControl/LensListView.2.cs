@@ -422,16 +422,16 @@ namespace CustomControl {
             // Each click on the arrows or the track moves one column.
             hs.SmallChange = hs.LargeChange = 1;
             // The bar appears once the items overflow a single column at full height. The buffer
-            // is then cut shorter by the bar height so the bar is not painted over. A control not
-            // laid out yet (its handle is made in the constructor, at size 0) gets a 1-pixel buffer.
+            // is then cut shorter by the bar height so the bar is not painted over.
             if (this.items.Count > dcnt) {
                 hs.Visible = true;
-                // A new buffer is created on every resize without disposing the old one.
-                offScreen = new Bitmap(Math.Max(this.ClientSize.Width - 2, 1), Math.Max(this.ClientSize.Height - SCROLL_WIDTH - 1, 1));
+                // A new buffer is created on every resize without disposing the old one. A window
+                // still too small for a buffer (as when its handle is made) gets one of 1 pixel.
+                offScreen = new Bitmap(Math.Max(1, this.ClientSize.Width - 2), Math.Max(1, this.ClientSize.Height - SCROLL_WIDTH - 1));
             } else {
                 hs.Visible = false;
                 hs.Value = 0;
-                offScreen = new Bitmap(Math.Max(this.ClientSize.Width - 2, 1), Math.Max(ClientSize.Height - 2, 1));
+                offScreen = new Bitmap(Math.Max(1, this.ClientSize.Width - 2), Math.Max(1, ClientSize.Height - 2));
             }
 
             if ((viewHCount > 0) && (items.Count > 0)) {
