@@ -374,15 +374,10 @@ EdsError EdsInitializeSDK(void)
     return eds_the_camera() == NULL ? EDS_ERR_MEM_ALLOC_FAILED : EDS_ERR_OK;
 }
 
-/* The SDK lets go of the program's callbacks with the session. */
 EdsError EdsTerminateSDK(void)
 {
-    if (camera != NULL) {
-        pthread_mutex_lock(&lock);
+    if (camera != NULL)
         camera->session = 0;
-        camera->on_property = camera->on_object = camera->on_state = (handler_slot){ 0 };
-        pthread_mutex_unlock(&lock);
-    }
     return EDS_ERR_OK;
 }
 

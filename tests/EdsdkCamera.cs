@@ -23,8 +23,6 @@ public class EdsdkCameraTests : IDisposable
     {
         card = CopyCard();
         Environment.SetEnvironmentVariable("EDSDK_CARD", card);
-        // A controller of an earlier test may have left its callbacks with the SDK.
-        EDSDK.EdsTerminateSDK();
         Assert.Equal(OK, EDSDK.EdsInitializeSDK());
         IntPtr list;
         int count;
@@ -260,7 +258,5 @@ public class EdsdkCameraTests : IDisposable
             Assert.Equal((int)(info.Width * info.Height), pixels);
         }
         EDSDK.EdsRelease(evf);
-        // The camera outlives the session: its live view goes back to off for the next tests.
-        Assert.Equal(OK, EDSDK.EdsSetPropertyData(camera, EDSDK.PropID_Evf_OutputDevice, 0, 4, (object)0u));
     }
 }

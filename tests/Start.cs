@@ -120,10 +120,19 @@ public class StartTests
         }
     }
 
+    // The simulated camera keeps what earlier tests set: its live view is off, as when it is
+    // switched on (only then does the remote shooting window let the user leave).
+    static App StartedWithoutLiveView()
+    {
+        App app = Started();
+        Assert.Equal(EDSDK.EDS_ERR_OK, app.CameraController.actionPerformedSync("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_Evf_OutputDevice, 0, 4, 0u)));
+        return app;
+    }
+
     [Fact]
     public void RemoteShootingOpensFromTheMainWindowAndGoesBackToIt()
     {
-        App app = Started();
+        App app = StartedWithoutLiveView();
         ((Button)Find(app.MainMenu, "btnCapture")).PerformClick();
         Assert.True(app.CaptureView.Visible);
         Assert.False(app.MainMenu.Visible);
@@ -184,7 +193,7 @@ public class StartTests
     public void SelectedImageDownloadOpensFromTheMainWindowAndSwitchesToRemoteShooting()
     {
         SelectedImageDownload.theTree = null;
-        App app = Started();
+        App app = StartedWithoutLiveView();
         ((Button)Find(app.MainMenu, "btnSelectDownload")).PerformClick();
         Assert.True(app.SelectedImageDownload.Visible);
         Assert.False(app.MainMenu.Visible);
