@@ -179,10 +179,9 @@ public class StartTests
         {
             SelectedImageDownload.theTree = null;
             App app = Started();
-            int images = Directory.GetFiles(card, "*.JPG", SearchOption.AllDirectories).Length;
+            string[] images = Directory.GetFiles(card, "*.JPG", SearchOption.AllDirectories).Select(Path.GetFileName).OrderBy(n => n).ToArray();
             ((Button)Find(app.MainMenu, "btnDownload")).PerformClick();
-            Until(() => Saved(saveFolder).Length == images);
-            Assert.Equal(images, Saved(saveFolder).Length);
+            Assert.Equal(images, Saved(saveFolder));
             app.MainMenu.Close();
         });
     }
