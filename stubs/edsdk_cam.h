@@ -141,6 +141,8 @@ EdsBaseRef eds_camera_ref(void);
 void eds_queue_object_event(uint32_t event, EdsBaseRef ref);
 void eds_queue_state_event(uint32_t event, uint32_t param);
 void eds_queue_property_event(uint32_t event, uint32_t id, uint32_t param);
+/* Tells the program that the shots left changed (after a shot, a format, a delete, an upload). */
+void eds_shots_changed(void);
 int eds_session_open(EdsBaseRef camera);
 
 /* The card (edsdk_card.c). */

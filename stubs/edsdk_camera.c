@@ -16,6 +16,7 @@
 #define EVF_W 640
 #define EVF_H 427
 #define TV_BULB 0x0C
+#define AE_BULB 4
 #define PICTURE_BYTES 200000 /* what a picture takes on the card, for the shots left */
 
 typedef uint32_t (*EdsPropertyEventHandler)(uint32_t event, uint32_t id, uint32_t param, void *context);
@@ -38,7 +39,7 @@ struct eds_camera {
     int ui_locked, direct_transfer;
     handler_slot on_property, on_object, on_state;
     event *events, *last_event;
-    time_t bulb_start;
+    time_t bulb_start, bulb_told;
     int bulb;
     uint32_t frame;
 };
@@ -291,6 +292,13 @@ void eds_queue_property_event(uint32_t ev, uint32_t id, uint32_t param)
     queue(0, ev, id, param, NULL);
 }
 
+/* The shots left changed with the card's free space. */
+void eds_shots_changed(void)
+{
+    if (camera != NULL)
+        eds_queue_property_event(kEdsPropertyEvent_PropertyChanged, kEdsPropID_AvailableShots, 0);
+}
+
 /* The handler gets its own reference to the object. */
 void eds_queue_object_event(uint32_t ev, EdsBaseRef ref)
 {
@@ -307,6 +315,12 @@ EdsError EdsGetEvent(void)
 {
     if (camera == NULL)
         return EDS_ERR_OK;
+    /* An open bulb tells its exposure time each second. */
+    time_t now = time(NULL);
+    if (camera->bulb && now > camera->bulb_told) {
+        camera->bulb_told = now;
+        eds_queue_state_event(kEdsStateEvent_BulbExposureTime, (uint32_t)(now - camera->bulb_start));
+    }
     for (;;) {
         pthread_mutex_lock(&lock);
         event *e = camera->events;
@@ -644,6 +658,7 @@ static EdsError take_picture(void)
     if (save_to & kEdsSaveTo_Host)
         eds_queue_object_event(kEdsObjectEvent_DirItemRequestTransfer, item);
     EdsRelease(item);
+    eds_shots_changed();
     return EDS_ERR_OK;
 }
 
@@ -651,7 +666,7 @@ static EdsError bulb(int start)
 {
     if (start) {
         camera->bulb = 1;
-        camera->bulb_start = time(NULL);
+        camera->bulb_start = camera->bulb_told = time(NULL);
         eds_queue_state_event(kEdsStateEvent_JobStatusChanged, 1);
         return EDS_ERR_OK;
     }
@@ -710,7 +725,7 @@ EdsError EdsSendCommand(EdsBaseRef inCameraRef, uint32_t inCommand, int32_t inPa
         return EDS_ERR_INVALID_HANDLE;
     if (!c->session)
         return EDS_ERR_SESSION_NOT_OPEN;
-    int bulb_mode = eds_prop_u32(&c->props, kEdsPropID_Tv, 0, 0) == TV_BULB;
+    int bulb_mode = eds_prop_u32(&c->props, kEdsPropID_AEMode, 0, 0) == AE_BULB;
     switch (inCommand) {
     case kEdsCameraCommand_TakePicture:
         return bulb_mode ? EDS_ERR_INVALID_PARAMETER : take_picture();

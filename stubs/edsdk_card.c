@@ -65,6 +65,8 @@ static char *card_root(void)
 static void item_destroy(void *data)
 {
     item *it = data;
+    if (it->transient)
+        unlink(it->path);   /* a picture held only in the camera's memory goes with its last reference */
     free(it->path);
     free(it->title);
     free(it);
@@ -308,6 +310,7 @@ EdsError EdsFormatVolume(EdsBaseRef inVolumeRef)
         failed = mkdir(images, 0777) != 0;
     free(images);
     free(root);
+    eds_shots_changed();
     return failed ? EDS_ERR_FILE_IO : EDS_ERR_OK;
 }
 
@@ -381,17 +384,25 @@ EdsError EdsSetAttribute(EdsBaseRef inDirItemRef, uint32_t inFileAttribute)
     return EDS_ERR_OK;
 }
 
-static void item_remove(item *it)
+/* Takes the item off the card's list; its references stay valid until released. */
+static void item_unlist(item *it)
 {
     pthread_mutex_lock(&card_lock);
     item **p;
     for (p = &items; *p != NULL && *p != it; p = &(*p)->next)
         ;
-    if (*p != NULL)
+    item *listed = *p;
+    if (listed != NULL)
         *p = it->next;
     pthread_mutex_unlock(&card_lock);
+    if (listed != NULL)
+        EdsRelease(it->ref);
+}
+
+static void item_remove(item *it)
+{
     it->removed = 1;
-    EdsRelease(it->ref);
+    item_unlist(it);
 }
 
 EdsError EdsDeleteDirectoryItem(EdsBaseRef inDirItemRef)
@@ -407,6 +418,7 @@ EdsError EdsDeleteDirectoryItem(EdsBaseRef inDirItemRef)
                    : unlink(it->path) != 0)
         return EDS_ERR_FILE_IO;
     item_remove(it);
+    eds_shots_changed();
     return EDS_ERR_OK;
 }
 
@@ -456,17 +468,16 @@ EdsError EdsDownloadCancel(EdsBaseRef inDirItemRef)
     return EDS_ERR_OK;
 }
 
-/* Ends a download; a picture held only in the camera's memory is then gone. */
+/* Ends a download; a picture held only in the camera's memory is then gone once the host
+ * releases its reference. */
 EdsError EdsDownloadComplete(EdsBaseRef inDirItemRef)
 {
     item *it = item_of(inDirItemRef);
     if (it == NULL)
         return EDS_ERR_INVALID_HANDLE;
     it->offset = 0;
-    if (it->transient) {
-        unlink(it->path);
-        item_remove(it);
-    }
+    if (it->transient)
+        item_unlist(it);
     return EDS_ERR_OK;
 }
 
@@ -671,6 +682,8 @@ EdsError EdsUpload(EdsStreamRef inStreamRef, uint32_t inWriteSize, EdsBaseRef in
     }
     if (fclose(file) != 0 && err == EDS_ERR_OK)
         err = EDS_ERR_FILE_IO;
+    if (err == EDS_ERR_OK)
+        eds_shots_changed();
     return err;
 }
 

@@ -7,27 +7,26 @@ using EDSDKLib;
 using EOSUtility;
 using Xunit;
 
-// The remote shooting window of EOS Utility on a controller of the stand-in camera, opened and
-// used as the main window opens it.
+// The remote shooting window of EOS Utility on the stand-in camera, opened from the main window
+// after the program's start, with the preferences' save folder.
 [Collection("Camera")]
 public class CaptureWindowTests : IDisposable
 {
+    readonly App app = new App();
     readonly CameraController controller;
     readonly CameraModel model;
     readonly string saveFolder = Path.Combine(Path.GetTempPath(), "eu-capture-" + Guid.NewGuid().ToString("N"));
-    readonly CaptureView view = new CaptureView();
+    readonly CaptureView view;
 
     public CaptureWindowTests()
     {
-        Assert.Equal(EDSDK.EDS_ERR_OK, EDSDK.EdsInitializeSDK());
-        IntPtr list, camera;
-        EDSDK.EdsGetCameraList(out list);
-        EDSDK.EdsGetChildAtIndex(list, 0, out camera);
-        EDSDK.EdsRelease(list);
-        controller = new CameraController(camera);
-        model = controller.CameraModel;
         Directory.CreateDirectory(saveFolder);
-        model.SaveFolder = saveFolder;
+        Downloads.Settings.Reset();
+        Downloads.Settings["SaveFolder"] = saveFolder;
+        Downloads.Settings.Save();
+        Assert.True(app.Start(new string[0]));
+        controller = app.CameraController;
+        model = controller.CameraModel;
         // The simulated camera keeps what earlier tests set: start from known settings, with
         // live view enabled on the camera and showing on its own screen.
         foreach (uint[] setting in new[] {
@@ -35,18 +34,16 @@ public class CaptureWindowTests : IDisposable
             new uint[] { EDSDK.PropID_ISOSpeed, 0x48 }, new uint[] { EDSDK.PropID_Evf_Mode, 1 },
             new uint[] { EDSDK.PropID_Evf_OutputDevice, EDSDK.Evf_OutputDevice_TFT } })
             Assert.Equal(EDSDK.EDS_ERR_OK, controller.actionPerformedSync("setproperty", new PropertyChangedEventArgs(setting[0], 0, 4, setting[1])));
-        // The main window hands the capture window the preferences (which choose the save
-        // folder) and the controller, then shows it.
-        view.AppSettingDlg = new ApplicationSettings();
-        view.setCameraController(controller);
-        view.Show();
+        ((Button)app.MainMenu.Controls.Find("btnCapture", true).Single()).PerformClick();
+        view = app.CaptureView;
     }
 
     public void Dispose()
     {
+        app.MainMenu.Close();
         foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             form.Dispose();
-        controller.actionPerformedSync("terminate", EventArgs.Empty);
+        Downloads.Settings.Reset();
         Directory.Delete(saveFolder, true);
     }
 
@@ -97,5 +94,59 @@ public class CaptureWindowTests : IDisposable
         view.GetType().GetMethod("CaptureView_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
             .Invoke(view, new object[] { view, new KeyEventArgs(Keys.C) });
         Until(() => Convert.ToUInt32(model.getProperty(EDSDK.PropID_Av, 0)) == 0x33 && Find("olcAv").Text == "F6.3");
+    }
+    // A press of the shutter button with the mouse, as the user clicks it.
+    static void Press(Control shutter)
+    {
+        MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0);
+        foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+            typeof(Control).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(shutter, new object[] { left });
+    }
+
+    string[] Saved()
+    {
+        return Directory.GetFiles(saveFolder, "*", SearchOption.AllDirectories).Select(f => f.Substring(saveFolder.Length + 1)).OrderBy(f => f).ToArray();
+    }
+
+    [Fact]
+    public void ShotsAreSavedUnderTheFileNameRuleOfThePreferences()
+    {
+        // The rule prefix + number (TRIP, from 7), without and then with the remote-shooting subfolder.
+        Downloads.Settings["FileCustomizeIndex"] = 1;
+        Downloads.Settings["FileNamePrefix"] = "TRIP";
+        Downloads.Settings["FileNameNumber"] = 7;
+        Downloads.Settings.Save();
+        Control shutter = Find("takePictureButton");
+        Until(() => shutter.Enabled && model.SaveTo == (uint)EDSDK.EdsSaveTo.Host);
+        Press(shutter);
+        Until(() => Saved().Length == 1);
+        Assert.Equal(new[] { "TRIP_0007.JPG" }, Saved());
+
+        Downloads.Settings["SubFolderCapture"] = true;
+        Downloads.Settings.Save();
+        Press(shutter);
+        Until(() => Saved().Length == 2);
+        Assert.Equal("TRIP_0008.JPG", Path.GetFileName(Saved()[0]));
+        Assert.NotEqual(string.Empty, Path.GetDirectoryName(Saved()[0]));
+    }
+
+    [Fact]
+    public void ABulbStaysOpenUntilTheSecondPress()
+    {
+        Control shutter = Find("takePictureButton");
+        Until(() => shutter.Enabled && model.SaveTo == (uint)EDSDK.EdsSaveTo.Host);
+        Assert.Equal(EDSDK.EDS_ERR_OK, controller.actionPerformedSync("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_AEMode, 0, 4, 4u)));
+        Until(() => Find("olcAEMode").Text == "BULB");
+        Press(shutter);
+        Until(() => model.IsBulb);
+        // Past the button's check of the camera's bulb time, the shutter is still open.
+        for (DateTime end = DateTime.Now.AddSeconds(3); DateTime.Now < end; Thread.Sleep(25))
+            Application.DoEvents();
+        Assert.True(model.IsBulb);
+        Assert.Empty(Saved());
+
+        Press(shutter);
+        Until(() => Saved().Length == 1);
+        Assert.False(model.IsBulb);
     }
 }

@@ -224,8 +224,10 @@ public class EdsdkCameraTests : IDisposable
         File.WriteAllBytes(saved, bytes);
         Assert.True(EdsImageTools.GetImage(saved, EDSDK.EdsImageSource.Thumbnail, out bmp));
 
-        // Not on the card, and gone from the camera after the download.
+        // Not on the card, and gone from the camera once the downloaded reference is released.
         Assert.Equal(2, Directory.GetFiles(Path.Combine(card, "DCIM", "100IMAGE")).Length);
+        Assert.Equal(OK, EDSDK.EdsGetDirectoryItemInfo(offered[0], out info));
+        EDSDK.EdsRelease(offered[0]);
         Assert.Equal(EDSDK.EDS_ERR_INVALID_HANDLE, EDSDK.EdsGetDirectoryItemInfo(offered[0], out info));
         EDSDK.EdsRelease(stream);
         GC.KeepAlive(handler);

@@ -28,6 +28,7 @@ namespace EOSUtility
         private SelectedImageDownload selectDownload;
         private FolderWatcher folderWatcher;
         private RenameCountroller folderWatcherRename;
+        private RenameCountroller captureRename;
         private Timer shutDownTimer;
         private bool sdkInitialized;
         private bool terminated;
@@ -106,7 +107,9 @@ namespace EOSUtility
                     controller = new CameraController(camera);
                     controller.CameraModel.ShutDown += cameraShutDown;
                     controller.CameraModel.SessionClosed += sessionClosed;
+                    controller.CameraModel.DownloadComplete += captureDownloadComplete;
                 }
+                AppSettings.Default.SettingsSaving += settingsSaving;
 
                 appSettings = new ApplicationSettings();
                 appSettings.SetCameraController(controller);
@@ -240,6 +243,51 @@ namespace EOSUtility
                 e.Cancel = true;
                 MessageBox.Show(folderWatcher, StringTable.MSG_DISK_FULL.Replace("\\n", "\n"), "EOS Utility");
             }
+        }
+
+        /// <summary>
+        /// The camera saves its shots into the preferences' save folder; the preferences save
+        /// the folder they checked when they are made and each time they change.
+        /// </summary>
+        private void settingsSaving(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (controller != null)
+            {
+                controller.CameraModel.SaveFolder = AppSettings.Default.SaveFolder;
+            }
+        }
+
+        private void captureDownloadComplete(object sender, DownloadEventArgs e)
+        {
+            renameCapture(e);
+        }
+
+        /// <summary>
+        /// A shot of remote shooting arrives as a temporary file in the save folder (on the
+        /// camera thread): it takes the name the preferences give, in the remote-shooting
+        /// subfolder when that is on, as a download does. Returns the final path (empty when the
+        /// file is missing); a save folder that is gone or full is reported.
+        /// </summary>
+        private string renameCapture(DownloadEventArgs e)
+        {
+            if (captureRename == null)
+            {
+                captureRename = new RenameCountroller();
+            }
+            string path = string.Empty;
+            try
+            {
+                path = captureRename.Execute(e.ItemInfo, AppSettings.Default.SubFolderCapture);
+            }
+            catch (System.IO.IOException)
+            {
+                mainMenu.BeginInvoke(new MethodInvoker(delegate { MessageBox.Show(StringTable.MSG_DISK_FULL.Replace("\\n", "\n"), "EOS Utility"); }));
+            }
+            if (path.Length != 0)
+            {
+                e.ItemInfo.DownloadPath = path;
+            }
+            return path;
         }
 
         private void showPreferences(object sender, EventArgs e)

@@ -393,7 +393,13 @@ namespace EOSUtility
         /// </summary>
         public uint ReleaseSwitch(int param)
         {
-            return EDSDK.EdsSendCommand(camera, EDSDK.CameraCommand_PressShutterButton, param);
+            uint err = EDSDK.EdsSendCommand(camera, EDSDK.CameraCommand_PressShutterButton, param);
+            // In bulb mode the full press opens the exposure and letting go closes it.
+            if (err == EDSDK.EDS_ERR_OK && IsBulbMode)
+            {
+                isBulb = (param & 0xFF) == 3;
+            }
+            return err;
         }
 
         public uint ExtendShutDownTimer()

@@ -45,9 +45,9 @@ namespace EOSUtility
 
         private void downloadComplete(object sender, DownloadEventArgs e)
         {
-            if (angle == 0 || e.Source != DownloadEventArgs.DownloadSource.Capture || !e.FileName.EndsWith(".JPG", StringComparison.OrdinalIgnoreCase))
+            if (angle == 0 || e.Source != DownloadEventArgs.DownloadSource.Capture || !e.ItemInfo.DownloadPath.EndsWith(".JPG", StringComparison.OrdinalIgnoreCase))
                 return;
-            EdsImageTools.SetRotateFlip(e.FileName, angle == 90 ? RotateFlipType.Rotate90FlipNone
+            EdsImageTools.SetRotateFlip(e.ItemInfo.DownloadPath, angle == 90 ? RotateFlipType.Rotate90FlipNone
                 : angle == 180 ? RotateFlipType.Rotate180FlipNone : RotateFlipType.Rotate270FlipNone);
         }
     }
