@@ -65,6 +65,7 @@ enum {
     kEdsObjectEvent_All = 0x200, kEdsObjectEvent_VolumeInfoChanged = 0x201,
     kEdsObjectEvent_VolumeUpdateItems = 0x202, kEdsObjectEvent_DirItemCreated = 0x204,
     kEdsObjectEvent_DirItemRemoved = 0x205, kEdsObjectEvent_DirItemRequestTransfer = 0x208,
+    kEdsObjectEvent_DirItemRequestTransferDT = 0x209,
     kEdsStateEvent_All = 0x300, kEdsStateEvent_Shutdown = 0x301,
     kEdsStateEvent_JobStatusChanged = 0x302, kEdsStateEvent_CaptureError = 0x305,
     kEdsStateEvent_BulbExposureTime = 0x310,
@@ -154,5 +155,9 @@ EdsBaseRef eds_card_add_picture(const uint8_t *jpeg, size_t length, int on_card)
 void eds_card_reset(void);
 /* Writes a catalog's music order, titles and ratings back to the card's items. */
 EdsError eds_card_store_ctg(EdsBaseRef ctgInfoRef);
+/* Whether the person put the file of a button into the card's folder (taken away once seen). */
+int eds_card_button_pressed(const char *name);
+/* Queues an object event for each image of the card's image folder. */
+void eds_card_queue_images(uint32_t ev);
 
 #endif

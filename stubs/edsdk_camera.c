@@ -2,7 +2,10 @@
  * list; it needs an open session; it keeps a table of properties (value and allowed values), and
  * setting one raises a property event; it takes pictures onto its card (edsdk_card.c) and sends
  * them to the host when saving there; it gives live view frames rendered from a test scene.
- * Events wait in a queue until the program calls EdsGetEvent, which calls its handlers. */
+ * Events wait in a queue until the program calls EdsGetEvent, which calls its handlers. It
+ * first looks for a person switching the camera off or pressing its direct-transfer button
+ * (files in the card's folder, see SWITCH_OFF): off sends the shutdown state event, the button
+ * asks the host to take each image of the card. */
 #include "edsdk_cam.h"
 #include <pthread.h>
 #include <stdlib.h>
@@ -17,6 +20,8 @@
 #define EVF_H 427
 #define TV_BULB 0x0C
 #define PICTURE_BYTES 200000 /* what a picture takes on the card, for the shots left */
+#define SWITCH_OFF ".off"     /* files of the camera's switch and button in the card's folder */
+#define DIRECT_TRANSFER_BUTTON ".direct-transfer"
 
 typedef uint32_t (*EdsPropertyEventHandler)(uint32_t event, uint32_t id, uint32_t param, void *context);
 typedef uint32_t (*EdsObjectEventHandler)(uint32_t event, EdsBaseRef ref, void *context);
@@ -307,6 +312,12 @@ EdsError EdsGetEvent(void)
 {
     if (camera == NULL)
         return EDS_ERR_OK;
+    if (camera->session && eds_card_button_pressed(SWITCH_OFF)) {
+        camera->session = 0;
+        eds_queue_state_event(kEdsStateEvent_Shutdown, 0);
+    }
+    if (camera->session && eds_card_button_pressed(DIRECT_TRANSFER_BUTTON))
+        eds_card_queue_images(kEdsObjectEvent_DirItemRequestTransferDT);
     for (;;) {
         pthread_mutex_lock(&lock);
         event *e = camera->events;

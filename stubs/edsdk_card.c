@@ -590,6 +590,42 @@ EdsBaseRef eds_card_add_picture(const uint8_t *jpeg, size_t length, int on_card)
     return ref;
 }
 
+/* A file the person at this machine puts into the card's folder to act on the camera (its
+ * name starts with a dot, so the card does not list it); taken away once seen. */
+int eds_card_button_pressed(const char *name)
+{
+    char *root = card_root(), *path = NULL;
+    int pressed = root != NULL && asprintf(&path, "%s/%s", root, name) > 0 && unlink(path) == 0;
+    free(path);
+    free(root);
+    return pressed;
+}
+
+/* Queues an object event for each image of the card's image folder. */
+void eds_card_queue_images(uint32_t ev)
+{
+    EdsBaseRef folder = folder_item(IMAGE_FOLDER);
+    char *dir = card_folder(IMAGE_FOLDER), *path;
+    struct dirent **names;
+    int n = folder != NULL && dir != NULL ? list(dir, &names) : -1;
+    for (int i = 0; i < n; i++) {
+        if (asprintf(&path, "%s/%s", dir, names[i]->d_name) > 0) {
+            EdsBaseRef ref = item_for(path, folder, 0);
+            if (ref != NULL) {
+                eds_queue_object_event(ev, ref);
+                EdsRelease(ref);
+            }
+            free(path);
+        }
+        free(names[i]);
+    }
+    if (n >= 0)
+        free(names);
+    if (folder != NULL)
+        EdsRelease(folder);
+    free(dir);
+}
+
 /* ---- background music ---- */
 
 typedef struct { uint32_t registFileNum, maxFileSize; } DS_MusicInfo_DataSet;

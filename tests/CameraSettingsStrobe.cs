@@ -98,7 +98,7 @@ public class CameraSettingsStrobeTests : IDisposable
         // The firmware item is left out for this camera's device sub type (2), the transfer
         // caption while no transmitter is attached.
         Assert.Equal(new object[] { SettingMenu.MenuList.OwnerName, SettingMenu.MenuList.Artist, SettingMenu.MenuList.Copyright,
-                                    SettingMenu.MenuList.DateTime, SettingMenu.MenuList.LiveViewMovie, null, null },
+                                    SettingMenu.MenuList.DateTime, SettingMenu.MenuList.LiveViewMovie, SettingMenu.MenuList.BGM, null },
                      items.Select(m => m.Tag).ToArray());
 
         OnForm<DateTimeSettingDlg>(d =>

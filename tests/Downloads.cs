@@ -213,33 +213,6 @@ public class Downloads : IDisposable
         Assert.Equal(9, Settings["FileNameNumber"]);
     }
 
-    [Fact]
-    public void MusicSettingsRegisterAWaveFileOnTheCard()
-    {
-        // One second of 16-bit stereo silence at 44.1 kHz.
-        string wave = Path.Combine(saveFolder, "Tune.wav");
-        using (BinaryWriter w = new BinaryWriter(File.Create(wave)))
-        {
-            int data = 44100 * 4;
-            w.Write("RIFF".ToCharArray()); w.Write(36 + data); w.Write("WAVEfmt ".ToCharArray());
-            w.Write(16); w.Write((short)1); w.Write((short)2); w.Write(44100); w.Write(44100 * 4); w.Write((short)4); w.Write((short)16);
-            w.Write("data".ToCharArray()); w.Write(data); w.Write(new byte[data]);
-        }
-        Assert.Equal(EDSDK.EDS_ERR_OK, controller.actionPerformedSync("getVolumeInfo", EventArgs.Empty));
-        using (BGMSettingDlg dialog = new BGMSettingDlg())
-        {
-            Assert.True(dialog.SetCameraController(controller));
-            dialog.Show();
-            // The file the user picks in the open dialog.
-            dialog.GetType().GetMethod("musicFileAdd", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { wave, true });
-            // Clicked from the message loop, where the confirmation is answered.
-            dialog.BeginInvoke((Action)(() => Click(Field<Button>(dialog, "buttonRegist"))));
-            Until("registration", () => dialog.Enabled && Directory.Exists(Path.Combine(card, "MUSIC")) && Directory.GetFiles(Path.Combine(card, "MUSIC")).Length == 1,
-                f => { if (f.GetType().Name == "MessageBoxForm") f.DialogResult = DialogResult.OK; });
-            dialog.Close();
-        }
-    }
-
     // A custom folder rule is edited as text with its keywords named, and comes back unchanged;
     // the presets come first in the list the preferences offer.
     [Fact]

@@ -69,22 +69,45 @@ public class StartTests
         Assert.True(app.MainMenu.IsDisposed);
     }
 
-    [Fact]
-    public void TheCameraShuttingDownEndsTheProgramOnceShutDownDelayIsCleared()
+    // The person switches the camera off (the stand-in's file in the card's folder).
+    static void SwitchOff(string card)
     {
-        App app = Started();
-        CameraController controller = app.CameraController;
-        Assert.Equal(EDSDK.EDS_ERR_OK, ReadProperty(controller));
+        File.WriteAllText(Path.Combine(card, ".off"), "");
+    }
 
-        app.ShutDownDelay = true;
-        controller.CameraModel.notifyShutDown(EventArgs.Empty);
-        Until(() => app.MainMenu.IsDisposed, 40);
-        Assert.True(app.MainMenu.Visible);
+    [Fact]
+    public void SwitchingTheCameraOffEndsTheProgramOnceShutDownDelayIsCleared()
+    {
+        OnFreshCard((card, saveFolder) =>
+        {
+            App app = Started();
+            CameraController controller = app.CameraController;
+            Assert.Equal(EDSDK.EDS_ERR_OK, ReadProperty(controller));
 
-        app.ShutDownDelay = false;
-        Until(() => app.MainMenu.IsDisposed);
-        Assert.True(app.MainMenu.IsDisposed);
-        Assert.Equal(EDSDK.EDS_ERR_SESSION_NOT_OPEN, ReadProperty(controller));
+            app.ShutDownDelay = true;
+            SwitchOff(card);
+            Until(() => app.MainMenu.IsDisposed, 40);
+            Assert.True(app.MainMenu.Visible);
+
+            app.ShutDownDelay = false;
+            Until(() => app.MainMenu.IsDisposed);
+            Assert.True(app.MainMenu.IsDisposed);
+            Assert.Equal(EDSDK.EDS_ERR_SESSION_NOT_OPEN, ReadProperty(controller));
+        });
+    }
+
+    [Fact]
+    public void SwitchingTheCameraOffDuringRemoteShootingEndsTheProgram()
+    {
+        OnFreshCard((card, saveFolder) =>
+        {
+            App app = StartedWithoutLiveView();
+            ((Button)Find(app.MainMenu, "btnCapture")).PerformClick();
+            SwitchOff(card);
+            Until(() => app.MainMenu.IsDisposed);
+            Assert.True(app.MainMenu.IsDisposed);
+            Assert.True(app.CaptureView.IsDisposed);
+        });
     }
 
     [Fact]
@@ -116,7 +139,7 @@ public class StartTests
                     answer(f);
             };
             timer.Start();
-            ((Button)button).PerformClick();
+            Downloads.Click(button);
         }
     }
 
@@ -246,6 +269,64 @@ public class StartTests
             Assert.Empty(Directory.GetFiles(watched));
             app.MainMenu.Close();
             Directory.Delete(watched, true);
+        });
+    }
+
+    // One second of 16-bit stereo silence.
+    static string Wave(string folder, string name, int rate)
+    {
+        string wave = Path.Combine(folder, name + ".wav");
+        using (BinaryWriter w = new BinaryWriter(File.Create(wave)))
+        {
+            w.Write("RIFF".ToCharArray()); w.Write(36 + rate * 4); w.Write("WAVEfmt ".ToCharArray());
+            w.Write(16); w.Write((short)1); w.Write((short)2); w.Write(rate); w.Write(rate * 4); w.Write((short)4); w.Write((short)16);
+            w.Write("data".ToCharArray()); w.Write(rate * 4); w.Write(new byte[rate * 4]);
+        }
+        return wave;
+    }
+
+    // Setting menu, music: two WAVE files (one converted to the camera's 48 kHz) go onto the card
+    // and are listed again on reopening; a file that is not a WAVE is refused.
+    [Fact]
+    public void MusicFromTheSettingMenuRegistersWaveFilesOnTheCard()
+    {
+        OnFreshCard((card, saveFolder) =>
+        {
+            string[] files = { Wave(saveFolder, "Tune", 44100), Wave(saveFolder, "Song", 48000), Path.Combine(saveFolder, "Notes.wav") };
+            File.WriteAllText(files[2], "not a wave");
+            string music = Path.Combine(card, "MUSIC");
+            App app = StartedWithoutLiveView();
+            ((Button)Find(app.MainMenu, "btnCapture")).PerformClick();
+            Control item = (Control)typeof(SettingMenu).GetMethod("getMenuItem", Flags).Invoke(Find(app.CaptureView, "settingMenu"), new object[] { SettingMenu.MenuList.BGM });
+            int step = 0;
+            Func<BGMSettingDlg, ListView> list = dialog => (ListView)Find(dialog, "listMusicView");
+            ClickAnswering(item, f =>
+            {
+                BGMSettingDlg dialog = f as BGMSettingDlg;
+                if (dialog == null)
+                    f.DialogResult = DialogResult.OK;
+                else if (step++ == 0)
+                    // The files the user picks in the open dialog, then the register button.
+                    dialog.BeginInvoke((Action)(() =>
+                    {
+                        foreach (string file in files)
+                            typeof(BGMSettingDlg).GetMethod("musicFileAdd", Flags).Invoke(dialog, new object[] { file, true });
+                        Downloads.Click(Find(dialog, "buttonRegist"));
+                    }));
+                else if (dialog.Enabled && Directory.Exists(music) && Directory.GetFiles(music).Length == 2 || step > 400)
+                    dialog.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal(new[] { 48000, 48000 }, Directory.GetFiles(music).Select(f => BitConverter.ToInt32(File.ReadAllBytes(f), 24)));
+            string[] listed = null;
+            ClickAnswering(item, f =>
+            {
+                TextBox camera = (TextBox)Find(f, "textBoxCameraList");
+                listed = list((BGMSettingDlg)f).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                if (camera.Text.Contains("Song"))
+                    f.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal(new[] { "Tune", "Song" }, listed);
+            app.MainMenu.Close();
         });
     }
 

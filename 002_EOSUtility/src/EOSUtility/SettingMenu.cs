@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
+using System.Runtime.InteropServices;
 using EDSDKLib;
 
 namespace EOSUtility
@@ -145,6 +146,16 @@ namespace EOSUtility
             {
                 this.menus[num].Tag = MenuList.TransferCaption;
                 this.menus[num].TextItem = StringTable.STR_TRANSFER_CAPTION;
+                this.menus[num++].Enabled = true;
+            }
+            EDSDK.DS_MusicInfo_DataSet musicInfo;
+            IntPtr musicDirRef;
+            if (EDSDK.EdsGetMusicInfo(model.Camera, Marshal.SizeOf(typeof(EDSDK.DS_MusicInfo_DataSet)),
+                out musicInfo, out musicDirRef) == EDSDK.EDS_ERR_OK)
+            {
+                EDSDK.EdsRelease(musicDirRef);
+                this.menus[num].Tag = MenuList.BGM;
+                this.menus[num].TextItem = StringTable.STR_BGM;
                 this.menus[num++].Enabled = true;
             }
 
@@ -500,6 +511,19 @@ namespace EOSUtility
                 else
                 {
                     this.showLvMovieSetting();
+                }
+            }
+            if (sender == this.getMenuItem(MenuList.BGM)
+                && this.cameraController != null)
+            {
+                using (BGMSettingDlg dlg = new BGMSettingDlg())
+                {
+                    openForm = dlg;
+                    if (dlg.SetCameraController(this.cameraController))
+                    {
+                        dlg.ShowDialog();
+                    }
+                    openForm = null;
                 }
             }
 

@@ -782,6 +782,12 @@ namespace EOSUtility {
             }
         }
         
+        internal static string STR_BGM {
+            get {
+                return ResourceManager.GetString("STR_BGM", resourceCulture);
+            }
+        }
+        
         internal static string STR_BODY_ID {
             get {
                 return ResourceManager.GetString("STR_BODY_ID", resourceCulture);
