@@ -103,9 +103,10 @@ public class CaptureWindowTests : IDisposable
             typeof(Control).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(shutter, new object[] { left });
     }
 
+    // The shots saved so far (a shot on its way is a temporary file).
     string[] Saved()
     {
-        return Directory.GetFiles(saveFolder, "*", SearchOption.AllDirectories).Select(f => f.Substring(saveFolder.Length + 1)).OrderBy(f => f).ToArray();
+        return Directory.GetFiles(saveFolder, "*.JPG", SearchOption.AllDirectories).Select(f => f.Substring(saveFolder.Length + 1)).OrderBy(f => f).ToArray();
     }
 
     [Fact]
@@ -128,6 +129,7 @@ public class CaptureWindowTests : IDisposable
         Until(() => Saved().Length == 2);
         Assert.Equal("TRIP_0008.JPG", Path.GetFileName(Saved()[0]));
         Assert.NotEqual(string.Empty, Path.GetDirectoryName(Saved()[0]));
+        Until(() => Directory.GetFiles(saveFolder, "*", SearchOption.AllDirectories).Length == 2);
     }
 
     [Fact]
