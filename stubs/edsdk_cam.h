@@ -75,6 +75,7 @@ enum { kEdsCameraCommand_TakePicture = 0, kEdsCameraCommand_ExtendShutDownTimer 
        kEdsCameraCommand_BulbStart = 2, kEdsCameraCommand_BulbEnd = 3,
        kEdsCameraCommand_PressShutterButton = 4, kEdsCameraCommand_DoEvfAf = 0x102,
        kEdsCameraCommand_DriveLensEvf = 0x103, kEdsCameraCommand_DoClickWBEvf = 0x104,
+       kEdsCameraCommand_PassThrough = 0x1000, /* a PTP operation; the parameter points to it */
        kEdsCameraCommand_StoreCatalog = 0x1008 /* the catalog info whose reference is the parameter */ };
 enum { kEdsCameraState_UILock, kEdsCameraState_UIUnLock, kEdsCameraState_EnterDirectTransfer,
        kEdsCameraState_ExitDirectTransfer };

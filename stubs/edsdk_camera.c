@@ -9,7 +9,6 @@
 #include <string.h>
 #include <time.h>
 
-#define MODEL_ID 0x80000250u
 #define PRODUCT_NAME "Simulated Camera"
 #define SENSOR_W 1920
 #define SENSOR_H 1280
@@ -17,6 +16,16 @@
 #define EVF_H 427
 #define TV_BULB 0x0C
 #define PICTURE_BYTES 200000 /* what a picture takes on the card, for the shots left */
+
+/* The models the camera can present: EDSDK_MODEL names one by its model ID (0x80000NNN for
+ * KNNN), read when the SDK is initialized; unset or not listed, it is the first. Each reports
+ * its device sub type (2: the program leaves the firmware update out for it). */
+typedef struct { uint32_t id, sub_type; } camera_model;
+static const camera_model models[] = {
+    { 0x80000250u, 2 },
+    { 0x80000169u, 1 },   /* JPEG quality, firmware, direct transfer, live view */
+    { 0x80000234u, 1 },   /* card format, firmware, direct transfer */
+};
 
 typedef uint32_t (*EdsPropertyEventHandler)(uint32_t event, uint32_t id, uint32_t param, void *context);
 typedef uint32_t (*EdsObjectEventHandler)(uint32_t event, EdsBaseRef ref, void *context);
@@ -34,6 +43,8 @@ typedef struct event {
 struct eds_camera {
     eds_propset props;    /* first, as in every object with properties */
     EdsBaseRef ref;
+    const camera_model *model;
+    uint8_t *firmware;    /* a firmware file while it arrives */
     int session;
     int ui_locked, direct_transfer;
     handler_slot on_property, on_object, on_state;
@@ -160,7 +171,7 @@ static void camera_init(void)
     eds_prop_put_str(set, kEdsPropID_MakerName, 0, "Simulated");
     eds_prop_put_str(set, kEdsPropID_FirmwareVersion, 0, "1.0.0");
     eds_prop_put_u32(set, kEdsPropID_BatteryLevel, 0, 100);
-    eds_prop_put_u32(set, 0x01000001, 0, MODEL_ID);
+    eds_prop_put_u32(set, 0x01000001, 0, camera->model->id);
     eds_prop_put_u32(set, kEdsPropID_LensStatus, 0, 1);
     set_block(kEdsPropID_OwnerName, 0, kEdsDataType_String, "", 1);
     set_block(kEdsPropID_Artist, 0, kEdsDataType_String, "", 1);
@@ -229,7 +240,7 @@ static void camera_init(void)
         set_block(plain[i], 0, kEdsDataType_UInt32, "\0\0\0", 4);
     /* The lens on the camera and the lenses registered for aberration correction. */
     eds_prop_put_str(set, kEdsPropID_LensName, 0, "Zoom 24-70mm f/2.8");
-    uint32_t lens_list[2] = { MODEL_ID, 0 };
+    uint32_t lens_list[2] = { camera->model->id, 0 };
     set_block(kEdsPropID_LensList, 0, kEdsDataType_ByteBlock, lens_list, sizeof lens_list);
 }
 
@@ -247,11 +258,22 @@ static eds_prop *camera_prop(uint32_t id, int32_t param)
     return p;
 }
 
+static const camera_model *chosen_model(void)
+{
+    const char *setting = getenv("EDSDK_MODEL");
+    uint32_t id = setting == NULL ? 0 : (uint32_t)strtoul(setting, NULL, 0);
+    for (size_t i = 0; i < sizeof models / sizeof models[0]; i++)
+        if (models[i].id == id)
+            return &models[i];
+    return &models[0];
+}
+
 eds_camera *eds_the_camera(void)
 {
     pthread_mutex_lock(&lock);
     if (camera == NULL && (camera = calloc(1, sizeof *camera)) != NULL) {
         camera->ref = eds_object_new(EDS_KIND_CAMERA, camera, NULL);
+        camera->model = chosen_model();
         camera_init();
     }
     pthread_mutex_unlock(&lock);
@@ -369,9 +391,19 @@ EdsError EdsSetCameraAddedHandler(void *inHandler, void *inContext)
 
 /* ---- SDK, camera list, session ---- */
 
+/* When EDSDK_MODEL names another model, that camera is the one connected now. */
 EdsError EdsInitializeSDK(void)
 {
-    return eds_the_camera() == NULL ? EDS_ERR_MEM_ALLOC_FAILED : EDS_ERR_OK;
+    if (eds_the_camera() == NULL)
+        return EDS_ERR_MEM_ALLOC_FAILED;
+    pthread_mutex_lock(&lock);
+    if (camera->model != chosen_model()) {
+        eds_props_free(&camera->props);
+        camera->model = chosen_model();
+        camera_init();
+    }
+    pthread_mutex_unlock(&lock);
+    return EDS_ERR_OK;
 }
 
 EdsError EdsTerminateSDK(void)
@@ -436,7 +468,7 @@ EdsError EdsGetDeviceInfo(EdsBaseRef inCameraRef, EdsDeviceInfo *outDeviceInfo)
     memset(outDeviceInfo, 0, sizeof *outDeviceInfo);
     strcpy(outDeviceInfo->szPortName, "usb:sim,001");
     strcpy(outDeviceInfo->szDeviceDescription, PRODUCT_NAME);
-    outDeviceInfo->deviceSubType = 2;   /* the PTP protocol of this camera family */
+    outDeviceInfo->deviceSubType = camera->model->sub_type;
     return EDS_ERR_OK;
 }
 
@@ -703,8 +735,56 @@ static EdsError click_wb(int32_t param)
     return EDS_ERR_OK;
 }
 
-EdsError EdsSendCommand(EdsBaseRef inCameraRef, uint32_t inCommand, int32_t inParam)
+/* A PTP operation passed through (laid out as EdsPassThrough.PassThrough of the binding). */
+#pragma pack(push, 2)
+typedef struct {
+    uint32_t inOperationCode, inParams[4], inNumParams, inNextPhase, inWriteDataSize;
+    const uint8_t *inWriteData;
+    uint32_t outResponseCode, outParams[4], outReadDataSize;
+    uint8_t *outReadData;
+} EdsPassThrough;
+#pragma pack(pop)
+
+/* Firmware update (operation 0x911F with data): the file arrives in parts, each after a 32-byte
+ * name, its size and the part's place as parameters. Once whole, a file whose header names this
+ * model (its first 4 bytes) gives the camera the firmware version of its header (16 bytes at 16). */
+static EdsError pass_through(EdsPassThrough *op)
 {
+    if (op->inOperationCode != 0x911F || op->inNextPhase != 2 || op->inWriteDataSize < 32)
+        return EDS_ERR_NOT_SUPPORTED;
+    uint32_t size = op->inParams[0], at = op->inParams[1], n = op->inWriteDataSize - 32;
+    if (at == 0) {
+        free(camera->firmware);
+        camera->firmware = malloc(size ? size : 1);
+    }
+    op->outResponseCode = 0x2002;   /* general error */
+    if (camera->firmware == NULL || size < 32 || n > size - at)
+        return EDS_ERR_OK;
+    memcpy(camera->firmware + at, op->inWriteData + 32, n);
+    op->outResponseCode = 0x2001;   /* OK */
+    if (at + n < size)
+        return EDS_ERR_OK;
+    uint32_t id;
+    memcpy(&id, camera->firmware, sizeof id);
+    if (id == camera->model->id) {
+        char version[17] = { 0 };
+        memcpy(version, camera->firmware + 16, 16);
+        pthread_mutex_lock(&lock);
+        eds_prop_put_str(&camera->props, kEdsPropID_FirmwareVersion, 0, version);
+        pthread_mutex_unlock(&lock);
+        eds_queue_property_event(kEdsPropertyEvent_PropertyChanged, kEdsPropID_FirmwareVersion, 0);
+    } else {
+        op->outResponseCode = 0x2002;
+    }
+    free(camera->firmware);
+    camera->firmware = NULL;
+    return EDS_ERR_OK;
+}
+
+/* The parameter is a number, or a pointer for a pass-through operation. */
+EdsError EdsSendCommand(EdsBaseRef inCameraRef, uint32_t inCommand, intptr_t inArgument)
+{
+    int32_t inParam = (int32_t)inArgument;
     eds_camera *c = eds_object_data(inCameraRef, EDS_KIND_CAMERA);
     if (c == NULL)
         return EDS_ERR_INVALID_HANDLE;
@@ -732,6 +812,8 @@ EdsError EdsSendCommand(EdsBaseRef inCameraRef, uint32_t inCommand, int32_t inPa
         return live_view_on() ? click_wb(inParam) : EDS_ERR_OBJECT_NOTREADY;
     case kEdsCameraCommand_StoreCatalog:
         return eds_card_store_ctg((EdsBaseRef)(intptr_t)inParam);
+    case kEdsCameraCommand_PassThrough:
+        return pass_through((EdsPassThrough *)inArgument);
     default:
         return EDS_ERR_NOT_SUPPORTED;
     }

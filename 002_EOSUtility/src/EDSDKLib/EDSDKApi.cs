@@ -426,6 +426,7 @@ namespace EDSDKLib
 		[DllImport(DLL)] public static extern uint EdsOpenSession(IntPtr inCameraRef);
 		[DllImport(DLL)] public static extern uint EdsCloseSession(IntPtr inCameraRef);
 		[DllImport(DLL)] public static extern uint EdsSendCommand(IntPtr inCameraRef, uint inCommand, int inParam);
+		[DllImport(DLL)] public static extern uint EdsSendCommand(IntPtr inCameraRef, uint inCommand, IntPtr inParam);
 		[DllImport(DLL)] public static extern uint EdsSendStatusCommand(IntPtr inCameraRef, uint inCameraState, int inParam);
 		[DllImport(DLL)] public static extern uint EdsSetCapacity(IntPtr inCameraRef, EdsCapacity inCapacity);
 		[DllImport(DLL)] public static extern uint EdsGetVolumeInfo(IntPtr inVolumeRef, out EdsVolumeInfo outVolumeInfo);

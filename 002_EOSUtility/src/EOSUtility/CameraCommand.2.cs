@@ -312,7 +312,7 @@ namespace EOSUtility
 						GCHandle myGCHandlepass = GCHandle.Alloc(pass, GCHandleType.Pinned);
 						IntPtr pass_buffer = myGCHandlepass.AddrOfPinnedObject();
 
-						err = EDSDK.EdsSendCommand(model.Camera, 0x1000, (int)pass_buffer);
+						err = EDSDK.EdsSendCommand(model.Camera, 0x1000, pass_buffer);
 
 						// Reads the struct back to get the outResponseCode written by the native
 						// side.
