@@ -52,7 +52,7 @@ public class CameraModelsTests
             while (!done() && DateTime.Now < end)
                 Application.DoEvents();
         }
-        Assert.True(done());
+        Assert.True(done(), "open: " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "+" : "-"))));
     }
 
     // Clicks the item of a setting menu that opens the given page.
@@ -86,6 +86,98 @@ public class CameraModelsTests
         app = CaptureOn("0x80000169");
         Choose(Find(app.CaptureView, "shootingMenu"), ShootingMenu.MenuList.JpegQuality);
         Until(() => ((JpegQualityPicker)Find(app.CaptureView, "jpegLarge")).Value == 7 && ((JpegQualityPicker)Find(app.CaptureView, "jpegSmall")).Value == 9);
+        app.MainMenu.Close();
+    }
+
+    // Format card empties the card after the user's OK; Cancel leaves it.
+    [Fact]
+    public void FormatCardEmptiesTheCardAfterOkAndCancelLeavesIt()
+    {
+        string card = EdsdkCameraTests.CopyCard();
+        Environment.SetEnvironmentVariable("EDSDK_CARD", card);
+        try
+        {
+            App app = CaptureOn("0x80000234");
+            Choose(Find(app.CaptureView, "settingMenu"), SettingMenu.MenuList.FormatCard);
+            Button format = Find(app.CaptureView, "cardFormat").Controls.OfType<Button>().First();
+            Func<int> images = () => Directory.GetFiles(card, "*.JPG", SearchOption.AllDirectories).Length;
+            int before = images();
+            Assert.NotEqual(0, before);
+
+            bool asked = false;
+            app.CaptureView.BeginInvoke((Action)(() => Downloads.Click(format)));
+            Until(() => asked && !Application.OpenForms.Cast<Form>().Any(f => f.Modal), f => { asked = true; f.DialogResult = DialogResult.Cancel; });
+            app.CameraController.actionPerformedSync("getVolumeInfo", EventArgs.Empty);
+            Assert.Equal(before, images());
+
+            app.CaptureView.BeginInvoke((Action)(() => Downloads.Click(format)));
+            Until(() => images() == 0 && !Application.OpenForms.Cast<Form>().Any(f => f.Modal), f => f.DialogResult = DialogResult.OK);
+            app.MainMenu.Close();
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("EDSDK_CARD", null);
+            Directory.Delete(card, true);
+        }
+    }
+
+    // A firmware file: the model ID, 12 bytes, the version (16 bytes), the firmware.
+    static string FirmwareFile(uint model, string version)
+    {
+        string file = Path.Combine(Path.GetTempPath(), "fw-" + Guid.NewGuid().ToString("N") + ".FIR");
+        using (BinaryWriter w = new BinaryWriter(File.Create(file)))
+        {
+            w.Write(model);
+            w.Write(new byte[12]);
+            w.Write(System.Text.Encoding.ASCII.GetBytes(version.PadRight(16, '\0')));
+            w.Write(new byte[5000]);
+        }
+        return file;
+    }
+
+    // Runs the firmware update of the setting menu with the file picked in the open dialog;
+    // returns the messages shown.
+    static string[] UpdateFirmware(App app, string file)
+    {
+        Choose(Find(app.CaptureView, "settingMenu"), SettingMenu.MenuList.FirmwareVersion);
+        Control update = Find(app.CaptureView, "firmwareUpdate");
+        OpenFileDialog dialog = (OpenFileDialog)update.GetType().GetField("openFileDialog", Flags).GetValue(update);
+        var messages = new System.Collections.Generic.List<string>();
+        bool done = false;
+        app.CaptureView.BeginInvoke((Action)(() => { Downloads.Click(Find(update, "btnOK")); }));
+        Until(() => done, f =>
+        {
+            if (f.GetType().Name == "MessageBoxForm")
+            {
+                messages.Add((string)f.GetType().GetField("msgbox_text", Flags).GetValue(f));
+                f.DialogResult = DialogResult.OK;
+                done = messages.Count == 2 || messages[0] == "MSG_INVALID_FIR_FILE";
+            }
+            else
+            {
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Flags).GetValue(dialog)).Text = file;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Flags).GetValue(dialog)).PerformClick();
+            }
+        });
+        File.Delete(file);
+        return messages.ToArray();
+    }
+
+    // Firmware update with a file of the camera's model gives the camera the file's version,
+    // which the setting menu shows; a file of another model is refused.
+    [Fact]
+    public void FirmwareUpdateOfTheModelsFileChangesTheVersionAndAnotherModelsFileIsRefused()
+    {
+        App app = CaptureOn("0x80000169");
+        CameraModel model = app.CameraController.CameraModel;
+        Assert.Equal(new[] { "MSG_INVALID_FIR_FILE" }, UpdateFirmware(app, FirmwareFile(0x80000250, "2.0.0")));
+        Assert.Equal("1.0.0", model.FirmVersion);
+
+        string[] shown = UpdateFirmware(app, FirmwareFile(0x80000169, "1.1.1"));
+        Assert.Equal("MSG_UPLOADED_FIRM", shown[1]);
+        Until(() => model.FirmVersion == "1.1.1");
+        MenuItemBase item = Find(app.CaptureView, "settingMenu").Controls.OfType<MenuItemBase>().Single(m => SettingMenu.MenuList.FirmwareVersion.Equals(m.Tag));
+        Until(() => item.TextValue == "Ver.1.1.1");
         app.MainMenu.Close();
     }
 }
