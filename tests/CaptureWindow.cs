@@ -82,6 +82,10 @@ public class CaptureWindowTests : IDisposable
         ((Button)Find("btnLiveView")).PerformClick();
         Until(() => Application.OpenForms.OfType<FitView>().Any(f => f.Visible));
         Until(() => (model.EvfOutputDevice & EDSDK.EvfOutputDevice_PC) != 0);
+        // The frames show in the view's picture area, which has the room of a whole frame.
+        PictureBox picture = (PictureBox)Application.OpenForms.OfType<FitView>().Single().Controls.Find("pictureBox", true).Single();
+        Until(() => picture.Image != null);
+        Assert.True(picture.Width >= picture.Image.Width && picture.Height >= picture.Image.Height);
         Application.OpenForms.OfType<FitView>().Single().Close();
         Until(() => (model.EvfOutputDevice & EDSDK.EvfOutputDevice_PC) == 0);
     }
