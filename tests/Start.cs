@@ -330,6 +330,35 @@ public class StartTests
         });
     }
 
+    // On a model that can (K169), the camera's direct-transfer button opens the direct-transfer
+    // window; the card's images land in the save folder under the name rule and it closes.
+    [Fact]
+    public void TheCamerasDirectTransferButtonDownloadsTheImagesIntoTheSaveFolder()
+    {
+        OnFreshCard((card, saveFolder) =>
+        {
+            Downloads.Settings["FileCustomizeIndex"] = 1;
+            Downloads.Settings["FileNamePrefix"] = "TRIP";
+            Downloads.Settings["FileNameNumber"] = 7;
+            Downloads.Settings.Save();
+            Environment.SetEnvironmentVariable("EDSDK_MODEL", "0x80000169");
+            App app;
+            try
+            {
+                app = Started();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("EDSDK_MODEL", null);
+            }
+            File.WriteAllText(Path.Combine(card, ".direct-transfer"), "");
+            Until(() => Application.OpenForms.OfType<DirectTransfer>().Any());
+            Until(() => !Application.OpenForms.OfType<DirectTransfer>().Any());
+            Assert.Equal(new[] { "TRIP_0007.JPG", "TRIP_0008.JPG" }, Saved(saveFolder));
+            app.MainMenu.Close();
+        });
+    }
+
     [Fact]
     public void PreferencesOpenFromTheMainWindow()
     {

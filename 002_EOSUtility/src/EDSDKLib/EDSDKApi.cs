@@ -166,6 +166,7 @@ namespace EDSDKLib
 		public const uint ObjectEvent_DirItemInfoChanged = 0x00000206;
 		public const uint ObjectEvent_DirItemContentChanged = 0x00000207;
 		public const uint ObjectEvent_DirItemRequestTransfer = 0x00000208;
+		public const uint ObjectEvent_DirItemRequestTransferDT = 0x00000209;
 		public const uint ObjectEvent_VolumeAdded = 0x0000020C;
 		public const uint ObjectEvent_VolumeRemoved = 0x0000020D;
 

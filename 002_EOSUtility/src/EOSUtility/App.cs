@@ -28,6 +28,10 @@ namespace EOSUtility
         private SelectedImageDownload selectDownload;
         private FolderWatcher folderWatcher;
         private RenameCountroller folderWatcherRename;
+        private bool directTransferRunning;
+        private readonly System.Collections.Generic.Queue<ObjectEventArgs> directTransferItems = new System.Collections.Generic.Queue<ObjectEventArgs>();
+        private DownloadEventArgs directTransferLast;
+        private RenameCountroller directTransferRename;
         private Timer shutDownTimer;
         private bool sdkInitialized;
         private bool terminated;
@@ -106,6 +110,7 @@ namespace EOSUtility
                     controller = new CameraController(camera);
                     controller.CameraModel.ShutDown += cameraShutDown;
                     controller.CameraModel.SessionClosed += sessionClosed;
+                    controller.CameraModel.RequestTransferDT += directTransferRequested;
                 }
 
                 appSettings = new ApplicationSettings();
@@ -281,6 +286,108 @@ namespace EOSUtility
                 mainMenu.Activate();
             }
         }
+
+        #region Direct transfer
+
+        /// <summary>
+        /// The camera asks for an image by direct transfer (on the camera thread, as every step
+        /// below). On a model that can, the first request of a run opens the direct-transfer
+        /// window and puts the camera into the mode; the images are then downloaded one after the
+        /// other, and the run leaves the mode once none is left.
+        /// </summary>
+        private void directTransferRequested(object sender, ObjectEventArgs e)
+        {
+            CameraModel model = controller.CameraModel;
+            if (!model.IsSupportDirectTransder)
+            {
+                EDSDK.EdsRelease(e.Object);
+                return;
+            }
+            directTransferItems.Enqueue(e);
+            if (!directTransferRunning)
+            {
+                directTransferRunning = true;
+                model.SaveFolder = AppSettings.Default.SaveFolder;
+                mainMenu.BeginInvoke(new MethodInvoker(startDirectTransfer));
+            }
+        }
+
+        /// <summary>
+        /// The window shows (and listens) before the camera enters the mode.
+        /// </summary>
+        private void startDirectTransfer()
+        {
+            DirectTransfer window = new DirectTransfer();
+            window.setCameraController(controller);
+            window.Show();
+            controller.actionPerformed(new DirectTransferModeCommand(controller.CameraModel, true), directTransferEntered);
+        }
+
+        /// <summary>
+        /// A camera that can't enter the mode now (its mode dial) says so with CanNotDTDlg, which
+        /// closes itself once the dial is turned; the run ends without its images.
+        /// </summary>
+        private void directTransferEntered(IAsyncResult result)
+        {
+            if (Convert.ToUInt32(result.AsyncState) == EDSDK.EDS_ERR_DEVICE_BUSY)
+            {
+                while (directTransferItems.Count > 0)
+                {
+                    EDSDK.EdsRelease(directTransferItems.Dequeue().Object);
+                }
+                mainMenu.BeginInvoke(new MethodInvoker(delegate
+                {
+                    CanNotDTDlg dialog = new CanNotDTDlg();
+                    dialog.SetCameraController(controller);
+                    dialog.Show();
+                }));
+            }
+            directTransferNext();
+        }
+
+        private void directTransferNext()
+        {
+            CameraModel model = controller.CameraModel;
+            if (directTransferItems.Count == 0)
+            {
+                model.notifyCompleteDT(directTransferLast);
+                directTransferRunning = false;
+                controller.actionPerformed(new DirectTransferModeCommand(model, false));
+                return;
+            }
+            DirectTransferDownloadCommand download = new DirectTransferDownloadCommand(model, directTransferItems.Dequeue());
+            controller.actionPerformed(download, delegate(IAsyncResult result)
+            {
+                if (download.LastError == EDSDK.EDS_ERR_OK)
+                {
+                    directTransferDownloaded(download.Args);
+                }
+                directTransferNext();
+            });
+        }
+
+        /// <summary>
+        /// An image of direct transfer takes the name the preferences give, in the download
+        /// subfolder when that is on, as a download does.
+        /// </summary>
+        private void directTransferDownloaded(DownloadEventArgs e)
+        {
+            if (directTransferRename == null)
+            {
+                directTransferRename = new RenameCountroller();
+            }
+            try
+            {
+                e.ItemInfo.DownloadPath = directTransferRename.Execute(e.ItemInfo, AppSettings.Default.SubFolderDownload);
+                directTransferLast = e;
+            }
+            catch (System.IO.IOException)
+            {
+                mainMenu.BeginInvoke(new MethodInvoker(delegate { MessageBox.Show(StringTable.MSG_DISK_FULL.Replace("\\n", "\n"), "EOS Utility"); }));
+            }
+        }
+
+        #endregion
 
         private void windowClosed(object sender, FormClosedEventArgs e)
         {

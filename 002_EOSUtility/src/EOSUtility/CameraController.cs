@@ -386,6 +386,9 @@ namespace EOSUtility
                         actionPerformed(new DownloadCommand(model, new ObjectEventArgs(inRef)));
                     }
                     break;
+                case EDSDK.ObjectEvent_DirItemRequestTransferDT:
+                    model.notifyRequestTransferDT(new ObjectEventArgs(inRef));
+                    break;
                 case EDSDK.ObjectEvent_DirItemCreated:
                     objectItemEvent(inRef, ObjectItemEvent.Created);
                     break;

@@ -41,6 +41,7 @@ namespace EOSUtility
         public event CtgInfoEventHandler CtgInfoChanged;
         public event ObjectEventHandler CtgInfoCheckCompleted;
         public event ObjectEventHandler QuickPreview;
+        public event ObjectEventHandler RequestTransferDT;
         public event ObjectItemInfoListHandler DirectoryItemChange;
         public event VolumeInfoChangedEventHandler VolumeInfoChanged;
         public event EvfImageEventHandler EvfImageCreated;
@@ -129,6 +130,26 @@ namespace EOSUtility
         public void notifyDownloadComplete(DownloadEventArgs e)
         {
             DownloadComplete?.Invoke(this, e);
+        }
+
+        public void notifyRequestTransferDT(ObjectEventArgs e)
+        {
+            RequestTransferDT?.Invoke(this, e);
+        }
+
+        public void notifyDownloadStartDT(DownloadEventArgs e)
+        {
+            DownloadStartDT?.Invoke(this, e);
+        }
+
+        public void notifyProgressDT(ProgressEventArgs e)
+        {
+            ProgressDT?.Invoke(this, e);
+        }
+
+        public void notifyCompleteDT(DownloadEventArgs e)
+        {
+            CompleteDT?.Invoke(this, e);
         }
 
         public void notifyDownloadCompleteThumbnail(DownloadEventArgs e)
