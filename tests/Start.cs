@@ -352,8 +352,10 @@ public class StartTests
                 Environment.SetEnvironmentVariable("EDSDK_MODEL", null);
             }
             File.WriteAllText(Path.Combine(card, ".direct-transfer"), "");
-            Until(() => Application.OpenForms.OfType<DirectTransfer>().Any());
-            Until(() => !Application.OpenForms.OfType<DirectTransfer>().Any());
+            // The window is made once, and shows as a dialog while the images come.
+            Func<DirectTransfer> window = () => (DirectTransfer)typeof(App).GetField("directTransfer", Flags).GetValue(app);
+            Until(() => window() != null && !window().Visible && Saved(saveFolder).Length == 2);
+            Assert.Equal("100-0002", Find(window(), "label1").Text);
             Assert.Equal(new[] { "TRIP_0007.JPG", "TRIP_0008.JPG" }, Saved(saveFolder));
             app.MainMenu.Close();
         });

@@ -28,6 +28,7 @@ namespace EOSUtility
         private SelectedImageDownload selectDownload;
         private FolderWatcher folderWatcher;
         private RenameCountroller folderWatcherRename;
+        private DirectTransfer directTransfer;
         private bool directTransferRunning;
         private readonly System.Collections.Generic.Queue<ObjectEventArgs> directTransferItems = new System.Collections.Generic.Queue<ObjectEventArgs>();
         private DownloadEventArgs directTransferLast;
@@ -313,14 +314,28 @@ namespace EOSUtility
         }
 
         /// <summary>
-        /// The window shows (and listens) before the camera enters the mode.
+        /// The window, made once, shows as a dialog; it closes itself when the run is complete.
         /// </summary>
         private void startDirectTransfer()
         {
-            DirectTransfer window = new DirectTransfer();
-            window.setCameraController(controller);
-            window.Show();
-            controller.actionPerformed(new DirectTransferModeCommand(controller.CameraModel, true), directTransferEntered);
+            if (directTransfer == null)
+            {
+                directTransfer = new DirectTransfer();
+                directTransfer.setCameraController(controller);
+                directTransfer.VisibleChanged += directTransferShown;
+            }
+            directTransfer.ShowDialog();
+        }
+
+        /// <summary>
+        /// The camera enters the mode once the window shows (and listens).
+        /// </summary>
+        private void directTransferShown(object sender, EventArgs e)
+        {
+            if (directTransfer.Visible)
+            {
+                controller.actionPerformed(new DirectTransferModeCommand(controller.CameraModel, true), directTransferEntered);
+            }
         }
 
         /// <summary>
@@ -457,7 +472,7 @@ namespace EOSUtility
                     window.Close();
                 }
             }
-            foreach (Form window in new Form[] { folderWatcher, appSettings })
+            foreach (Form window in new Form[] { folderWatcher, appSettings, directTransfer })
             {
                 if (window != null)
                 {
