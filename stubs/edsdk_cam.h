@@ -36,7 +36,7 @@ enum { kEdsDataType_String = 2, kEdsDataType_UInt32 = 9, kEdsDataType_ByteBlock 
 enum {
     kEdsPropID_ProductName = 0x002, kEdsPropID_OwnerName = 0x004, kEdsPropID_MakerName = 0x005,
     kEdsPropID_DateTime = 0x006, kEdsPropID_FirmwareVersion = 0x007, kEdsPropID_CFn = 0x009,
-    kEdsPropID_BatteryLevel = 0x00A, kEdsPropID_SaveTo = 0x00B,
+    kEdsPropID_BatteryLevel = 0x00A, kEdsPropID_SaveTo = 0x00B, kEdsPropID_MyMenu = 0x00E,
     kEdsPropID_ImageQuality = 0x100, kEdsPropID_JpegQuality = 0x101, kEdsPropID_Orientation = 0x102,
     kEdsPropID_WhiteBalance = 0x106, kEdsPropID_ColorTemperature = 0x107,
     kEdsPropID_WhiteBalanceShift = 0x108, kEdsPropID_ColorSpace = 0x10D,

@@ -222,11 +222,19 @@ static void camera_init(void)
     for (int32_t i = 0x21; i <= 0x23; i++)
         set_block(0x01000203, i, kEdsDataType_ByteBlock, userset, sizeof userset);
     /* Settings the program reads and writes by number, that the camera only keeps. */
-    static const uint32_t plain[] = { 0x00E, 0x104, 0x40B, 0x40E, 0x01000021, 0x01000040, 0x01000041,
+    static const uint32_t plain[] = { 0x104, 0x40B, 0x40E, 0x01000021, 0x01000040, 0x01000041,
         0x0100020D, 0x01000210, 0x01000211, 0x01000415, 0x0100041C, 0x01000434, 0x01000505,
         0x0100050D, 0x01000131, 0x01000511, 0x01000512, 0x01000513, 0x01000514, 0x01000516 };
     for (size_t i = 0; i < sizeof plain / sizeof plain[0]; i++)
         set_block(plain[i], 0, kEdsDataType_UInt32, "\0\0\0", 4);
+    /* My menu: six slots of the items registered, ending in -1, and the items it can hold. */
+    int32_t my_menu[6] = { -1, -1, -1, -1, -1, -1 };
+    set_block(kEdsPropID_MyMenu, 0, kEdsDataType_Int32_Array, my_menu, sizeof my_menu);
+    static const int32_t menu_items[] = { 0x0000, 0x0003, 0x0004, 0x0005, 0x0013, 0x00010000,
+                                          0x00010002, 0x00020000, 0x00020002 };
+    eds_prop *menu = eds_prop_find(set, kEdsPropID_MyMenu, 0);
+    menu->ndesc = sizeof menu_items / sizeof menu_items[0];
+    memcpy(menu->desc, menu_items, sizeof menu_items);
     /* The lens on the camera and the lenses registered for aberration correction. */
     eds_prop_put_str(set, kEdsPropID_LensName, 0, "Zoom 24-70mm f/2.8");
     uint32_t lens_list[2] = { MODEL_ID, 0 };
@@ -536,12 +544,16 @@ EdsError EdsSetPropertyData(EdsBaseRef inRef, uint32_t inPropertyID, int32_t inP
         if (p->ndesc < 0)
             err = EDS_ERR_NOT_SUPPORTED;
         else if (p->ndesc > 0) {
-            int32_t value;
-            memcpy(&value, inPropertyData, sizeof value);
-            err = EDS_ERR_INVALID_PARAMETER;
-            for (int i = 0; i < p->ndesc; i++)
-                if (p->desc[i] == value)
-                    err = EDS_ERR_OK;
+            /* A number is one of the allowed values; a list (my menu) holds them or -1. */
+            int n = p->type == kEdsDataType_Int32_Array ? inPropertySize / 4 : 1;
+            for (int k = 0; k < n && err == EDS_ERR_OK; k++) {
+                int32_t value;
+                memcpy(&value, (const int32_t *)inPropertyData + k, sizeof value);
+                err = n > 1 && value == -1 ? EDS_ERR_OK : EDS_ERR_INVALID_PARAMETER;
+                for (int i = 0; i < p->ndesc; i++)
+                    if (p->desc[i] == value)
+                        err = EDS_ERR_OK;
+            }
         }
     }
     if (err == EDS_ERR_OK) {
