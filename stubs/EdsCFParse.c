@@ -31,6 +31,7 @@ enum { kEdsFileCreateDisposition_CreateAlways = 1, kEdsFileCreateDisposition_Ope
 /* Strobe: one block of STB_SIZE bytes; byte (id - 0x2000) holds item id 0x2001..0x203F, the
  * title follows. Item 0x2001 is the status the camera answers with. */
 #define STB_BLOCK 0x01000115u
+#define STB_BLOCK_V2 0x01000515u /* the block of the models of the second strobe controller */
 #define STB_WIRELESS_BLOCK 0x01000116u
 #define STB_STATUS 0x2001u
 #define STB_TITLE 0x201Fu
@@ -199,6 +200,13 @@ EdsError EdsCfpReflectProperty(void *inRef)
 
 /* ---- strobe items and the values each may take ---- */
 
+/* The block's property for the parser's camera model, as that model's strobe controller reads it. */
+static uint32_t stb_block(const parser *p)
+{
+    return p->model == 0x80000250u || p->model == 0x80000270u || p->model == 0x80000287u
+         ? STB_BLOCK_V2 : STB_BLOCK;
+}
+
 static int stb_item(uint32_t id)
 {
     return id > STB_STATUS - 1 && id < 0x2000 + STB_TITLE_AT && id != STB_TITLE;
@@ -270,7 +278,7 @@ static uint8_t *locate(parser *p, uint32_t id, int32_t param, uint32_t *size, ui
 {
     *type = kEdsDataType_ByteBlock;
     if (p->type == TYPE_STB) {
-        if (id == STB_BLOCK || id == STB_WIRELESS_BLOCK) {
+        if (id == stb_block(p) || id == STB_WIRELESS_BLOCK) {
             *size = STB_SIZE;
             return p->stb;
         }
@@ -376,7 +384,7 @@ EdsError EdsCfpGetPropertyData(void *inRef, uint32_t inPropertyID, int32_t inPar
     } else {
         memcpy(outPropertyData, data, n);
     }
-    if (p->type == TYPE_STB && (inPropertyID == STB_BLOCK || inPropertyID == STB_WIRELESS_BLOCK) && n > 1)
+    if (p->type == TYPE_STB && (inPropertyID == stb_block(p) || inPropertyID == STB_WIRELESS_BLOCK) && n > 1)
         ((uint8_t *)outPropertyData)[STB_STATUS - 0x2000] = (uint8_t)inParam;
     return EDS_ERR_OK;
 }

@@ -54,7 +54,7 @@ enum {
     kEdsPropID_Evf_AFMode = 0x50E, kEdsPropID_Evf_CoordinateSystem = 0x540,
     kEdsPropID_Evf_ZoomRect = 0x541, kEdsPropID_FocusInfo = 0x01000111,
     kEdsPropID_Evf_MovieMode = 0x01000142, kEdsPropID_Record = 0x01000510,
-    kEdsPropID_StroboSetting = 0x01000115, kEdsPropID_StroboWirelessSetting = 0x01000116,
+    kEdsPropID_StroboSetting = 0x01000115, kEdsPropID_StroboSettingV2 = 0x01000515, kEdsPropID_StroboWirelessSetting = 0x01000116,
     kEdsPropID_LensList = 0x0100021D, kEdsPropID_Rating = 0x01000212, kEdsPropID_MusicID = 0x01000222, kEdsPropID_MusicTitle = 0x01000221,
 };
 

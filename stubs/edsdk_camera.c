@@ -143,6 +143,15 @@ static void set_block(uint32_t id, int32_t param, uint32_t type, const void *dat
     eds_prop_put(&camera->props, id, param, type, data, size)->ndesc = 0;
 }
 
+/* The property of the flash setting block: the one the strobe controller of the camera's model
+ * reads (0x01000515 for the models of its second version, else 0x01000115). */
+static uint32_t strobe_block(void)
+{
+    uint32_t model = eds_prop_u32(&camera->props, 0x01000001, 0, MODEL_ID);
+    return model == 0x80000250u || model == 0x80000270u || model == 0x80000287u
+         ? kEdsPropID_StroboSettingV2 : kEdsPropID_StroboSetting;
+}
+
 static void now(EdsTime *t)
 {
     time_t s = time(NULL);
@@ -211,7 +220,7 @@ static void camera_init(void)
     /* The strobe block of the custom file parser: item 0x20nn at byte nn (1: status). */
     uint8_t strobe[96] = { 0 };
     strobe[0x0B] = strobe[0x0C] = strobe[0x13] = 1;
-    set_block(kEdsPropID_StroboSetting, 0, kEdsDataType_ByteBlock, strobe, sizeof strobe);
+    set_block(strobe_block(), 0, kEdsDataType_ByteBlock, strobe, sizeof strobe);
     set_block(kEdsPropID_StroboWirelessSetting, 0, kEdsDataType_ByteBlock, strobe, sizeof strobe);
     /* User sets (valid, size, caption, data): white balance 1-5, picture styles User1-3. */
     uint8_t userset[8 + 32 + 24] = { 0 };
@@ -520,8 +529,11 @@ EdsError EdsGetPropertyData(EdsBaseRef inRef, uint32_t inPropertyID, int32_t inP
     return err;
 }
 
-/* The camera answers a strobe setting block at once: it keeps the block with its status
- * byte (item 0x2001, the second) set to OK. */
+/* The camera answers a strobe setting block at once. A block that enters or leaves the setting
+ * (status byte, item 0x2001, the second: 2 or 4) takes only its target flash (item 0x201E); one
+ * that sets it (3) is kept whole. The block answered has the status OK, or for the block of the
+ * second strobe controller's models "not defined" (0xFF), which that controller reads as the
+ * flash having answered. */
 EdsError EdsSetPropertyData(EdsBaseRef inRef, uint32_t inPropertyID, int32_t inParam,
                             int32_t inPropertySize, const void *inPropertyData)
 {
@@ -564,8 +576,13 @@ EdsError EdsSetPropertyData(EdsBaseRef inRef, uint32_t inPropertyID, int32_t inP
             err = EDS_ERR_MEM_ALLOC_FAILED;
         } else {
             memcpy(data, inPropertyData, (uint32_t)inPropertySize < size ? (uint32_t)inPropertySize : size);
-            if ((inPropertyID == kEdsPropID_StroboSetting || inPropertyID == kEdsPropID_StroboWirelessSetting) && size > 1)
-                data[1] = 0;
+            if ((inPropertyID == strobe_block() || inPropertyID == kEdsPropID_StroboWirelessSetting) && size > 0x1E) {
+                uint8_t target = data[0x1E];
+                if (data[1] != 3 && p->size == size)
+                    memcpy(data, p->data, size);
+                data[0x1E] = target;
+                data[1] = inPropertyID == kEdsPropID_StroboSettingV2 ? 0xFF : 0;
+            }
             free(p->data);
             p->data = data;
             p->size = size;

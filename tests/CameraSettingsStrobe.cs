@@ -159,8 +159,6 @@ public class CameraSettingsStrobeTests : IDisposable
         Until(() => model.getProperty(EDSDK.PropID_WhiteBalanceShift, 0) is int[] v && v[0] == 0 && v[1] == 0);
     }
 
-    // The camera's flash setting block is read under the stand-in's protocol for it: the strobe
-    // controller of this model (V2) reads the block under another property (see README).
     [Fact]
     public void StrobeMenuOpensTheStrobeSettingsWhichStartReadingTheFlash()
     {
@@ -174,9 +172,9 @@ public class CameraSettingsStrobeTests : IDisposable
         Assert.True(window.Visible);
         Assert.Single(Descendants(window).OfType<StroboWirelessPanel>());
         Assert.Single(Descendants(window).OfType<EOSUtility.View.Strobo.strbFlashMode>(), c => c.Parent is StroboSettingPanel && !(c.Parent is StroboWirelessPanel));
-        // Activation takes the camera's controls for the flash setting.
+        // Activation takes the camera's controls for the flash setting and gives them back.
         Until(() => model.UILockCount == 1);
-        controller.actionPerformedSync("UIUnLock", new UILockedEventArgs());
+        Until(() => model.UILockCount == 0);
         window.Dispose();
     }
 

@@ -47,7 +47,7 @@ public class EdsFileParserTests
         uint block = (uint)EdsCFParse.EdsStroboSettingID.STROBO_SETTING_RESERVED;
         using (CustomFileParser parser = new CustomFileParser())
         {
-            Assert.Equal(OK, parser.Create(EdsCFParse.TYPE.STB, unchecked((int)0x80000250)));
+            Assert.Equal(OK, parser.Create(EdsCFParse.TYPE.STB, unchecked((int)0x80000218)));
             Assert.Equal(OK, parser.SetProperty(FlashMode, 0, (byte)1));
             byte[] data;
             Assert.Equal(OK, parser.GetProperty(block, (int)EdsCFParse.EdsStroboSettingStatus.STROBO_SETTING_STATUS_SET, out data));

@@ -99,4 +99,34 @@ public class SettingsFromStartTests
         Assert.Equal(added, shown);
         app.MainMenu.Close();
     }
+
+    // Chooses the value of one of the flash rows in its dialog, as a click on its button does.
+    static void Choose<T>(StroboSetting window, EdsCFParse.EdsStroboSettingID id, int value) where T : Form
+    {
+        OnForm<T>(d =>
+        {
+            d.ActiveControl = d.Controls.OfType<CustomControl.BitmapButton>().Single(b => Equals(b.Tag, value));
+            d.Close();
+        });
+        Descendants(window).OfType<OlcStrbItem>().Single(i => i.PropertyID == (uint)id).showSettingDialog();
+    }
+
+    [Fact]
+    public void StrobeWindowShowsTheCameraFlashValuesAndSendsShutterSyncAndMasterFlash()
+    {
+        App app = RemoteShooting();
+        CameraModel model = app.CameraController.CameraModel;
+        StroboSettingMenu menu = Descendants(app.CaptureView).OfType<StroboSettingMenu>().Single();
+        Downloads.Click(menu.Controls.OfType<MenuItemBase>().Single(m => Equals(m.Tag, StroboSettingMenu.MenuList.StroboSetting)));
+        StroboSetting window = menu.StroboSettingView;
+        ComboBox flashMode = Descendants(window).OfType<EOSUtility.View.Strobo.strbFlashMode>().First();
+        Until(() => flashMode.Items.Count == 6 && model.UILockCount == 0);
+
+        Choose<SetOlcStrbShutterSync>(window, EdsCFParse.EdsStroboSettingID.STROBO_SETTING_SYNCRO_TIMING, 1);
+        Until(() => model.StroboSetting[0x08] == 1 && model.UILockCount == 0);
+        Choose<SetOlcStrbMasterFlash>(window, EdsCFParse.EdsStroboSettingID.STROBO_SETTING_MASTER_FIRING, 1);
+        Until(() => model.StroboSetting[0x11] == 1 && model.UILockCount == 0);
+        window.Close();
+        app.MainMenu.Close();
+    }
 }

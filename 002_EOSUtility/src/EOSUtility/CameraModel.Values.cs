@@ -155,7 +155,17 @@ namespace EOSUtility
         /// Nonzero while the camera's flash is firing; its mode is not changed then.
         /// </summary>
         public uint StroboFiring { get { return uintProperty(0x01000517); } }
-        public byte[] StroboSetting { get { return getProperty(EDSDK.ExtendedPropID.StroboSetting, 0) as byte[]; } }
+        /// <summary>
+        /// The flash setting block, under the property the strobe controller of this model reads.
+        /// </summary>
+        public byte[] StroboSetting
+        {
+            get
+            {
+                StroboController controller = new StroboFactory().CreateStroboController(ModelID);
+                return getProperty(controller != null ? controller.StroboSettingID : EDSDK.ExtendedPropID.StroboSetting, 0) as byte[];
+            }
+        }
         public byte[] StroboWirelessSetting { get { return getProperty(EDSDK.ExtendedPropID.StroboWirelessSetting, 0) as byte[]; } }
         public int[] MyMenu { get { return getProperty(0x0000000E, 0) as int[] ?? new int[0]; } }
 

@@ -29,7 +29,7 @@ namespace EOSUtility
                 if(error == EDSDK.EDS_ERR_OK)
                 {
                     error = parser.SetProperty(
-                        (UInt32)(EdsCFParse.EdsStroboSettingID.STROBO_SETTING_RESERVED),
+                        StroboSettingID,
                         0, data);
                 }
                 // Cleared before the read, so a failed parse leaves the flag at zero instead of
@@ -298,7 +298,7 @@ namespace EOSUtility
                 if(error == EDSDK.EDS_ERR_OK)
                 {
                     error = parser.SetProperty(
-                        (UInt32)(EdsCFParse.EdsStroboSettingID.STROBO_SETTING_RESERVED),
+                        StroboSettingID,
                         0, data);
                 }
                 if(error == EDSDK.EDS_ERR_OK)
@@ -336,7 +336,7 @@ namespace EOSUtility
                     parser.Create(EdsCFParse.TYPE.STB, (int)modelID);
                     // Starts from the camera's current block, so only the one selected property is
                     // changed in what gets sent.
-                    parser.SetProperty((UInt32)(EdsCFParse.EdsStroboSettingID.STROBO_SETTING_RESERVED),
+                    parser.SetProperty(StroboSettingID,
                         0, cameraController.CameraModel.StroboSetting);
 
                     byte inValue = 0;
@@ -346,7 +346,7 @@ namespace EOSUtility
                     CurrentStroboSettingPhase = Phase.STROBO_SET;
 
                     FireStoroboSettingAction(parser,
-                        (UInt32)EdsCFParse.EdsStroboSettingID.STROBO_SETTING_RESERVED,
+                        StroboSettingID,
                         (EdsCFParse.EdsStroboSettingStatus.STROBO_SETTING_STATUS_SET),
                         Phase.STROBO_SET,
                         null );

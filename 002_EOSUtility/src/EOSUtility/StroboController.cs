@@ -159,6 +159,14 @@ namespace EOSUtility
         public virtual event StroboCtrlPhaseEventHandler StroboSettingPhase;
 
         /// <summary>
+        /// the camera property that carries the flash setting block
+        /// </summary>
+        public virtual UInt32 StroboSettingID
+        {
+            get { return (UInt32)EdsCFParse.EdsStroboSettingID.STROBO_SETTING_RESERVED; }
+        }
+
+        /// <summary>
         /// get the ID of the owner camera
         /// </summary>
         public virtual UInt32 OwnerCameraID

@@ -86,6 +86,7 @@ namespace EOSUtility
 			groupCOutputDesc = new EDSDK.EdsPropertyDesc();
 			abFlashCompDesc = new EDSDK.EdsPropertyDesc();
 		}
+		public override UInt32 StroboSettingID { get { return PropID_Stb_Setting; } }
 		/// <summary>
 		/// Drives the state machine. Only a non-empty setting blob that arrives while a strobo
 		/// phase is active moves things forward; any other property, or an empty payload, is

@@ -8,7 +8,7 @@ namespace EOSUtility
 {
 	/// <summary>
 	/// The external flash's settings in the strobe setting window, one row each: flash mode, E-TTL
-	/// II metering, flash exposure compensation, zoom, output, and the count and frequency of
+	/// II metering, flash exposure compensation, shutter sync, zoom, output, and the count and frequency of
 	/// multi flash. Each item shows and sets its property of the StroboController.
 	/// </summary>
 	public class StroboSettingPanel : UserControl
@@ -23,6 +23,7 @@ namespace EOSUtility
 			addRow(StringTable.STR_FLASH_MODE, new strbFlashMode(), EdsStroboSettingID.STROBO_SETTING_FLASH_MODE);
 			addRow(StringTable.STR_FLASH_ETTL_II, new OlcStrbETTLII(), EdsStroboSettingID.STROBO_SETTING_ETTL2);
 			addRow(StringTable.STR_FLASH_EXP_COMP, new strbFlashCompensation(), EdsStroboSettingID.STROBO_SETTING_FLASH_COMP);
+			addRow(StringTable.STR_FLASH_SHUTTER_SYNC, new OlcStrbShutterSync(), EdsStroboSettingID.STROBO_SETTING_SYNCRO_TIMING);
 			addRow(StringTable.STR_FLASH_ZOOM, new OlcStrbZoom(), EdsStroboSettingID.STROBO_SETTING_ZOOM_VALUE);
 			addRow(StringTable.STR_FLASH_OUTPUT, new OlcStrbOutput { Title = StringTable.STR_FLASH_OUTPUT }, EdsStroboSettingID.STROBO_SETTING_FLASH_OUTPUT);
 			addRow(StringTable.STR_FLASH_COUNT, new strbFlashCount(), EdsStroboSettingID.STROBO_SETTING_FLASH_COUNT);
