@@ -57,14 +57,15 @@ enum { kEdsFileCreateDisposition_CreateAlways = 1, kEdsFileCreateDisposition_Ope
 
 typedef struct { uint32_t category, consumption; char name[LENS_NAME]; uint32_t extender; } lens_info;
 
-/* The master list: the lenses the parser knows. */
+/* The master list: the lenses the parser knows, each with the size of its data in the camera
+ * (it has room for LENS_MAX). */
 static const lens_info lenses[] = {
-    { 0x02 | 0x10, 0, "Zoom 24-70mm f/2.8", 0 },
-    { 0x01 | 0x10, 0, "Zoom 16-35mm f/4", 0 },
-    { 0x04 | 0x10, 0, "Zoom 70-200mm f/4", 0 },
-    { 0x02, 0, "50mm f/1.8", 0 },
-    { 0x08, 0, "Macro 100mm f/2.8", 0 },
-    { 0x01 | 0x10 | 0x40, 0, "Zoom 10-18mm f/4.5-5.6 (small sensor)", 0 },
+    { 0x02 | 0x10, 4, "Zoom 24-70mm f/2.8", 0 },
+    { 0x01 | 0x10, 4, "Zoom 16-35mm f/4", 0 },
+    { 0x04 | 0x10, 6, "Zoom 70-200mm f/4", 0 },
+    { 0x02, 3, "50mm f/1.8", 0 },
+    { 0x08, 5, "Macro 100mm f/2.8", 0 },
+    { 0x01 | 0x10 | 0x40, 4, "Zoom 10-18mm f/4.5-5.6 (small sensor)", 0 },
 };
 
 typedef struct {

@@ -38,13 +38,14 @@ public class SettingsFromStartTests
         return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
     }
 
-    // Acts once on the first shown form of type T, from the message loop (also a modal one).
+    // Acts once on the first shown form of type T, from the message loop (also a modal one); a
+    // closed one may stay listed a while.
     static void OnForm<T>(Action<T> act) where T : Form
     {
         var timer = new System.Windows.Forms.Timer { Interval = 50 };
         timer.Tick += delegate
         {
-            T found = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+            T found = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !f.IsDisposed);
             if (found != null)
             {
                 timer.Dispose();
@@ -127,6 +128,63 @@ public class SettingsFromStartTests
         Choose<SetOlcStrbMasterFlash>(window, EdsCFParse.EdsStroboSettingID.STROBO_SETTING_MASTER_FIRING, 1);
         Until(() => model.StroboSetting[0x11] == 1 && model.UILockCount == 0);
         window.Close();
+        app.MainMenu.Close();
+    }
+
+    // Selects the lens of that name in the list and presses the space bar, which ticks or unticks it.
+    static void Toggle(CustomControl.LensListView list, string name)
+    {
+        list.SelectedIndex = list.Items.Cast<ListViewItem>().ToList().FindIndex(i => i.Text == name);
+        Message key = Message.Create(list.Handle, 0x100, (IntPtr)Keys.Space, IntPtr.Zero);
+        object[] args = { key, Keys.Space };
+        typeof(CustomControl.LensListView).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, args);
+    }
+
+    [Fact]
+    public void LensDataSendsTwoLensesRemovesOneCountsTheirSizesAndRefusesTheLimit()
+    {
+        App app = RemoteShooting();
+        CameraModel model = app.CameraController.CameraModel;
+        Func<int> onCamera = () => BitConverter.ToInt32((byte[])model.getProperty(0x0100021D, 0), 4);
+        MenuItemBase lensItem = Descendants(app.CaptureView).OfType<MyMenu>().Single().Controls.OfType<MenuItemBase>().ElementAt(1);
+        string counter = null, message = null;
+        // The lens on the camera (size 4) is ticked on opening; the user ticks a second one (3).
+        OnForm<LensAdjustSetting>(d =>
+        {
+            CustomControl.LensListView list = Descendants(d).OfType<CustomControl.LensListView>().Single();
+            Until(() => Field<Control>(d, "labelCounter").Text == "4 / 20");
+            Toggle(list, "50mm f/1.8");
+            counter = Field<Control>(d, "labelCounter").Text;
+            Downloads.Click(Field<Control>(d, "bitmapButton2"));
+            Until(() => onCamera() == 2);
+            d.Close();
+        });
+        Downloads.Click(lensItem);
+        Assert.Equal("7 / 20", counter);
+        // On reopening both are ticked and one is removed; on the next, the others are ticked up
+        // to the limit.
+        OnForm<LensAdjustSetting>(d =>
+        {
+            Until(() => Field<Control>(d, "labelCounter").Text == "7 / 20");
+            Toggle(Descendants(d).OfType<CustomControl.LensListView>().Single(), "50mm f/1.8");
+            Downloads.Click(Field<Control>(d, "bitmapButton2"));
+            Until(() => onCamera() == 1);
+            d.Close();
+        });
+        Downloads.Click(lensItem);
+        OnForm<LensAdjustSetting>(d =>
+        {
+            CustomControl.LensListView list = Descendants(d).OfType<CustomControl.LensListView>().Single();
+            Until(() => Field<Control>(d, "labelCounter").Text == "4 / 20");
+            foreach (string lens in new[] { "Zoom 16-35mm f/4", "Zoom 70-200mm f/4", "50mm f/1.8", "Macro 100mm f/2.8" })
+                Toggle(list, lens);
+            counter = Field<Control>(d, "labelCounter").Text;
+            message = Field<Control>(d, "labelMessage").Text;
+            d.Close();
+        });
+        Downloads.Click(lensItem);
+        Assert.Equal("17 / 20", counter);
+        Assert.Equal(typeof(CameraModel).Assembly.GetType("EOSUtility.StringTable").GetProperty("MSG_LENS_NO_MORE_ADD", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null), message);
         app.MainMenu.Close();
     }
 }

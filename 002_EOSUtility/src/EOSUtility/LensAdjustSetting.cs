@@ -432,6 +432,8 @@ namespace EOSUtility
 			if (cameraController != null)
 				cameraController.CameraModel.PropertyChanged -= updateValue;
 			panel2.BackgroundImage.Dispose();
+			// Under Mono a closed form may still be painted: the panel lets go of the image.
+			panel2.BackgroundImage = null;
 		}
     }
 }
