@@ -65,6 +65,7 @@ enum {
     kEdsObjectEvent_All = 0x200, kEdsObjectEvent_VolumeInfoChanged = 0x201,
     kEdsObjectEvent_VolumeUpdateItems = 0x202, kEdsObjectEvent_DirItemCreated = 0x204,
     kEdsObjectEvent_DirItemRemoved = 0x205, kEdsObjectEvent_DirItemRequestTransfer = 0x208,
+    kEdsObjectEvent_DirItemRequestTransferDT = 0x209,
     kEdsStateEvent_All = 0x300, kEdsStateEvent_Shutdown = 0x301,
     kEdsStateEvent_JobStatusChanged = 0x302, kEdsStateEvent_CaptureError = 0x305,
     kEdsStateEvent_BulbExposureTime = 0x310,
@@ -75,6 +76,7 @@ enum { kEdsCameraCommand_TakePicture = 0, kEdsCameraCommand_ExtendShutDownTimer 
        kEdsCameraCommand_BulbStart = 2, kEdsCameraCommand_BulbEnd = 3,
        kEdsCameraCommand_PressShutterButton = 4, kEdsCameraCommand_DoEvfAf = 0x102,
        kEdsCameraCommand_DriveLensEvf = 0x103, kEdsCameraCommand_DoClickWBEvf = 0x104,
+       kEdsCameraCommand_PassThrough = 0x1000, /* a PTP operation; the parameter points to it */
        kEdsCameraCommand_StoreCatalog = 0x1008 /* the catalog info whose reference is the parameter */ };
 enum { kEdsCameraState_UILock, kEdsCameraState_UIUnLock, kEdsCameraState_EnterDirectTransfer,
        kEdsCameraState_ExitDirectTransfer };
@@ -141,6 +143,8 @@ EdsBaseRef eds_camera_ref(void);
 void eds_queue_object_event(uint32_t event, EdsBaseRef ref);
 void eds_queue_state_event(uint32_t event, uint32_t param);
 void eds_queue_property_event(uint32_t event, uint32_t id, uint32_t param);
+/* Tells the program that the shots left changed (after a shot, a format, a delete, an upload). */
+void eds_shots_changed(void);
 int eds_session_open(EdsBaseRef camera);
 
 /* The card (edsdk_card.c). */
@@ -154,5 +158,9 @@ EdsBaseRef eds_card_add_picture(const uint8_t *jpeg, size_t length, int on_card)
 void eds_card_reset(void);
 /* Writes a catalog's music order, titles and ratings back to the card's items. */
 EdsError eds_card_store_ctg(EdsBaseRef ctgInfoRef);
+/* Whether the person put the file of a button into the card's folder (taken away once seen). */
+int eds_card_button_pressed(const char *name);
+/* Queues an object event for each image of the card's image folder. */
+void eds_card_queue_images(uint32_t ev);
 
 #endif

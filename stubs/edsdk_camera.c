@@ -2,21 +2,36 @@
  * list; it needs an open session; it keeps a table of properties (value and allowed values), and
  * setting one raises a property event; it takes pictures onto its card (edsdk_card.c) and sends
  * them to the host when saving there; it gives live view frames rendered from a test scene.
- * Events wait in a queue until the program calls EdsGetEvent, which calls its handlers. */
+ * Events wait in a queue until the program calls EdsGetEvent, which calls its handlers. It
+ * first looks for a person switching the camera off or pressing its direct-transfer button
+ * (files in the card's folder, see SWITCH_OFF): off sends the shutdown state event, the button
+ * asks the host to take each image of the card. */
 #include "edsdk_cam.h"
 #include <pthread.h>
 #include <stdlib.h>
 #include <string.h>
 #include <time.h>
 
-#define MODEL_ID 0x80000250u
 #define PRODUCT_NAME "Simulated Camera"
 #define SENSOR_W 1920
 #define SENSOR_H 1280
 #define EVF_W 640
 #define EVF_H 427
 #define TV_BULB 0x0C
+#define AE_BULB 4
 #define PICTURE_BYTES 200000 /* what a picture takes on the card, for the shots left */
+#define SWITCH_OFF ".off"     /* files of the camera's switch and button in the card's folder */
+#define DIRECT_TRANSFER_BUTTON ".direct-transfer"
+
+/* The models the camera can present: EDSDK_MODEL names one by its model ID (0x80000NNN for
+ * KNNN), read when the SDK is initialized; unset or not listed, it is the first. Each reports
+ * its device sub type (2: the program leaves the firmware update out for it). */
+typedef struct { uint32_t id, sub_type; } camera_model;
+static const camera_model models[] = {
+    { 0x80000250u, 2 },
+    { 0x80000169u, 1 },   /* JPEG quality, firmware, direct transfer, live view */
+    { 0x80000234u, 1 },   /* card format, firmware, direct transfer */
+};
 
 typedef uint32_t (*EdsPropertyEventHandler)(uint32_t event, uint32_t id, uint32_t param, void *context);
 typedef uint32_t (*EdsObjectEventHandler)(uint32_t event, EdsBaseRef ref, void *context);
@@ -34,11 +49,13 @@ typedef struct event {
 struct eds_camera {
     eds_propset props;    /* first, as in every object with properties */
     EdsBaseRef ref;
+    const camera_model *model;
+    uint8_t *firmware;    /* a firmware file while it arrives */
     int session;
     int ui_locked, direct_transfer;
     handler_slot on_property, on_object, on_state;
     event *events, *last_event;
-    time_t bulb_start;
+    time_t bulb_start, bulb_told;
     int bulb;
     uint32_t frame;
 };
@@ -169,7 +186,7 @@ static void camera_init(void)
     eds_prop_put_str(set, kEdsPropID_MakerName, 0, "Simulated");
     eds_prop_put_str(set, kEdsPropID_FirmwareVersion, 0, "1.0.0");
     eds_prop_put_u32(set, kEdsPropID_BatteryLevel, 0, 100);
-    eds_prop_put_u32(set, 0x01000001, 0, MODEL_ID);
+    eds_prop_put_u32(set, 0x01000001, 0, camera->model->id);
     eds_prop_put_u32(set, kEdsPropID_LensStatus, 0, 1);
     set_block(kEdsPropID_OwnerName, 0, kEdsDataType_String, "", 1);
     set_block(kEdsPropID_Artist, 0, kEdsDataType_String, "", 1);
@@ -246,7 +263,7 @@ static void camera_init(void)
     memcpy(menu->desc, menu_items, sizeof menu_items);
     /* The lens on the camera and the lenses registered for aberration correction. */
     eds_prop_put_str(set, kEdsPropID_LensName, 0, "Zoom 24-70mm f/2.8");
-    uint32_t lens_list[2] = { MODEL_ID, 0 };
+    uint32_t lens_list[2] = { camera->model->id, 0 };
     set_block(kEdsPropID_LensList, 0, kEdsDataType_ByteBlock, lens_list, sizeof lens_list);
 }
 
@@ -264,11 +281,22 @@ static eds_prop *camera_prop(uint32_t id, int32_t param)
     return p;
 }
 
+static const camera_model *chosen_model(void)
+{
+    const char *setting = getenv("EDSDK_MODEL");
+    uint32_t id = setting == NULL ? 0 : (uint32_t)strtoul(setting, NULL, 0);
+    for (size_t i = 0; i < sizeof models / sizeof models[0]; i++)
+        if (models[i].id == id)
+            return &models[i];
+    return &models[0];
+}
+
 eds_camera *eds_the_camera(void)
 {
     pthread_mutex_lock(&lock);
     if (camera == NULL && (camera = calloc(1, sizeof *camera)) != NULL) {
         camera->ref = eds_object_new(EDS_KIND_CAMERA, camera, NULL);
+        camera->model = chosen_model();
         camera_init();
     }
     pthread_mutex_unlock(&lock);
@@ -308,6 +336,13 @@ void eds_queue_property_event(uint32_t ev, uint32_t id, uint32_t param)
     queue(0, ev, id, param, NULL);
 }
 
+/* The shots left changed with the card's free space. */
+void eds_shots_changed(void)
+{
+    if (camera != NULL)
+        eds_queue_property_event(kEdsPropertyEvent_PropertyChanged, kEdsPropID_AvailableShots, 0);
+}
+
 /* The handler gets its own reference to the object. */
 void eds_queue_object_event(uint32_t ev, EdsBaseRef ref)
 {
@@ -324,6 +359,18 @@ EdsError EdsGetEvent(void)
 {
     if (camera == NULL)
         return EDS_ERR_OK;
+    /* An open bulb tells its exposure time each second. */
+    time_t now = time(NULL);
+    if (camera->bulb && now > camera->bulb_told) {
+        camera->bulb_told = now;
+        eds_queue_state_event(kEdsStateEvent_BulbExposureTime, (uint32_t)(now - camera->bulb_start));
+    }
+    if (camera->session && eds_card_button_pressed(SWITCH_OFF)) {
+        camera->session = 0;
+        eds_queue_state_event(kEdsStateEvent_Shutdown, 0);
+    }
+    if (camera->session && eds_card_button_pressed(DIRECT_TRANSFER_BUTTON))
+        eds_card_queue_images(kEdsObjectEvent_DirItemRequestTransferDT);
     for (;;) {
         pthread_mutex_lock(&lock);
         event *e = camera->events;
@@ -386,9 +433,19 @@ EdsError EdsSetCameraAddedHandler(void *inHandler, void *inContext)
 
 /* ---- SDK, camera list, session ---- */
 
+/* When EDSDK_MODEL names another model, that camera is the one connected now. */
 EdsError EdsInitializeSDK(void)
 {
-    return eds_the_camera() == NULL ? EDS_ERR_MEM_ALLOC_FAILED : EDS_ERR_OK;
+    if (eds_the_camera() == NULL)
+        return EDS_ERR_MEM_ALLOC_FAILED;
+    pthread_mutex_lock(&lock);
+    if (camera->model != chosen_model()) {
+        eds_props_free(&camera->props);
+        camera->model = chosen_model();
+        camera_init();
+    }
+    pthread_mutex_unlock(&lock);
+    return EDS_ERR_OK;
 }
 
 EdsError EdsTerminateSDK(void)
@@ -453,7 +510,7 @@ EdsError EdsGetDeviceInfo(EdsBaseRef inCameraRef, EdsDeviceInfo *outDeviceInfo)
     memset(outDeviceInfo, 0, sizeof *outDeviceInfo);
     strcpy(outDeviceInfo->szPortName, "usb:sim,001");
     strcpy(outDeviceInfo->szDeviceDescription, PRODUCT_NAME);
-    outDeviceInfo->deviceSubType = 2;   /* the PTP protocol of this camera family */
+    outDeviceInfo->deviceSubType = camera->model->sub_type;
     return EDS_ERR_OK;
 }
 
@@ -673,6 +730,7 @@ static EdsError take_picture(void)
     if (save_to & kEdsSaveTo_Host)
         eds_queue_object_event(kEdsObjectEvent_DirItemRequestTransfer, item);
     EdsRelease(item);
+    eds_shots_changed();
     return EDS_ERR_OK;
 }
 
@@ -680,7 +738,7 @@ static EdsError bulb(int start)
 {
     if (start) {
         camera->bulb = 1;
-        camera->bulb_start = time(NULL);
+        camera->bulb_start = camera->bulb_told = time(NULL);
         eds_queue_state_event(kEdsStateEvent_JobStatusChanged, 1);
         return EDS_ERR_OK;
     }
@@ -732,14 +790,62 @@ static EdsError click_wb(int32_t param)
     return EDS_ERR_OK;
 }
 
-EdsError EdsSendCommand(EdsBaseRef inCameraRef, uint32_t inCommand, int32_t inParam)
+/* A PTP operation passed through (laid out as EdsPassThrough.PassThrough of the binding). */
+#pragma pack(push, 2)
+typedef struct {
+    uint32_t inOperationCode, inParams[4], inNumParams, inNextPhase, inWriteDataSize;
+    const uint8_t *inWriteData;
+    uint32_t outResponseCode, outParams[4], outReadDataSize;
+    uint8_t *outReadData;
+} EdsPassThrough;
+#pragma pack(pop)
+
+/* Firmware update (operation 0x911F with data): the file arrives in parts, each after a 32-byte
+ * name, its size and the part's place as parameters. Once whole, a file whose header names this
+ * model (its first 4 bytes) gives the camera the firmware version of its header (16 bytes at 16). */
+static EdsError pass_through(EdsPassThrough *op)
 {
+    if (op->inOperationCode != 0x911F || op->inNextPhase != 2 || op->inWriteDataSize < 32)
+        return EDS_ERR_NOT_SUPPORTED;
+    uint32_t size = op->inParams[0], at = op->inParams[1], n = op->inWriteDataSize - 32;
+    if (at == 0) {
+        free(camera->firmware);
+        camera->firmware = malloc(size ? size : 1);
+    }
+    op->outResponseCode = 0x2002;   /* general error */
+    if (camera->firmware == NULL || size < 32 || n > size - at)
+        return EDS_ERR_OK;
+    memcpy(camera->firmware + at, op->inWriteData + 32, n);
+    op->outResponseCode = 0x2001;   /* OK */
+    if (at + n < size)
+        return EDS_ERR_OK;
+    uint32_t id;
+    memcpy(&id, camera->firmware, sizeof id);
+    if (id == camera->model->id) {
+        char version[17] = { 0 };
+        memcpy(version, camera->firmware + 16, 16);
+        pthread_mutex_lock(&lock);
+        eds_prop_put_str(&camera->props, kEdsPropID_FirmwareVersion, 0, version);
+        pthread_mutex_unlock(&lock);
+        eds_queue_property_event(kEdsPropertyEvent_PropertyChanged, kEdsPropID_FirmwareVersion, 0);
+    } else {
+        op->outResponseCode = 0x2002;
+    }
+    free(camera->firmware);
+    camera->firmware = NULL;
+    return EDS_ERR_OK;
+}
+
+/* The parameter is a number, or a pointer for a pass-through operation. */
+EdsError EdsSendCommand(EdsBaseRef inCameraRef, uint32_t inCommand, intptr_t inArgument)
+{
+    int32_t inParam = (int32_t)inArgument;
     eds_camera *c = eds_object_data(inCameraRef, EDS_KIND_CAMERA);
     if (c == NULL)
         return EDS_ERR_INVALID_HANDLE;
     if (!c->session)
         return EDS_ERR_SESSION_NOT_OPEN;
-    int bulb_mode = eds_prop_u32(&c->props, kEdsPropID_Tv, 0, 0) == TV_BULB;
+    int bulb_mode = eds_prop_u32(&c->props, kEdsPropID_AEMode, 0, 0) == AE_BULB;
     switch (inCommand) {
     case kEdsCameraCommand_TakePicture:
         return bulb_mode ? EDS_ERR_INVALID_PARAMETER : take_picture();
@@ -761,6 +867,8 @@ EdsError EdsSendCommand(EdsBaseRef inCameraRef, uint32_t inCommand, int32_t inPa
         return live_view_on() ? click_wb(inParam) : EDS_ERR_OBJECT_NOTREADY;
     case kEdsCameraCommand_StoreCatalog:
         return eds_card_store_ctg((EdsBaseRef)(intptr_t)inParam);
+    case kEdsCameraCommand_PassThrough:
+        return pass_through((EdsPassThrough *)inArgument);
     default:
         return EDS_ERR_NOT_SUPPORTED;
     }
