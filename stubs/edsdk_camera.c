@@ -164,7 +164,7 @@ static void set_block(uint32_t id, int32_t param, uint32_t type, const void *dat
  * reads (0x01000515 for the models of its second version, else 0x01000115). */
 static uint32_t strobe_block(void)
 {
-    uint32_t model = eds_prop_u32(&camera->props, 0x01000001, 0, MODEL_ID);
+    uint32_t model = camera->model->id;
     return model == 0x80000250u || model == 0x80000270u || model == 0x80000287u
          ? kEdsPropID_StroboSettingV2 : kEdsPropID_StroboSetting;
 }
