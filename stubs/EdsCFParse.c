@@ -31,6 +31,7 @@ enum { kEdsFileCreateDisposition_CreateAlways = 1, kEdsFileCreateDisposition_Ope
 /* Strobe: one block of STB_SIZE bytes; byte (id - 0x2000) holds item id 0x2001..0x203F, the
  * title follows. Item 0x2001 is the status the camera answers with. */
 #define STB_BLOCK 0x01000115u
+#define STB_BLOCK_V2 0x01000515u /* the block of the models of the second strobe controller */
 #define STB_WIRELESS_BLOCK 0x01000116u
 #define STB_STATUS 0x2001u
 #define STB_TITLE 0x201Fu
@@ -56,14 +57,15 @@ enum { kEdsFileCreateDisposition_CreateAlways = 1, kEdsFileCreateDisposition_Ope
 
 typedef struct { uint32_t category, consumption; char name[LENS_NAME]; uint32_t extender; } lens_info;
 
-/* The master list: the lenses the parser knows. */
+/* The master list: the lenses the parser knows, each with the size of its data in the camera
+ * (it has room for LENS_MAX). */
 static const lens_info lenses[] = {
-    { 0x02 | 0x10, 0, "Zoom 24-70mm f/2.8", 0 },
-    { 0x01 | 0x10, 0, "Zoom 16-35mm f/4", 0 },
-    { 0x04 | 0x10, 0, "Zoom 70-200mm f/4", 0 },
-    { 0x02, 0, "50mm f/1.8", 0 },
-    { 0x08, 0, "Macro 100mm f/2.8", 0 },
-    { 0x01 | 0x10 | 0x40, 0, "Zoom 10-18mm f/4.5-5.6 (small sensor)", 0 },
+    { 0x02 | 0x10, 4, "Zoom 24-70mm f/2.8", 0 },
+    { 0x01 | 0x10, 4, "Zoom 16-35mm f/4", 0 },
+    { 0x04 | 0x10, 6, "Zoom 70-200mm f/4", 0 },
+    { 0x02, 3, "50mm f/1.8", 0 },
+    { 0x08, 5, "Macro 100mm f/2.8", 0 },
+    { 0x01 | 0x10 | 0x40, 4, "Zoom 10-18mm f/4.5-5.6 (small sensor)", 0 },
 };
 
 typedef struct {
@@ -199,6 +201,13 @@ EdsError EdsCfpReflectProperty(void *inRef)
 
 /* ---- strobe items and the values each may take ---- */
 
+/* The block's property for the parser's camera model, as that model's strobe controller reads it. */
+static uint32_t stb_block(const parser *p)
+{
+    return p->model == 0x80000250u || p->model == 0x80000270u || p->model == 0x80000287u
+         ? STB_BLOCK_V2 : STB_BLOCK;
+}
+
 static int stb_item(uint32_t id)
 {
     return id > STB_STATUS - 1 && id < 0x2000 + STB_TITLE_AT && id != STB_TITLE;
@@ -270,7 +279,7 @@ static uint8_t *locate(parser *p, uint32_t id, int32_t param, uint32_t *size, ui
 {
     *type = kEdsDataType_ByteBlock;
     if (p->type == TYPE_STB) {
-        if (id == STB_BLOCK || id == STB_WIRELESS_BLOCK) {
+        if (id == stb_block(p) || id == STB_WIRELESS_BLOCK) {
             *size = STB_SIZE;
             return p->stb;
         }
@@ -376,7 +385,7 @@ EdsError EdsCfpGetPropertyData(void *inRef, uint32_t inPropertyID, int32_t inPar
     } else {
         memcpy(outPropertyData, data, n);
     }
-    if (p->type == TYPE_STB && (inPropertyID == STB_BLOCK || inPropertyID == STB_WIRELESS_BLOCK) && n > 1)
+    if (p->type == TYPE_STB && (inPropertyID == stb_block(p) || inPropertyID == STB_WIRELESS_BLOCK) && n > 1)
         ((uint8_t *)outPropertyData)[STB_STATUS - 0x2000] = (uint8_t)inParam;
     return EDS_ERR_OK;
 }

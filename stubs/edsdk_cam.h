@@ -36,7 +36,7 @@ enum { kEdsDataType_String = 2, kEdsDataType_UInt32 = 9, kEdsDataType_ByteBlock 
 enum {
     kEdsPropID_ProductName = 0x002, kEdsPropID_OwnerName = 0x004, kEdsPropID_MakerName = 0x005,
     kEdsPropID_DateTime = 0x006, kEdsPropID_FirmwareVersion = 0x007, kEdsPropID_CFn = 0x009,
-    kEdsPropID_BatteryLevel = 0x00A, kEdsPropID_SaveTo = 0x00B,
+    kEdsPropID_BatteryLevel = 0x00A, kEdsPropID_SaveTo = 0x00B, kEdsPropID_MyMenu = 0x00E,
     kEdsPropID_ImageQuality = 0x100, kEdsPropID_JpegQuality = 0x101, kEdsPropID_Orientation = 0x102,
     kEdsPropID_WhiteBalance = 0x106, kEdsPropID_ColorTemperature = 0x107,
     kEdsPropID_WhiteBalanceShift = 0x108, kEdsPropID_ColorSpace = 0x10D,
@@ -54,7 +54,7 @@ enum {
     kEdsPropID_Evf_AFMode = 0x50E, kEdsPropID_Evf_CoordinateSystem = 0x540,
     kEdsPropID_Evf_ZoomRect = 0x541, kEdsPropID_FocusInfo = 0x01000111,
     kEdsPropID_Evf_MovieMode = 0x01000142, kEdsPropID_Record = 0x01000510,
-    kEdsPropID_StroboSetting = 0x01000115, kEdsPropID_StroboWirelessSetting = 0x01000116,
+    kEdsPropID_StroboSetting = 0x01000115, kEdsPropID_StroboSettingV2 = 0x01000515, kEdsPropID_StroboWirelessSetting = 0x01000116,
     kEdsPropID_LensList = 0x0100021D, kEdsPropID_Rating = 0x01000212, kEdsPropID_MusicID = 0x01000222, kEdsPropID_MusicTitle = 0x01000221,
 };
 
@@ -143,6 +143,8 @@ EdsBaseRef eds_camera_ref(void);
 void eds_queue_object_event(uint32_t event, EdsBaseRef ref);
 void eds_queue_state_event(uint32_t event, uint32_t param);
 void eds_queue_property_event(uint32_t event, uint32_t id, uint32_t param);
+/* Tells the program that the shots left changed (after a shot, a format, a delete, an upload). */
+void eds_shots_changed(void);
 int eds_session_open(EdsBaseRef camera);
 
 /* The card (edsdk_card.c). */

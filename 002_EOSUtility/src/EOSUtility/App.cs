@@ -33,6 +33,7 @@ namespace EOSUtility
         private readonly System.Collections.Generic.Queue<ObjectEventArgs> directTransferItems = new System.Collections.Generic.Queue<ObjectEventArgs>();
         private DownloadEventArgs directTransferLast;
         private RenameCountroller directTransferRename;
+        private RenameCountroller captureRename;
         private Timer shutDownTimer;
         private bool sdkInitialized;
         private bool terminated;
@@ -112,7 +113,9 @@ namespace EOSUtility
                     controller.CameraModel.ShutDown += cameraShutDown;
                     controller.CameraModel.SessionClosed += sessionClosed;
                     controller.CameraModel.RequestTransferDT += directTransferRequested;
+                    controller.CameraModel.DownloadComplete += captureDownloadComplete;
                 }
+                AppSettings.Default.SettingsSaving += settingsSaving;
 
                 appSettings = new ApplicationSettings();
                 appSettings.SetCameraController(controller);
@@ -248,6 +251,51 @@ namespace EOSUtility
             }
         }
 
+        /// <summary>
+        /// The camera saves its shots into the preferences' save folder; the preferences save
+        /// the folder they checked when they are made and each time they change.
+        /// </summary>
+        private void settingsSaving(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (controller != null)
+            {
+                controller.CameraModel.SaveFolder = AppSettings.Default.SaveFolder;
+            }
+        }
+
+        private void captureDownloadComplete(object sender, DownloadEventArgs e)
+        {
+            renameCapture(e);
+        }
+
+        /// <summary>
+        /// A shot of remote shooting arrives as a temporary file in the save folder (on the
+        /// camera thread): it takes the name the preferences give, in the remote-shooting
+        /// subfolder when that is on, as a download does. Returns the final path (empty when the
+        /// file is missing); a save folder that is gone or full is reported.
+        /// </summary>
+        private string renameCapture(DownloadEventArgs e)
+        {
+            if (captureRename == null)
+            {
+                captureRename = new RenameCountroller();
+            }
+            string path = string.Empty;
+            try
+            {
+                path = captureRename.Execute(e.ItemInfo, AppSettings.Default.SubFolderCapture);
+            }
+            catch (System.IO.IOException)
+            {
+                mainMenu.BeginInvoke(new MethodInvoker(delegate { MessageBox.Show(StringTable.MSG_DISK_FULL.Replace("\\n", "\n"), "EOS Utility"); }));
+            }
+            if (path.Length != 0)
+            {
+                e.ItemInfo.DownloadPath = path;
+            }
+            return path;
+        }
+
         private void showPreferences(object sender, EventArgs e)
         {
             appSettings.ShowDialog(mainMenu);
@@ -308,7 +356,6 @@ namespace EOSUtility
             if (!directTransferRunning)
             {
                 directTransferRunning = true;
-                model.SaveFolder = AppSettings.Default.SaveFolder;
                 mainMenu.BeginInvoke(new MethodInvoker(startDirectTransfer));
             }
         }
