@@ -149,8 +149,9 @@ EdsError eds_card_child(EdsBaseRef ref, int index, EdsBaseRef *out);
 EdsBaseRef eds_card_volume(void);
 uint64_t eds_card_free_bytes(void);
 /* Stores a new picture in the card's image folder (or only in the camera's memory when not
- * saving to the card); returns its item with one reference for the caller. */
-EdsBaseRef eds_card_add_picture(const uint8_t *jpeg, size_t length, int on_card);
+ * saving to the card) under the extension given, numbered *number (the next number when 0,
+ * which is then set); returns its item with one reference for the caller. */
+EdsBaseRef eds_card_add_picture(const uint8_t *jpeg, size_t length, int on_card, const char *ext, int *number);
 void eds_card_reset(void);
 /* Writes a catalog's music order, titles and ratings back to the card's items. */
 EdsError eds_card_store_ctg(EdsBaseRef ctgInfoRef);

@@ -167,7 +167,7 @@ static void camera_init(void)
     set_block(kEdsPropID_Copyright, 0, kEdsDataType_String, "", 1);
     set_block(kEdsPropID_DateTime, 0, kEdsDataType_Time, &t, sizeof t);
     SETTABLE(kEdsPropID_SaveTo, kEdsSaveTo_Camera, 1, 2, 3);
-    SETTABLE(kEdsPropID_ImageQuality, 0x0064ff0f, 0x0064ff0f, 0x0164ff0f, 0x0264ff0f, 0x00130f0f, 0x00640013);
+    SETTABLE(kEdsPropID_ImageQuality, 0x00130f0f, 0x0064ff0f, 0x0164ff0f, 0x0264ff0f, 0x00130f0f, 0x00640013);
     for (int32_t size = 0; size <= 6; size++) {
         static const int32_t q[] = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 };
         eds_prop_put_u32(set, kEdsPropID_JpegQuality, size, 8);
@@ -633,18 +633,29 @@ static EdsError take_picture(void)
         free(jpeg);
         return EDS_ERR_TAKE_PICTURE_NO_CARD_NG;
     }
-    EdsBaseRef item = eds_card_add_picture(jpeg, length, on_card);
-    free(jpeg);
-    if (item == NULL)
-        return EDS_ERR_FILE_IO;
-    if (on_card) {
-        eds_queue_object_event(kEdsObjectEvent_DirItemCreated, item);
-        eds_queue_object_event(kEdsObjectEvent_VolumeInfoChanged, eds_card_volume());
+    /* The image quality's two parts (image type in bits 20-23 and 4-7) name the pictures of
+     * the shot: JPEG (1) and RAW (6); the RAW is the same JPEG under the RAW name. */
+    uint32_t quality = eds_prop_u32(&camera->props, kEdsPropID_ImageQuality, 0, 0);
+    int number = 0;
+    EdsError err = EDS_ERR_OK;
+    for (uint32_t type = 1; type <= 6; type += 5) {
+        if (((quality >> 20) & 0xF) != type && ((quality >> 4) & 0xF) != type)
+            continue;
+        EdsBaseRef item = eds_card_add_picture(jpeg, length, on_card, type == 1 ? ".JPG" : ".CR2", &number);
+        if (item == NULL) {
+            err = EDS_ERR_FILE_IO;
+            break;
+        }
+        if (on_card)
+            eds_queue_object_event(kEdsObjectEvent_DirItemCreated, item);
+        if (save_to & kEdsSaveTo_Host)
+            eds_queue_object_event(kEdsObjectEvent_DirItemRequestTransfer, item);
+        EdsRelease(item);
     }
-    if (save_to & kEdsSaveTo_Host)
-        eds_queue_object_event(kEdsObjectEvent_DirItemRequestTransfer, item);
-    EdsRelease(item);
-    return EDS_ERR_OK;
+    free(jpeg);
+    if (on_card && number != 0)
+        eds_queue_object_event(kEdsObjectEvent_VolumeInfoChanged, eds_card_volume());
+    return err;
 }
 
 static EdsError bulb(int start)

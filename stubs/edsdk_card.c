@@ -39,6 +39,7 @@ typedef struct item {
 typedef struct {
     char *root;
     EdsBaseRef ref;
+    int last_number;      /* of the last picture taken */
 } volume;
 
 static volume *card;
@@ -570,13 +571,17 @@ static int next_number(const char *folder, const char *prefix)
     return best + 1;
 }
 
-EdsBaseRef eds_card_add_picture(const uint8_t *jpeg, size_t length, int on_card)
+EdsBaseRef eds_card_add_picture(const uint8_t *jpeg, size_t length, int on_card, const char *ext, int *number)
 {
     EdsBaseRef folder = on_card ? folder_item(IMAGE_FOLDER) : eds_card_volume();
     char *dir = card_folder(on_card ? IMAGE_FOLDER : CAMERA_MEMORY), *path = NULL;
     EdsBaseRef ref = NULL;
-    if (folder != NULL && dir != NULL
-        && asprintf(&path, "%s/IMG_%04d.JPG", dir, next_number(dir, "IMG_")) > 0) {
+    if (folder != NULL && dir != NULL && *number == 0) {
+        /* The camera counts on: a picture that has left its memory keeps its number. */
+        int next = next_number(dir, "IMG_");
+        *number = card->last_number = next > card->last_number ? next : card->last_number + 1;
+    }
+    if (folder != NULL && dir != NULL && asprintf(&path, "%s/IMG_%04d%s", dir, *number, ext) > 0) {
         FILE *file = fopen(path, "wb");
         int ok = file != NULL && fwrite(jpeg, 1, length, file) == length;
         if (file != NULL && fclose(file) != 0)

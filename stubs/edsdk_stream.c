@@ -1,8 +1,10 @@
 /* Stand-in for the camera SDK (EDSDK.dll): the object table every part shares, reference
- * counting for any object, and file streams read and written through stdio. */
+ * counting for any object, and file streams read and written through stdio (named by Windows
+ * paths, '\' or '/' between folders). */
 #include "edsdk.h"
 #include <pthread.h>
 #include <stdlib.h>
+#include <string.h>
 
 typedef struct {
     int kind;             /* EDS_KIND_ANY marks a free slot */
@@ -100,7 +102,11 @@ EdsError EdsCreateFileStream(const char *inFileName, uint32_t inCreateDispositio
     *outStream = NULL;
     if (inFileName == NULL || inDesiredAccess > kEdsAccess_ReadWrite)
         return EDS_ERR_INVALID_PARAMETER;
-    FILE *existing = fopen(inFileName, "rb");
+    /* The name is a Windows path: '\' separates its folders. */
+    char name[strlen(inFileName) + 1];
+    for (size_t i = 0; i < sizeof name; i++)
+        name[i] = inFileName[i] == '\\' ? '/' : inFileName[i];
+    FILE *existing = fopen(name, "rb");
     if (existing != NULL)
         fclose(existing);
     const char *mode;
@@ -132,7 +138,7 @@ EdsError EdsCreateFileStream(const char *inFileName, uint32_t inCreateDispositio
     eds_stream *stream = malloc(sizeof *stream);
     if (stream == NULL)
         return EDS_ERR_FILE_IO;
-    stream->file = fopen(inFileName, mode);
+    stream->file = fopen(name, mode);
     if (stream->file == NULL) {
         free(stream);
         return EDS_ERR_FILE_IO;

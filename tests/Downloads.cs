@@ -77,7 +77,7 @@ public class Downloads : IDisposable
     }
 
     // Runs the message loop until the condition holds; a timer answers the modal dialogs on the way.
-    static void Until(string what, Func<bool> done, Action<Form> answer = null, int seconds = 20)
+    internal static void Until(string what, Func<bool> done, Action<Form> answer = null, int seconds = 20)
     {
         DateTime end = DateTime.Now.AddSeconds(seconds);
         using (Timer timer = new Timer { Interval = 50 })

@@ -69,6 +69,7 @@ namespace EOSUtility
 				err = model.UIUnLock(false);
 			}
 
+			model.notifyTakePictureResult(new TakePictureResultEventArgs(err, start));
 			// ビジー以外のエラーは失敗扱いにしない
 			switch (err) {
 				// Errors other than busy become OK, so only busy produces a warning.

@@ -230,7 +230,7 @@ namespace EOSUtility {
 			try {
 				// DisplayImage is posted rather than called, so it runs after the current message.
 				// Any exception from BeginInvoke, such as a missing window handle, is swallowed.
-				this.BeginInvoke(new EventHandler(DisplayImage), new object[] { EventArgs.Empty });
+				this.BeginInvoke(new EventHandler(DisplayImage), new object[] { this, EventArgs.Empty });
 			} catch {
 			}
 		}
@@ -250,14 +250,14 @@ namespace EOSUtility {
 				fCR2 = false;
 			}
 			try {
-				this.BeginInvoke(new EventHandler(DisplayImage), new object[] { EventArgs.Empty });
+				this.BeginInvoke(new EventHandler(DisplayImage), new object[] { this, EventArgs.Empty });
 			} catch {
 			}
 		}
 
 		private void DisplayImage(object sender, EventArgs e) {
 			if (this.InvokeRequired) {
-				this.BeginInvoke(new EventHandler(DisplayImage), new object[] { EventArgs.Empty });
+				this.BeginInvoke(new EventHandler(DisplayImage), new object[] { this, EventArgs.Empty });
 				return;
 			}
 			if (!fJPEG && !fCR2) {

@@ -34,6 +34,7 @@ namespace EOSUtility
             {
                 model.TemporaryUnLock();
             }
+            model.notifyTakePictureResult(new TakePictureResultEventArgs(errorCode));
 
             // Any error other than strobe busy is reset to none, so only strobe busy can raise a
             // warning or reach LastError.
