@@ -2,21 +2,36 @@
  * list; it needs an open session; it keeps a table of properties (value and allowed values), and
  * setting one raises a property event; it takes pictures onto its card (edsdk_card.c) and sends
  * them to the host when saving there; it gives live view frames rendered from a test scene.
- * Events wait in a queue until the program calls EdsGetEvent, which calls its handlers. */
+ * Events wait in a queue until the program calls EdsGetEvent, which calls its handlers. It
+ * first looks for a person switching the camera off or pressing its direct-transfer button
+ * (files in the card's folder, see SWITCH_OFF): off sends the shutdown state event, the button
+ * asks the host to take each image of the card. */
 #include "edsdk_cam.h"
 #include <pthread.h>
 #include <stdlib.h>
 #include <string.h>
 #include <time.h>
 
-#define MODEL_ID 0x80000250u
 #define PRODUCT_NAME "Simulated Camera"
 #define SENSOR_W 1920
 #define SENSOR_H 1280
 #define EVF_W 640
 #define EVF_H 427
 #define TV_BULB 0x0C
+#define AE_BULB 4
 #define PICTURE_BYTES 200000 /* what a picture takes on the card, for the shots left */
+#define SWITCH_OFF ".off"     /* files of the camera's switch and button in the card's folder */
+#define DIRECT_TRANSFER_BUTTON ".direct-transfer"
+
+/* The models the camera can present: EDSDK_MODEL names one by its model ID (0x80000NNN for
+ * KNNN), read when the SDK is initialized; unset or not listed, it is the first. Each reports
+ * its device sub type (2: the program leaves the firmware update out for it). */
+typedef struct { uint32_t id, sub_type; } camera_model;
+static const camera_model models[] = {
+    { 0x80000250u, 2 },
+    { 0x80000169u, 1 },   /* JPEG quality, firmware, direct transfer, live view */
+    { 0x80000234u, 1 },   /* card format, firmware, direct transfer */
+};
 
 typedef uint32_t (*EdsPropertyEventHandler)(uint32_t event, uint32_t id, uint32_t param, void *context);
 typedef uint32_t (*EdsObjectEventHandler)(uint32_t event, EdsBaseRef ref, void *context);
@@ -34,11 +49,13 @@ typedef struct event {
 struct eds_camera {
     eds_propset props;    /* first, as in every object with properties */
     EdsBaseRef ref;
+    const camera_model *model;
+    uint8_t *firmware;    /* a firmware file while it arrives */
     int session;
     int ui_locked, direct_transfer;
     handler_slot on_property, on_object, on_state;
     event *events, *last_event;
-    time_t bulb_start;
+    time_t bulb_start, bulb_told;
     int bulb;
     uint32_t frame;
 };
@@ -143,6 +160,15 @@ static void set_block(uint32_t id, int32_t param, uint32_t type, const void *dat
     eds_prop_put(&camera->props, id, param, type, data, size)->ndesc = 0;
 }
 
+/* The property of the flash setting block: the one the strobe controller of the camera's model
+ * reads (0x01000515 for the models of its second version, else 0x01000115). */
+static uint32_t strobe_block(void)
+{
+    uint32_t model = camera->model->id;
+    return model == 0x80000250u || model == 0x80000270u || model == 0x80000287u
+         ? kEdsPropID_StroboSettingV2 : kEdsPropID_StroboSetting;
+}
+
 static void now(EdsTime *t)
 {
     time_t s = time(NULL);
@@ -160,7 +186,7 @@ static void camera_init(void)
     eds_prop_put_str(set, kEdsPropID_MakerName, 0, "Simulated");
     eds_prop_put_str(set, kEdsPropID_FirmwareVersion, 0, "1.0.0");
     eds_prop_put_u32(set, kEdsPropID_BatteryLevel, 0, 100);
-    eds_prop_put_u32(set, 0x01000001, 0, MODEL_ID);
+    eds_prop_put_u32(set, 0x01000001, 0, camera->model->id);
     eds_prop_put_u32(set, kEdsPropID_LensStatus, 0, 1);
     set_block(kEdsPropID_OwnerName, 0, kEdsDataType_String, "", 1);
     set_block(kEdsPropID_Artist, 0, kEdsDataType_String, "", 1);
@@ -211,7 +237,7 @@ static void camera_init(void)
     /* The strobe block of the custom file parser: item 0x20nn at byte nn (1: status). */
     uint8_t strobe[96] = { 0 };
     strobe[0x0B] = strobe[0x0C] = strobe[0x13] = 1;
-    set_block(kEdsPropID_StroboSetting, 0, kEdsDataType_ByteBlock, strobe, sizeof strobe);
+    set_block(strobe_block(), 0, kEdsDataType_ByteBlock, strobe, sizeof strobe);
     set_block(kEdsPropID_StroboWirelessSetting, 0, kEdsDataType_ByteBlock, strobe, sizeof strobe);
     /* User sets (valid, size, caption, data): white balance 1-5, picture styles User1-3. */
     uint8_t userset[8 + 32 + 24] = { 0 };
@@ -222,14 +248,22 @@ static void camera_init(void)
     for (int32_t i = 0x21; i <= 0x23; i++)
         set_block(0x01000203, i, kEdsDataType_ByteBlock, userset, sizeof userset);
     /* Settings the program reads and writes by number, that the camera only keeps. */
-    static const uint32_t plain[] = { 0x00E, 0x104, 0x40B, 0x40E, 0x01000021, 0x01000040, 0x01000041,
+    static const uint32_t plain[] = { 0x104, 0x40B, 0x40E, 0x01000021, 0x01000040, 0x01000041,
         0x0100020D, 0x01000210, 0x01000211, 0x01000415, 0x0100041C, 0x01000434, 0x01000505,
         0x0100050D, 0x01000131, 0x01000511, 0x01000512, 0x01000513, 0x01000514, 0x01000516 };
     for (size_t i = 0; i < sizeof plain / sizeof plain[0]; i++)
         set_block(plain[i], 0, kEdsDataType_UInt32, "\0\0\0", 4);
+    /* My menu: six slots of the items registered, ending in -1, and the items it can hold. */
+    int32_t my_menu[6] = { -1, -1, -1, -1, -1, -1 };
+    set_block(kEdsPropID_MyMenu, 0, kEdsDataType_Int32_Array, my_menu, sizeof my_menu);
+    static const int32_t menu_items[] = { 0x0000, 0x0003, 0x0004, 0x0005, 0x0013, 0x00010000,
+                                          0x00010002, 0x00020000, 0x00020002 };
+    eds_prop *menu = eds_prop_find(set, kEdsPropID_MyMenu, 0);
+    menu->ndesc = sizeof menu_items / sizeof menu_items[0];
+    memcpy(menu->desc, menu_items, sizeof menu_items);
     /* The lens on the camera and the lenses registered for aberration correction. */
     eds_prop_put_str(set, kEdsPropID_LensName, 0, "Zoom 24-70mm f/2.8");
-    uint32_t lens_list[2] = { MODEL_ID, 0 };
+    uint32_t lens_list[2] = { camera->model->id, 0 };
     set_block(kEdsPropID_LensList, 0, kEdsDataType_ByteBlock, lens_list, sizeof lens_list);
 }
 
@@ -247,11 +281,22 @@ static eds_prop *camera_prop(uint32_t id, int32_t param)
     return p;
 }
 
+static const camera_model *chosen_model(void)
+{
+    const char *setting = getenv("EDSDK_MODEL");
+    uint32_t id = setting == NULL ? 0 : (uint32_t)strtoul(setting, NULL, 0);
+    for (size_t i = 0; i < sizeof models / sizeof models[0]; i++)
+        if (models[i].id == id)
+            return &models[i];
+    return &models[0];
+}
+
 eds_camera *eds_the_camera(void)
 {
     pthread_mutex_lock(&lock);
     if (camera == NULL && (camera = calloc(1, sizeof *camera)) != NULL) {
         camera->ref = eds_object_new(EDS_KIND_CAMERA, camera, NULL);
+        camera->model = chosen_model();
         camera_init();
     }
     pthread_mutex_unlock(&lock);
@@ -291,6 +336,13 @@ void eds_queue_property_event(uint32_t ev, uint32_t id, uint32_t param)
     queue(0, ev, id, param, NULL);
 }
 
+/* The shots left changed with the card's free space. */
+void eds_shots_changed(void)
+{
+    if (camera != NULL)
+        eds_queue_property_event(kEdsPropertyEvent_PropertyChanged, kEdsPropID_AvailableShots, 0);
+}
+
 /* The handler gets its own reference to the object. */
 void eds_queue_object_event(uint32_t ev, EdsBaseRef ref)
 {
@@ -307,6 +359,18 @@ EdsError EdsGetEvent(void)
 {
     if (camera == NULL)
         return EDS_ERR_OK;
+    /* An open bulb tells its exposure time each second. */
+    time_t now = time(NULL);
+    if (camera->bulb && now > camera->bulb_told) {
+        camera->bulb_told = now;
+        eds_queue_state_event(kEdsStateEvent_BulbExposureTime, (uint32_t)(now - camera->bulb_start));
+    }
+    if (camera->session && eds_card_button_pressed(SWITCH_OFF)) {
+        camera->session = 0;
+        eds_queue_state_event(kEdsStateEvent_Shutdown, 0);
+    }
+    if (camera->session && eds_card_button_pressed(DIRECT_TRANSFER_BUTTON))
+        eds_card_queue_images(kEdsObjectEvent_DirItemRequestTransferDT);
     for (;;) {
         pthread_mutex_lock(&lock);
         event *e = camera->events;
@@ -369,9 +433,19 @@ EdsError EdsSetCameraAddedHandler(void *inHandler, void *inContext)
 
 /* ---- SDK, camera list, session ---- */
 
+/* When EDSDK_MODEL names another model, that camera is the one connected now. */
 EdsError EdsInitializeSDK(void)
 {
-    return eds_the_camera() == NULL ? EDS_ERR_MEM_ALLOC_FAILED : EDS_ERR_OK;
+    if (eds_the_camera() == NULL)
+        return EDS_ERR_MEM_ALLOC_FAILED;
+    pthread_mutex_lock(&lock);
+    if (camera->model != chosen_model()) {
+        eds_props_free(&camera->props);
+        camera->model = chosen_model();
+        camera_init();
+    }
+    pthread_mutex_unlock(&lock);
+    return EDS_ERR_OK;
 }
 
 EdsError EdsTerminateSDK(void)
@@ -436,7 +510,7 @@ EdsError EdsGetDeviceInfo(EdsBaseRef inCameraRef, EdsDeviceInfo *outDeviceInfo)
     memset(outDeviceInfo, 0, sizeof *outDeviceInfo);
     strcpy(outDeviceInfo->szPortName, "usb:sim,001");
     strcpy(outDeviceInfo->szDeviceDescription, PRODUCT_NAME);
-    outDeviceInfo->deviceSubType = 2;   /* the PTP protocol of this camera family */
+    outDeviceInfo->deviceSubType = camera->model->sub_type;
     return EDS_ERR_OK;
 }
 
@@ -512,8 +586,11 @@ EdsError EdsGetPropertyData(EdsBaseRef inRef, uint32_t inPropertyID, int32_t inP
     return err;
 }
 
-/* The camera answers a strobe setting block at once: it keeps the block with its status
- * byte (item 0x2001, the second) set to OK. */
+/* The camera answers a strobe setting block at once. A block that enters or leaves the setting
+ * (status byte, item 0x2001, the second: 2 or 4) takes only its target flash (item 0x201E); one
+ * that sets it (3) is kept whole. The block answered has the status OK, or for the block of the
+ * second strobe controller's models "not defined" (0xFF), which that controller reads as the
+ * flash having answered. */
 EdsError EdsSetPropertyData(EdsBaseRef inRef, uint32_t inPropertyID, int32_t inParam,
                             int32_t inPropertySize, const void *inPropertyData)
 {
@@ -536,12 +613,16 @@ EdsError EdsSetPropertyData(EdsBaseRef inRef, uint32_t inPropertyID, int32_t inP
         if (p->ndesc < 0)
             err = EDS_ERR_NOT_SUPPORTED;
         else if (p->ndesc > 0) {
-            int32_t value;
-            memcpy(&value, inPropertyData, sizeof value);
-            err = EDS_ERR_INVALID_PARAMETER;
-            for (int i = 0; i < p->ndesc; i++)
-                if (p->desc[i] == value)
-                    err = EDS_ERR_OK;
+            /* A number is one of the allowed values; a list (my menu) holds them or -1. */
+            int n = p->type == kEdsDataType_Int32_Array ? inPropertySize / 4 : 1;
+            for (int k = 0; k < n && err == EDS_ERR_OK; k++) {
+                int32_t value;
+                memcpy(&value, (const int32_t *)inPropertyData + k, sizeof value);
+                err = n > 1 && value == -1 ? EDS_ERR_OK : EDS_ERR_INVALID_PARAMETER;
+                for (int i = 0; i < p->ndesc; i++)
+                    if (p->desc[i] == value)
+                        err = EDS_ERR_OK;
+            }
         }
     }
     if (err == EDS_ERR_OK) {
@@ -552,8 +633,13 @@ EdsError EdsSetPropertyData(EdsBaseRef inRef, uint32_t inPropertyID, int32_t inP
             err = EDS_ERR_MEM_ALLOC_FAILED;
         } else {
             memcpy(data, inPropertyData, (uint32_t)inPropertySize < size ? (uint32_t)inPropertySize : size);
-            if ((inPropertyID == kEdsPropID_StroboSetting || inPropertyID == kEdsPropID_StroboWirelessSetting) && size > 1)
-                data[1] = 0;
+            if ((inPropertyID == strobe_block() || inPropertyID == kEdsPropID_StroboWirelessSetting) && size > 0x1E) {
+                uint8_t target = data[0x1E];
+                if (data[1] != 3 && p->size == size)
+                    memcpy(data, p->data, size);
+                data[0x1E] = target;
+                data[1] = inPropertyID == kEdsPropID_StroboSettingV2 ? 0xFF : 0;
+            }
             free(p->data);
             p->data = data;
             p->size = size;
@@ -655,6 +741,7 @@ static EdsError take_picture(void)
     free(jpeg);
     if (on_card && number != 0)
         eds_queue_object_event(kEdsObjectEvent_VolumeInfoChanged, eds_card_volume());
+    eds_shots_changed();
     return err;
 }
 
@@ -662,7 +749,7 @@ static EdsError bulb(int start)
 {
     if (start) {
         camera->bulb = 1;
-        camera->bulb_start = time(NULL);
+        camera->bulb_start = camera->bulb_told = time(NULL);
         eds_queue_state_event(kEdsStateEvent_JobStatusChanged, 1);
         return EDS_ERR_OK;
     }
@@ -714,14 +801,62 @@ static EdsError click_wb(int32_t param)
     return EDS_ERR_OK;
 }
 
-EdsError EdsSendCommand(EdsBaseRef inCameraRef, uint32_t inCommand, int32_t inParam)
+/* A PTP operation passed through (laid out as EdsPassThrough.PassThrough of the binding). */
+#pragma pack(push, 2)
+typedef struct {
+    uint32_t inOperationCode, inParams[4], inNumParams, inNextPhase, inWriteDataSize;
+    const uint8_t *inWriteData;
+    uint32_t outResponseCode, outParams[4], outReadDataSize;
+    uint8_t *outReadData;
+} EdsPassThrough;
+#pragma pack(pop)
+
+/* Firmware update (operation 0x911F with data): the file arrives in parts, each after a 32-byte
+ * name, its size and the part's place as parameters. Once whole, a file whose header names this
+ * model (its first 4 bytes) gives the camera the firmware version of its header (16 bytes at 16). */
+static EdsError pass_through(EdsPassThrough *op)
 {
+    if (op->inOperationCode != 0x911F || op->inNextPhase != 2 || op->inWriteDataSize < 32)
+        return EDS_ERR_NOT_SUPPORTED;
+    uint32_t size = op->inParams[0], at = op->inParams[1], n = op->inWriteDataSize - 32;
+    if (at == 0) {
+        free(camera->firmware);
+        camera->firmware = malloc(size ? size : 1);
+    }
+    op->outResponseCode = 0x2002;   /* general error */
+    if (camera->firmware == NULL || size < 32 || n > size - at)
+        return EDS_ERR_OK;
+    memcpy(camera->firmware + at, op->inWriteData + 32, n);
+    op->outResponseCode = 0x2001;   /* OK */
+    if (at + n < size)
+        return EDS_ERR_OK;
+    uint32_t id;
+    memcpy(&id, camera->firmware, sizeof id);
+    if (id == camera->model->id) {
+        char version[17] = { 0 };
+        memcpy(version, camera->firmware + 16, 16);
+        pthread_mutex_lock(&lock);
+        eds_prop_put_str(&camera->props, kEdsPropID_FirmwareVersion, 0, version);
+        pthread_mutex_unlock(&lock);
+        eds_queue_property_event(kEdsPropertyEvent_PropertyChanged, kEdsPropID_FirmwareVersion, 0);
+    } else {
+        op->outResponseCode = 0x2002;
+    }
+    free(camera->firmware);
+    camera->firmware = NULL;
+    return EDS_ERR_OK;
+}
+
+/* The parameter is a number, or a pointer for a pass-through operation. */
+EdsError EdsSendCommand(EdsBaseRef inCameraRef, uint32_t inCommand, intptr_t inArgument)
+{
+    int32_t inParam = (int32_t)inArgument;
     eds_camera *c = eds_object_data(inCameraRef, EDS_KIND_CAMERA);
     if (c == NULL)
         return EDS_ERR_INVALID_HANDLE;
     if (!c->session)
         return EDS_ERR_SESSION_NOT_OPEN;
-    int bulb_mode = eds_prop_u32(&c->props, kEdsPropID_Tv, 0, 0) == TV_BULB;
+    int bulb_mode = eds_prop_u32(&c->props, kEdsPropID_AEMode, 0, 0) == AE_BULB;
     switch (inCommand) {
     case kEdsCameraCommand_TakePicture:
         return bulb_mode ? EDS_ERR_INVALID_PARAMETER : take_picture();
@@ -743,6 +878,8 @@ EdsError EdsSendCommand(EdsBaseRef inCameraRef, uint32_t inCommand, int32_t inPa
         return live_view_on() ? click_wb(inParam) : EDS_ERR_OBJECT_NOTREADY;
     case kEdsCameraCommand_StoreCatalog:
         return eds_card_store_ctg((EdsBaseRef)(intptr_t)inParam);
+    case kEdsCameraCommand_PassThrough:
+        return pass_through((EdsPassThrough *)inArgument);
     default:
         return EDS_ERR_NOT_SUPPORTED;
     }

@@ -47,6 +47,8 @@ public class RemoteShootingTests
                 }
             }, 30);
             Assert.Equal("3 0 0", counts);
+            StartTests.Until(() => StartTests.Saved(saveFolder).Length == 3);
+            Assert.Equal(3, StartTests.Saved(saveFolder).Count(n => n.EndsWith(".JPG")));
             app.MainMenu.Close();
         });
     }
