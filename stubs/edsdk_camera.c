@@ -31,6 +31,7 @@ static const camera_model models[] = {
     { 0x80000250u, 2 },
     { 0x80000169u, 1 },   /* JPEG quality, firmware, direct transfer, live view */
     { 0x80000234u, 1 },   /* card format, firmware, direct transfer */
+    { 0x80000252u, 1 },   /* direct transfer, refused at once while busy */
 };
 
 typedef uint32_t (*EdsPropertyEventHandler)(uint32_t event, uint32_t id, uint32_t param, void *context);
@@ -900,6 +901,9 @@ EdsError EdsSendStatusCommand(EdsBaseRef inCameraRef, uint32_t inCameraState, in
         return EDS_ERR_OK;
     case kEdsCameraState_EnterDirectTransfer:
     case kEdsCameraState_ExitDirectTransfer:
+        /* Not with the mode dial on movie. */
+        if (inCameraState == kEdsCameraState_EnterDirectTransfer && eds_prop_u32(&c->props, kEdsPropID_AEMode, 0, 0) == 20)
+            return EDS_ERR_DEVICE_BUSY;
         c->direct_transfer = inCameraState == kEdsCameraState_EnterDirectTransfer;
         return EDS_ERR_OK;
     default:

@@ -361,6 +361,38 @@ public class StartTests
         });
     }
 
+    // K252 refuses the mode at once while its dial is on movie: the warning stays until the dial
+    // is turned, and no image comes.
+    [Fact]
+    public void DirectTransferWithTheDialOnMovieShowsTheWarningUntilItIsTurned()
+    {
+        OnFreshCard((card, saveFolder) =>
+        {
+            Environment.SetEnvironmentVariable("EDSDK_MODEL", "0x80000252");
+            App app;
+            try
+            {
+                app = Started();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("EDSDK_MODEL", null);
+            }
+            Func<uint, uint> dial = mode => app.CameraController.actionPerformedSync("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_AEMode, 0, 4, mode));
+            Assert.Equal(EDSDK.EDS_ERR_OK, dial(EDSDK.AEMode_Movie));
+            File.WriteAllText(Path.Combine(card, ".direct-transfer"), "");
+            Until(() => Application.OpenForms.OfType<CanNotDTDlg>().Any(f => f.Visible));
+            CanNotDTDlg warning = Application.OpenForms.OfType<CanNotDTDlg>().Single();
+            Assert.False(((Form)typeof(App).GetField("directTransfer", Flags).GetValue(app)).Visible);
+            Assert.Empty(Saved(saveFolder));
+
+            Assert.Equal(EDSDK.EDS_ERR_OK, dial(3));
+            Until(() => warning.IsDisposed);
+            Assert.True(warning.IsDisposed);
+            app.MainMenu.Close();
+        });
+    }
+
     [Fact]
     public void PreferencesOpenFromTheMainWindow()
     {
