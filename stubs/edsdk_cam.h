@@ -36,7 +36,7 @@ enum { kEdsDataType_String = 2, kEdsDataType_UInt32 = 9, kEdsDataType_ByteBlock 
 enum {
     kEdsPropID_ProductName = 0x002, kEdsPropID_OwnerName = 0x004, kEdsPropID_MakerName = 0x005,
     kEdsPropID_DateTime = 0x006, kEdsPropID_FirmwareVersion = 0x007, kEdsPropID_CFn = 0x009,
-    kEdsPropID_BatteryLevel = 0x00A, kEdsPropID_SaveTo = 0x00B,
+    kEdsPropID_BatteryLevel = 0x00A, kEdsPropID_SaveTo = 0x00B, kEdsPropID_MyMenu = 0x00E,
     kEdsPropID_ImageQuality = 0x100, kEdsPropID_JpegQuality = 0x101, kEdsPropID_Orientation = 0x102,
     kEdsPropID_WhiteBalance = 0x106, kEdsPropID_ColorTemperature = 0x107,
     kEdsPropID_WhiteBalanceShift = 0x108, kEdsPropID_ColorSpace = 0x10D,
@@ -54,7 +54,7 @@ enum {
     kEdsPropID_Evf_AFMode = 0x50E, kEdsPropID_Evf_CoordinateSystem = 0x540,
     kEdsPropID_Evf_ZoomRect = 0x541, kEdsPropID_FocusInfo = 0x01000111,
     kEdsPropID_Evf_MovieMode = 0x01000142, kEdsPropID_Record = 0x01000510,
-    kEdsPropID_StroboSetting = 0x01000115, kEdsPropID_StroboWirelessSetting = 0x01000116,
+    kEdsPropID_StroboSetting = 0x01000115, kEdsPropID_StroboSettingV2 = 0x01000515, kEdsPropID_StroboWirelessSetting = 0x01000116,
     kEdsPropID_LensList = 0x0100021D, kEdsPropID_Rating = 0x01000212, kEdsPropID_MusicID = 0x01000222, kEdsPropID_MusicTitle = 0x01000221,
 };
 
@@ -153,8 +153,9 @@ EdsError eds_card_child(EdsBaseRef ref, int index, EdsBaseRef *out);
 EdsBaseRef eds_card_volume(void);
 uint64_t eds_card_free_bytes(void);
 /* Stores a new picture in the card's image folder (or only in the camera's memory when not
- * saving to the card); returns its item with one reference for the caller. */
-EdsBaseRef eds_card_add_picture(const uint8_t *jpeg, size_t length, int on_card);
+ * saving to the card) under the extension given, numbered *number (the next number when 0,
+ * which is then set); returns its item with one reference for the caller. */
+EdsBaseRef eds_card_add_picture(const uint8_t *jpeg, size_t length, int on_card, const char *ext, int *number);
 void eds_card_reset(void);
 /* Writes a catalog's music order, titles and ratings back to the card's items. */
 EdsError eds_card_store_ctg(EdsBaseRef ctgInfoRef);
