@@ -59,6 +59,7 @@ struct eds_camera {
     time_t bulb_start, bulb_told;
     int bulb;
     uint32_t frame;
+    int64_t host_free;    /* the host's free space (EdsSetCapacity), less the shots sent since */
 };
 
 typedef struct {
@@ -546,7 +547,9 @@ static EdsError find_prop(EdsBaseRef ref, uint32_t id, int32_t param, eds_prop *
         if (!camera->session)
             return EDS_ERR_SESSION_NOT_OPEN;
         if (id == kEdsPropID_AvailableShots)
-            eds_prop_put_u32(set, id, 0, (uint32_t)(eds_card_free_bytes() / PICTURE_BYTES));
+            eds_prop_put_u32(set, id, 0, eds_prop_u32(set, kEdsPropID_SaveTo, 0, kEdsSaveTo_Camera) == kEdsSaveTo_Host
+                             ? (uint32_t)(camera->host_free > 0 ? camera->host_free / PICTURE_BYTES : 0)
+                             : (uint32_t)(eds_card_free_bytes() / PICTURE_BYTES));
         *out = camera_prop(id, param);
     } else {
         *out = eds_prop_find(set, id, param);
@@ -735,8 +738,10 @@ static EdsError take_picture(void)
         }
         if (on_card)
             eds_queue_object_event(kEdsObjectEvent_DirItemCreated, item);
-        if (save_to & kEdsSaveTo_Host)
+        if (save_to & kEdsSaveTo_Host) {
             eds_queue_object_event(kEdsObjectEvent_DirItemRequestTransfer, item);
+            camera->host_free -= PICTURE_BYTES;
+        }
         EdsRelease(item);
     }
     free(jpeg);
@@ -913,7 +918,8 @@ EdsError EdsSendStatusCommand(EdsBaseRef inCameraRef, uint32_t inCameraState, in
 
 typedef struct { int32_t numberOfFreeClusters, bytesPerSector, reset; } EdsCapacity;
 
-/* The host's free space, for pictures saved there. */
+/* The host's free space, for pictures saved there: the whole of it on a reset, else a correction
+ * of what the camera counted off for the shots it sent. */
 EdsError EdsSetCapacity(EdsBaseRef inCameraRef, EdsCapacity inCapacity)
 {
     eds_camera *c = eds_object_data(inCameraRef, EDS_KIND_CAMERA);
@@ -922,6 +928,9 @@ EdsError EdsSetCapacity(EdsBaseRef inCameraRef, EdsCapacity inCapacity)
     if (!c->session)
         return EDS_ERR_SESSION_NOT_OPEN;
     eds_prop_put(&c->props, 0x7FFF0001, 0, kEdsDataType_ByteBlock, &inCapacity, sizeof inCapacity);
+    c->host_free = (inCapacity.reset ? 0 : c->host_free)
+                   + (int64_t)inCapacity.numberOfFreeClusters * inCapacity.bytesPerSector;
+    eds_shots_changed();
     return EDS_ERR_OK;
 }
 

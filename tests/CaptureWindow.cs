@@ -121,11 +121,14 @@ public class CaptureWindowTests : IDisposable
         Downloads.Settings["FileNamePrefix"] = "TRIP";
         Downloads.Settings["FileNameNumber"] = 7;
         Downloads.Settings.Save();
-        Control shutter = Find("takePictureButton");
-        Until(() => shutter.Enabled && model.SaveTo == (uint)EDSDK.EdsSaveTo.Host);
+        Control shutter = Find("takePictureButton"), shots = Find("olcAvailableShots");
+        Until(() => shutter.Enabled && model.SaveTo == (uint)EDSDK.EdsSaveTo.Host && shots.Text != "" && shots.Text != "0");
+        int left = int.Parse(shots.Text);
         Press(shutter);
         Until(() => Saved().Length == 1);
         Assert.Equal(new[] { "TRIP_0007.JPG" }, Saved());
+        // The shots left count down.
+        Until(() => shots.Text == (left - 1).ToString());
 
         Downloads.Settings["SubFolderCapture"] = true;
         Downloads.Settings.Save();
