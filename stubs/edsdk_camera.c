@@ -30,6 +30,7 @@ static const camera_model models[] = {
     { 0x80000250u, 2 },
     { 0x80000169u, 1 },   /* JPEG quality, firmware, direct transfer, live view */
     { 0x80000234u, 1 },   /* card format, firmware, direct transfer */
+    { 0x80000261u, 1 },   /* firmware, direct transfer, live view; no aspect setting */
 };
 
 typedef uint32_t (*EdsPropertyEventHandler)(uint32_t event, uint32_t id, uint32_t param, void *context);

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -124,7 +125,8 @@ public class CameraModelsTests
     // A firmware file: the model ID, 12 bytes, the version (16 bytes), the firmware.
     static string FirmwareFile(uint model, string version)
     {
-        string file = Path.Combine(Path.GetTempPath(), "fw-" + Guid.NewGuid().ToString("N") + ".FIR");
+        string file = Path.Combine(Path.GetTempPath(), "fw-" + Guid.NewGuid().ToString("N"), "CAMERA.FIR");
+        Directory.CreateDirectory(Path.GetDirectoryName(file));
         using (BinaryWriter w = new BinaryWriter(File.Create(file)))
         {
             w.Write(model);
@@ -155,11 +157,13 @@ public class CameraModelsTests
             }
             else
             {
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Flags).GetValue(dialog)).Text = file;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", Flags).GetValue(dialog)).PerformClick();
+                // The file picked in the open dialog (closed as its Open button closes it).
+                dialog.FileName = file;
+                typeof(FileDialog).GetField("disable_form_closed_event", Flags).SetValue(dialog, true);
+                f.DialogResult = DialogResult.OK;
             }
         });
-        File.Delete(file);
+        Directory.Delete(Path.GetDirectoryName(file), true);
         return messages.ToArray();
     }
 
@@ -178,6 +182,24 @@ public class CameraModelsTests
         Until(() => model.FirmVersion == "1.1.1");
         MenuItemBase item = Find(app.CaptureView, "settingMenu").Controls.OfType<MenuItemBase>().Single(m => SettingMenu.MenuList.FirmwareVersion.Equals(m.Tag));
         Until(() => item.TextValue == "Ver.1.1.1");
+        app.MainMenu.Close();
+    }
+
+    // Live view opens with the camera's frames on a model that keeps no aspect setting.
+    [Fact]
+    public void LiveViewShowsFramesOnAModelWithoutAspect()
+    {
+        App app = CaptureOn("0x80000261");
+        Control button = Find(app.CaptureView, "btnLiveView");
+        Until(() => button.Enabled);
+        ((Button)button).PerformClick();
+        Until(() => Application.OpenForms.OfType<FitView>().Any(f => f.Visible));
+        PictureBox picture = (PictureBox)Find(Application.OpenForms.OfType<FitView>().Single(), "pictureBox");
+        Until(() => picture.Image != null);
+        Image first = picture.Image;
+        Until(() => picture.Image != first);
+        Application.OpenForms.OfType<FitView>().Single().Close();
+        Until(() => (app.CameraController.CameraModel.EvfOutputDevice & EDSDK.EvfOutputDevice_PC) == 0);
         app.MainMenu.Close();
     }
 }

@@ -322,11 +322,11 @@ namespace EOSUtility
 
         /// <summary>
         /// Settings that a camera model keeps under its own names, apart from the properties.
-        /// The base camera has none.
+        /// The base camera has none: like the models without one, it records no aspect (0).
         /// </summary>
         public virtual object SpecialProperty(string specialProperty)
         {
-            return null;
+            return specialProperty == "aspect" ? (object)0 : null;
         }
 
         public virtual uint DownloadSpecialProperty(string specialProperty)
