@@ -18,6 +18,7 @@
 #define EVF_W 640
 #define EVF_H 427
 #define TV_BULB 0x0C
+#define AE_BULB 4
 #define PICTURE_BYTES 200000 /* what a picture takes on the card, for the shots left */
 #define SWITCH_OFF ".off"     /* files of the camera's switch and button in the card's folder */
 #define DIRECT_TRANSFER_BUTTON ".direct-transfer"
@@ -30,6 +31,7 @@ static const camera_model models[] = {
     { 0x80000250u, 2 },
     { 0x80000169u, 1 },   /* JPEG quality, firmware, direct transfer, live view */
     { 0x80000234u, 1 },   /* card format, firmware, direct transfer */
+    { 0x80000252u, 1 },   /* direct transfer, refused at once while busy */
     { 0x80000261u, 1 },   /* firmware, direct transfer, live view; no aspect setting */
 };
 
@@ -55,7 +57,7 @@ struct eds_camera {
     int ui_locked, direct_transfer;
     handler_slot on_property, on_object, on_state;
     event *events, *last_event;
-    time_t bulb_start;
+    time_t bulb_start, bulb_told;
     int bulb;
     uint32_t frame;
 };
@@ -160,6 +162,15 @@ static void set_block(uint32_t id, int32_t param, uint32_t type, const void *dat
     eds_prop_put(&camera->props, id, param, type, data, size)->ndesc = 0;
 }
 
+/* The property of the flash setting block: the one the strobe controller of the camera's model
+ * reads (0x01000515 for the models of its second version, else 0x01000115). */
+static uint32_t strobe_block(void)
+{
+    uint32_t model = camera->model->id;
+    return model == 0x80000250u || model == 0x80000270u || model == 0x80000287u
+         ? kEdsPropID_StroboSettingV2 : kEdsPropID_StroboSetting;
+}
+
 static void now(EdsTime *t)
 {
     time_t s = time(NULL);
@@ -184,7 +195,7 @@ static void camera_init(void)
     set_block(kEdsPropID_Copyright, 0, kEdsDataType_String, "", 1);
     set_block(kEdsPropID_DateTime, 0, kEdsDataType_Time, &t, sizeof t);
     SETTABLE(kEdsPropID_SaveTo, kEdsSaveTo_Camera, 1, 2, 3);
-    SETTABLE(kEdsPropID_ImageQuality, 0x0064ff0f, 0x0064ff0f, 0x0164ff0f, 0x0264ff0f, 0x00130f0f, 0x00640013);
+    SETTABLE(kEdsPropID_ImageQuality, 0x00130f0f, 0x0064ff0f, 0x0164ff0f, 0x0264ff0f, 0x00130f0f, 0x00640013);
     for (int32_t size = 0; size <= 6; size++) {
         static const int32_t q[] = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 };
         eds_prop_put_u32(set, kEdsPropID_JpegQuality, size, 8);
@@ -228,7 +239,7 @@ static void camera_init(void)
     /* The strobe block of the custom file parser: item 0x20nn at byte nn (1: status). */
     uint8_t strobe[96] = { 0 };
     strobe[0x0B] = strobe[0x0C] = strobe[0x13] = 1;
-    set_block(kEdsPropID_StroboSetting, 0, kEdsDataType_ByteBlock, strobe, sizeof strobe);
+    set_block(strobe_block(), 0, kEdsDataType_ByteBlock, strobe, sizeof strobe);
     set_block(kEdsPropID_StroboWirelessSetting, 0, kEdsDataType_ByteBlock, strobe, sizeof strobe);
     /* User sets (valid, size, caption, data): white balance 1-5, picture styles User1-3. */
     uint8_t userset[8 + 32 + 24] = { 0 };
@@ -239,11 +250,19 @@ static void camera_init(void)
     for (int32_t i = 0x21; i <= 0x23; i++)
         set_block(0x01000203, i, kEdsDataType_ByteBlock, userset, sizeof userset);
     /* Settings the program reads and writes by number, that the camera only keeps. */
-    static const uint32_t plain[] = { 0x00E, 0x104, 0x40B, 0x40E, 0x01000021, 0x01000040, 0x01000041,
+    static const uint32_t plain[] = { 0x104, 0x40B, 0x40E, 0x01000021, 0x01000040, 0x01000041,
         0x0100020D, 0x01000210, 0x01000211, 0x01000415, 0x0100041C, 0x01000434, 0x01000505,
         0x0100050D, 0x01000131, 0x01000511, 0x01000512, 0x01000513, 0x01000514, 0x01000516 };
     for (size_t i = 0; i < sizeof plain / sizeof plain[0]; i++)
         set_block(plain[i], 0, kEdsDataType_UInt32, "\0\0\0", 4);
+    /* My menu: six slots of the items registered, ending in -1, and the items it can hold. */
+    int32_t my_menu[6] = { -1, -1, -1, -1, -1, -1 };
+    set_block(kEdsPropID_MyMenu, 0, kEdsDataType_Int32_Array, my_menu, sizeof my_menu);
+    static const int32_t menu_items[] = { 0x0000, 0x0003, 0x0004, 0x0005, 0x0013, 0x00010000,
+                                          0x00010002, 0x00020000, 0x00020002 };
+    eds_prop *menu = eds_prop_find(set, kEdsPropID_MyMenu, 0);
+    menu->ndesc = sizeof menu_items / sizeof menu_items[0];
+    memcpy(menu->desc, menu_items, sizeof menu_items);
     /* The lens on the camera and the lenses registered for aberration correction. */
     eds_prop_put_str(set, kEdsPropID_LensName, 0, "Zoom 24-70mm f/2.8");
     uint32_t lens_list[2] = { camera->model->id, 0 };
@@ -319,6 +338,13 @@ void eds_queue_property_event(uint32_t ev, uint32_t id, uint32_t param)
     queue(0, ev, id, param, NULL);
 }
 
+/* The shots left changed with the card's free space. */
+void eds_shots_changed(void)
+{
+    if (camera != NULL)
+        eds_queue_property_event(kEdsPropertyEvent_PropertyChanged, kEdsPropID_AvailableShots, 0);
+}
+
 /* The handler gets its own reference to the object. */
 void eds_queue_object_event(uint32_t ev, EdsBaseRef ref)
 {
@@ -335,6 +361,12 @@ EdsError EdsGetEvent(void)
 {
     if (camera == NULL)
         return EDS_ERR_OK;
+    /* An open bulb tells its exposure time each second. */
+    time_t now = time(NULL);
+    if (camera->bulb && now > camera->bulb_told) {
+        camera->bulb_told = now;
+        eds_queue_state_event(kEdsStateEvent_BulbExposureTime, (uint32_t)(now - camera->bulb_start));
+    }
     if (camera->session && eds_card_button_pressed(SWITCH_OFF)) {
         camera->session = 0;
         eds_queue_state_event(kEdsStateEvent_Shutdown, 0);
@@ -556,8 +588,11 @@ EdsError EdsGetPropertyData(EdsBaseRef inRef, uint32_t inPropertyID, int32_t inP
     return err;
 }
 
-/* The camera answers a strobe setting block at once: it keeps the block with its status
- * byte (item 0x2001, the second) set to OK. */
+/* The camera answers a strobe setting block at once. A block that enters or leaves the setting
+ * (status byte, item 0x2001, the second: 2 or 4) takes only its target flash (item 0x201E); one
+ * that sets it (3) is kept whole. The block answered has the status OK, or for the block of the
+ * second strobe controller's models "not defined" (0xFF), which that controller reads as the
+ * flash having answered. */
 EdsError EdsSetPropertyData(EdsBaseRef inRef, uint32_t inPropertyID, int32_t inParam,
                             int32_t inPropertySize, const void *inPropertyData)
 {
@@ -580,12 +615,16 @@ EdsError EdsSetPropertyData(EdsBaseRef inRef, uint32_t inPropertyID, int32_t inP
         if (p->ndesc < 0)
             err = EDS_ERR_NOT_SUPPORTED;
         else if (p->ndesc > 0) {
-            int32_t value;
-            memcpy(&value, inPropertyData, sizeof value);
-            err = EDS_ERR_INVALID_PARAMETER;
-            for (int i = 0; i < p->ndesc; i++)
-                if (p->desc[i] == value)
-                    err = EDS_ERR_OK;
+            /* A number is one of the allowed values; a list (my menu) holds them or -1. */
+            int n = p->type == kEdsDataType_Int32_Array ? inPropertySize / 4 : 1;
+            for (int k = 0; k < n && err == EDS_ERR_OK; k++) {
+                int32_t value;
+                memcpy(&value, (const int32_t *)inPropertyData + k, sizeof value);
+                err = n > 1 && value == -1 ? EDS_ERR_OK : EDS_ERR_INVALID_PARAMETER;
+                for (int i = 0; i < p->ndesc; i++)
+                    if (p->desc[i] == value)
+                        err = EDS_ERR_OK;
+            }
         }
     }
     if (err == EDS_ERR_OK) {
@@ -596,8 +635,13 @@ EdsError EdsSetPropertyData(EdsBaseRef inRef, uint32_t inPropertyID, int32_t inP
             err = EDS_ERR_MEM_ALLOC_FAILED;
         } else {
             memcpy(data, inPropertyData, (uint32_t)inPropertySize < size ? (uint32_t)inPropertySize : size);
-            if ((inPropertyID == kEdsPropID_StroboSetting || inPropertyID == kEdsPropID_StroboWirelessSetting) && size > 1)
-                data[1] = 0;
+            if ((inPropertyID == strobe_block() || inPropertyID == kEdsPropID_StroboWirelessSetting) && size > 0x1E) {
+                uint8_t target = data[0x1E];
+                if (data[1] != 3 && p->size == size)
+                    memcpy(data, p->data, size);
+                data[0x1E] = target;
+                data[1] = inPropertyID == kEdsPropID_StroboSettingV2 ? 0xFF : 0;
+            }
             free(p->data);
             p->data = data;
             p->size = size;
@@ -677,25 +721,37 @@ static EdsError take_picture(void)
         free(jpeg);
         return EDS_ERR_TAKE_PICTURE_NO_CARD_NG;
     }
-    EdsBaseRef item = eds_card_add_picture(jpeg, length, on_card);
-    free(jpeg);
-    if (item == NULL)
-        return EDS_ERR_FILE_IO;
-    if (on_card) {
-        eds_queue_object_event(kEdsObjectEvent_DirItemCreated, item);
-        eds_queue_object_event(kEdsObjectEvent_VolumeInfoChanged, eds_card_volume());
+    /* The image quality's two parts (image type in bits 20-23 and 4-7) name the pictures of
+     * the shot: JPEG (1) and RAW (6); the RAW is the same JPEG under the RAW name. */
+    uint32_t quality = eds_prop_u32(&camera->props, kEdsPropID_ImageQuality, 0, 0);
+    int number = 0;
+    EdsError err = EDS_ERR_OK;
+    for (uint32_t type = 1; type <= 6; type += 5) {
+        if (((quality >> 20) & 0xF) != type && ((quality >> 4) & 0xF) != type)
+            continue;
+        EdsBaseRef item = eds_card_add_picture(jpeg, length, on_card, type == 1 ? ".JPG" : ".CR2", &number);
+        if (item == NULL) {
+            err = EDS_ERR_FILE_IO;
+            break;
+        }
+        if (on_card)
+            eds_queue_object_event(kEdsObjectEvent_DirItemCreated, item);
+        if (save_to & kEdsSaveTo_Host)
+            eds_queue_object_event(kEdsObjectEvent_DirItemRequestTransfer, item);
+        EdsRelease(item);
     }
-    if (save_to & kEdsSaveTo_Host)
-        eds_queue_object_event(kEdsObjectEvent_DirItemRequestTransfer, item);
-    EdsRelease(item);
-    return EDS_ERR_OK;
+    free(jpeg);
+    if (on_card && number != 0)
+        eds_queue_object_event(kEdsObjectEvent_VolumeInfoChanged, eds_card_volume());
+    eds_shots_changed();
+    return err;
 }
 
 static EdsError bulb(int start)
 {
     if (start) {
         camera->bulb = 1;
-        camera->bulb_start = time(NULL);
+        camera->bulb_start = camera->bulb_told = time(NULL);
         eds_queue_state_event(kEdsStateEvent_JobStatusChanged, 1);
         return EDS_ERR_OK;
     }
@@ -802,7 +858,7 @@ EdsError EdsSendCommand(EdsBaseRef inCameraRef, uint32_t inCommand, intptr_t inA
         return EDS_ERR_INVALID_HANDLE;
     if (!c->session)
         return EDS_ERR_SESSION_NOT_OPEN;
-    int bulb_mode = eds_prop_u32(&c->props, kEdsPropID_Tv, 0, 0) == TV_BULB;
+    int bulb_mode = eds_prop_u32(&c->props, kEdsPropID_AEMode, 0, 0) == AE_BULB;
     switch (inCommand) {
     case kEdsCameraCommand_TakePicture:
         return bulb_mode ? EDS_ERR_INVALID_PARAMETER : take_picture();
@@ -846,6 +902,9 @@ EdsError EdsSendStatusCommand(EdsBaseRef inCameraRef, uint32_t inCameraState, in
         return EDS_ERR_OK;
     case kEdsCameraState_EnterDirectTransfer:
     case kEdsCameraState_ExitDirectTransfer:
+        /* Not with the mode dial on movie. */
+        if (inCameraState == kEdsCameraState_EnterDirectTransfer && eds_prop_u32(&c->props, kEdsPropID_AEMode, 0, 0) == 20)
+            return EDS_ERR_DEVICE_BUSY;
         c->direct_transfer = inCameraState == kEdsCameraState_EnterDirectTransfer;
         return EDS_ERR_OK;
     default:

@@ -39,6 +39,7 @@ typedef struct item {
 typedef struct {
     char *root;
     EdsBaseRef ref;
+    int last_number;      /* of the last picture taken */
 } volume;
 
 static volume *card;
@@ -65,6 +66,8 @@ static char *card_root(void)
 static void item_destroy(void *data)
 {
     item *it = data;
+    if (it->transient)
+        unlink(it->path);   /* a picture held only in the camera's memory goes with its last reference */
     free(it->path);
     free(it->title);
     free(it);
@@ -308,6 +311,7 @@ EdsError EdsFormatVolume(EdsBaseRef inVolumeRef)
         failed = mkdir(images, 0777) != 0;
     free(images);
     free(root);
+    eds_shots_changed();
     return failed ? EDS_ERR_FILE_IO : EDS_ERR_OK;
 }
 
@@ -381,17 +385,25 @@ EdsError EdsSetAttribute(EdsBaseRef inDirItemRef, uint32_t inFileAttribute)
     return EDS_ERR_OK;
 }
 
-static void item_remove(item *it)
+/* Takes the item off the card's list; its references stay valid until released. */
+static void item_unlist(item *it)
 {
     pthread_mutex_lock(&card_lock);
     item **p;
     for (p = &items; *p != NULL && *p != it; p = &(*p)->next)
         ;
-    if (*p != NULL)
+    item *listed = *p;
+    if (listed != NULL)
         *p = it->next;
     pthread_mutex_unlock(&card_lock);
+    if (listed != NULL)
+        EdsRelease(it->ref);
+}
+
+static void item_remove(item *it)
+{
     it->removed = 1;
-    EdsRelease(it->ref);
+    item_unlist(it);
 }
 
 EdsError EdsDeleteDirectoryItem(EdsBaseRef inDirItemRef)
@@ -407,6 +419,7 @@ EdsError EdsDeleteDirectoryItem(EdsBaseRef inDirItemRef)
                    : unlink(it->path) != 0)
         return EDS_ERR_FILE_IO;
     item_remove(it);
+    eds_shots_changed();
     return EDS_ERR_OK;
 }
 
@@ -456,17 +469,16 @@ EdsError EdsDownloadCancel(EdsBaseRef inDirItemRef)
     return EDS_ERR_OK;
 }
 
-/* Ends a download; a picture held only in the camera's memory is then gone. */
+/* Ends a download; a picture held only in the camera's memory is then gone once the host
+ * releases its reference. */
 EdsError EdsDownloadComplete(EdsBaseRef inDirItemRef)
 {
     item *it = item_of(inDirItemRef);
     if (it == NULL)
         return EDS_ERR_INVALID_HANDLE;
     it->offset = 0;
-    if (it->transient) {
-        unlink(it->path);
-        item_remove(it);
-    }
+    if (it->transient)
+        item_unlist(it);
     return EDS_ERR_OK;
 }
 
@@ -570,13 +582,17 @@ static int next_number(const char *folder, const char *prefix)
     return best + 1;
 }
 
-EdsBaseRef eds_card_add_picture(const uint8_t *jpeg, size_t length, int on_card)
+EdsBaseRef eds_card_add_picture(const uint8_t *jpeg, size_t length, int on_card, const char *ext, int *number)
 {
     EdsBaseRef folder = on_card ? folder_item(IMAGE_FOLDER) : eds_card_volume();
     char *dir = card_folder(on_card ? IMAGE_FOLDER : CAMERA_MEMORY), *path = NULL;
     EdsBaseRef ref = NULL;
-    if (folder != NULL && dir != NULL
-        && asprintf(&path, "%s/IMG_%04d.JPG", dir, next_number(dir, "IMG_")) > 0) {
+    if (folder != NULL && dir != NULL && *number == 0) {
+        /* The camera counts on: a picture that has left its memory keeps its number. */
+        int next = next_number(dir, "IMG_");
+        *number = card->last_number = next > card->last_number ? next : card->last_number + 1;
+    }
+    if (folder != NULL && dir != NULL && asprintf(&path, "%s/IMG_%04d%s", dir, *number, ext) > 0) {
         FILE *file = fopen(path, "wb");
         int ok = file != NULL && fwrite(jpeg, 1, length, file) == length;
         if (file != NULL && fclose(file) != 0)
@@ -707,6 +723,8 @@ EdsError EdsUpload(EdsStreamRef inStreamRef, uint32_t inWriteSize, EdsBaseRef in
     }
     if (fclose(file) != 0 && err == EDS_ERR_OK)
         err = EDS_ERR_FILE_IO;
+    if (err == EDS_ERR_OK)
+        eds_shots_changed();
     return err;
 }
 

@@ -11,7 +11,7 @@ using Xunit;
 [Collection("camera")]
 public class StartTests
 {
-    static void Until(Func<bool> done, int steps = 400)
+    internal static void Until(Func<bool> done, int steps = 400)
     {
         for (int i = 0; i < steps && !done(); i++)
         {
@@ -26,7 +26,7 @@ public class StartTests
         return controller.actionPerformedSync("getproperty", new PropertyChangedEventArgs(EDSDK.PropID_Tv, 0));
     }
 
-    static App Started()
+    internal static App Started()
     {
         App app = new App();
         Assert.True(app.Start(new string[0]));
@@ -123,7 +123,7 @@ public class StartTests
 
     const System.Reflection.BindingFlags Flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
 
-    static Control Find(Form window, string name)
+    internal static Control Find(Form window, string name)
     {
         return window.Controls.Find(name, true).Single();
     }
@@ -145,7 +145,7 @@ public class StartTests
 
     // The simulated camera keeps what earlier tests set: its live view is off, as when it is
     // switched on (only then does the remote shooting window let the user leave).
-    static App StartedWithoutLiveView()
+    internal static App StartedWithoutLiveView()
     {
         App app = Started();
         Assert.Equal(EDSDK.EDS_ERR_OK, app.CameraController.actionPerformedSync("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_Evf_OutputDevice, 0, 4, 0u)));
@@ -168,7 +168,7 @@ public class StartTests
     }
 
     // A fresh copy of the card and the save folder in a fresh temporary folder, for one test.
-    static void OnFreshCard(Action<string, string> test)
+    internal static void OnFreshCard(Action<string, string> test)
     {
         string card = EdsdkCameraTests.CopyCard();
         string saveFolder = Path.Combine(Path.GetTempPath(), "eu-start-" + Guid.NewGuid().ToString("N"));
@@ -190,7 +190,7 @@ public class StartTests
         }
     }
 
-    static string[] Saved(string saveFolder)
+    internal static string[] Saved(string saveFolder)
     {
         return Directory.GetFiles(saveFolder, "*", SearchOption.AllDirectories).Select(Path.GetFileName).OrderBy(n => n).ToArray();
     }
@@ -326,6 +326,69 @@ public class StartTests
                     f.DialogResult = DialogResult.OK;
             });
             Assert.Equal(new[] { "Tune", "Song" }, listed);
+            app.MainMenu.Close();
+        });
+    }
+
+    // On a model that can (K169), the camera's direct-transfer button opens the direct-transfer
+    // window; the card's images land in the save folder under the name rule and it closes.
+    [Fact]
+    public void TheCamerasDirectTransferButtonDownloadsTheImagesIntoTheSaveFolder()
+    {
+        OnFreshCard((card, saveFolder) =>
+        {
+            Downloads.Settings["FileCustomizeIndex"] = 1;
+            Downloads.Settings["FileNamePrefix"] = "TRIP";
+            Downloads.Settings["FileNameNumber"] = 7;
+            Downloads.Settings.Save();
+            Environment.SetEnvironmentVariable("EDSDK_MODEL", "0x80000169");
+            App app;
+            try
+            {
+                app = Started();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("EDSDK_MODEL", null);
+            }
+            File.WriteAllText(Path.Combine(card, ".direct-transfer"), "");
+            // The window is made once, and shows as a dialog while the images come.
+            Func<DirectTransfer> window = () => (DirectTransfer)typeof(App).GetField("directTransfer", Flags).GetValue(app);
+            Until(() => window() != null && !window().Visible && Saved(saveFolder).Length == 2);
+            Assert.Equal("100-0002", Find(window(), "label1").Text);
+            Assert.Equal(new[] { "TRIP_0007.JPG", "TRIP_0008.JPG" }, Saved(saveFolder));
+            app.MainMenu.Close();
+        });
+    }
+
+    // K252 refuses the mode at once while its dial is on movie: the warning stays until the dial
+    // is turned, and no image comes.
+    [Fact]
+    public void DirectTransferWithTheDialOnMovieShowsTheWarningUntilItIsTurned()
+    {
+        OnFreshCard((card, saveFolder) =>
+        {
+            Environment.SetEnvironmentVariable("EDSDK_MODEL", "0x80000252");
+            App app;
+            try
+            {
+                app = Started();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("EDSDK_MODEL", null);
+            }
+            Func<uint, uint> dial = mode => app.CameraController.actionPerformedSync("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_AEMode, 0, 4, mode));
+            Assert.Equal(EDSDK.EDS_ERR_OK, dial(EDSDK.AEMode_Movie));
+            File.WriteAllText(Path.Combine(card, ".direct-transfer"), "");
+            Until(() => Application.OpenForms.OfType<CanNotDTDlg>().Any(f => f.Visible));
+            CanNotDTDlg warning = Application.OpenForms.OfType<CanNotDTDlg>().Single();
+            Assert.False(((Form)typeof(App).GetField("directTransfer", Flags).GetValue(app)).Visible);
+            Assert.Empty(Saved(saveFolder));
+
+            Assert.Equal(EDSDK.EDS_ERR_OK, dial(3));
+            Until(() => warning.IsDisposed);
+            Assert.True(warning.IsDisposed);
             app.MainMenu.Close();
         });
     }

@@ -28,6 +28,12 @@ namespace EOSUtility
         private SelectedImageDownload selectDownload;
         private FolderWatcher folderWatcher;
         private RenameCountroller folderWatcherRename;
+        private DirectTransfer directTransfer;
+        private bool directTransferRunning;
+        private readonly System.Collections.Generic.Queue<ObjectEventArgs> directTransferItems = new System.Collections.Generic.Queue<ObjectEventArgs>();
+        private DownloadEventArgs directTransferLast;
+        private RenameCountroller directTransferRename;
+        private RenameCountroller captureRename;
         private Timer shutDownTimer;
         private bool sdkInitialized;
         private bool terminated;
@@ -106,7 +112,10 @@ namespace EOSUtility
                     controller = new CameraController(camera);
                     controller.CameraModel.ShutDown += cameraShutDown;
                     controller.CameraModel.SessionClosed += sessionClosed;
+                    controller.CameraModel.RequestTransferDT += directTransferRequested;
+                    controller.CameraModel.DownloadComplete += captureDownloadComplete;
                 }
+                AppSettings.Default.SettingsSaving += settingsSaving;
 
                 appSettings = new ApplicationSettings();
                 appSettings.SetCameraController(controller);
@@ -242,6 +251,51 @@ namespace EOSUtility
             }
         }
 
+        /// <summary>
+        /// The camera saves its shots into the preferences' save folder; the preferences save
+        /// the folder they checked when they are made and each time they change.
+        /// </summary>
+        private void settingsSaving(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (controller != null)
+            {
+                controller.CameraModel.SaveFolder = AppSettings.Default.SaveFolder;
+            }
+        }
+
+        private void captureDownloadComplete(object sender, DownloadEventArgs e)
+        {
+            renameCapture(e);
+        }
+
+        /// <summary>
+        /// A shot of remote shooting arrives as a temporary file in the save folder (on the
+        /// camera thread): it takes the name the preferences give, in the remote-shooting
+        /// subfolder when that is on, as a download does. Returns the final path (empty when the
+        /// file is missing); a save folder that is gone or full is reported.
+        /// </summary>
+        private string renameCapture(DownloadEventArgs e)
+        {
+            if (captureRename == null)
+            {
+                captureRename = new RenameCountroller();
+            }
+            string path = string.Empty;
+            try
+            {
+                path = captureRename.Execute(e.ItemInfo, AppSettings.Default.SubFolderCapture);
+            }
+            catch (System.IO.IOException)
+            {
+                mainMenu.BeginInvoke(new MethodInvoker(delegate { MessageBox.Show(StringTable.MSG_DISK_FULL.Replace("\\n", "\n"), "EOS Utility"); }));
+            }
+            if (path.Length != 0)
+            {
+                e.ItemInfo.DownloadPath = path;
+            }
+            return path;
+        }
+
         private void showPreferences(object sender, EventArgs e)
         {
             appSettings.ShowDialog(mainMenu);
@@ -281,6 +335,121 @@ namespace EOSUtility
                 mainMenu.Activate();
             }
         }
+
+        #region Direct transfer
+
+        /// <summary>
+        /// The camera asks for an image by direct transfer (on the camera thread, as every step
+        /// below). On a model that can, the first request of a run opens the direct-transfer
+        /// window and puts the camera into the mode; the images are then downloaded one after the
+        /// other, and the run leaves the mode once none is left.
+        /// </summary>
+        private void directTransferRequested(object sender, ObjectEventArgs e)
+        {
+            CameraModel model = controller.CameraModel;
+            if (!model.IsSupportDirectTransder)
+            {
+                EDSDK.EdsRelease(e.Object);
+                return;
+            }
+            directTransferItems.Enqueue(e);
+            if (!directTransferRunning)
+            {
+                directTransferRunning = true;
+                mainMenu.BeginInvoke(new MethodInvoker(startDirectTransfer));
+            }
+        }
+
+        /// <summary>
+        /// The window, made once, shows as a dialog; it closes itself when the run is complete.
+        /// </summary>
+        private void startDirectTransfer()
+        {
+            if (directTransfer == null)
+            {
+                directTransfer = new DirectTransfer();
+                directTransfer.setCameraController(controller);
+                directTransfer.VisibleChanged += directTransferShown;
+            }
+            directTransfer.ShowDialog();
+        }
+
+        /// <summary>
+        /// The camera enters the mode once the window shows (and listens).
+        /// </summary>
+        private void directTransferShown(object sender, EventArgs e)
+        {
+            if (directTransfer.Visible)
+            {
+                controller.actionPerformed(new DirectTransferModeCommand(controller.CameraModel, true), directTransferEntered);
+            }
+        }
+
+        /// <summary>
+        /// A camera that can't enter the mode now (its mode dial) says so with CanNotDTDlg, which
+        /// closes itself once the dial is turned; the run ends without its images.
+        /// </summary>
+        private void directTransferEntered(IAsyncResult result)
+        {
+            if (Convert.ToUInt32(result.AsyncState) == EDSDK.EDS_ERR_DEVICE_BUSY)
+            {
+                while (directTransferItems.Count > 0)
+                {
+                    EDSDK.EdsRelease(directTransferItems.Dequeue().Object);
+                }
+                mainMenu.BeginInvoke(new MethodInvoker(delegate
+                {
+                    CanNotDTDlg dialog = new CanNotDTDlg();
+                    dialog.SetCameraController(controller);
+                    dialog.Show();
+                }));
+            }
+            directTransferNext();
+        }
+
+        private void directTransferNext()
+        {
+            CameraModel model = controller.CameraModel;
+            if (directTransferItems.Count == 0)
+            {
+                model.notifyCompleteDT(directTransferLast);
+                directTransferRunning = false;
+                controller.actionPerformed(new DirectTransferModeCommand(model, false));
+                return;
+            }
+            DirectTransferDownloadCommand download = new DirectTransferDownloadCommand(model, directTransferItems.Dequeue());
+            controller.actionPerformed(download, delegate(IAsyncResult result)
+            {
+                if (download.LastError == EDSDK.EDS_ERR_OK)
+                {
+                    directTransferDownloaded(download.Args);
+                }
+                directTransferNext();
+            });
+        }
+
+        /// <summary>
+        /// An image of direct transfer takes the name the preferences give, in the download
+        /// subfolder when that is on, as a download does.
+        /// </summary>
+        private void directTransferDownloaded(DownloadEventArgs e)
+        {
+            if (directTransferRename == null)
+            {
+                directTransferRename = new RenameCountroller();
+            }
+            try
+            {
+                e.ItemInfo.DownloadPath = directTransferRename.Execute(e.ItemInfo, AppSettings.Default.SubFolderDownload);
+                directTransferLast = e;
+            }
+            catch (System.IO.IOException)
+            {
+                mainMenu.BeginInvoke(new MethodInvoker(delegate { MessageBox.Show(StringTable.MSG_DISK_FULL.Replace("\\n", "\n"), "EOS Utility"); }));
+            }
+        }
+
+        #endregion
 
         private void windowClosed(object sender, FormClosedEventArgs e)
         {
@@ -350,7 +519,7 @@ namespace EOSUtility
                     window.Close();
                 }
             }
-            foreach (Form window in new Form[] { folderWatcher, appSettings })
+            foreach (Form window in new Form[] { folderWatcher, appSettings, directTransfer })
             {
                 if (window != null)
                 {
