@@ -140,6 +140,8 @@ int eds_jpeg_size(const uint8_t *jpeg, size_t length, int *width, int *height);
 typedef struct eds_camera eds_camera;
 eds_camera *eds_the_camera(void);
 EdsBaseRef eds_camera_ref(void);
+/* The model ID of the model the camera presents. */
+uint32_t eds_camera_model_id(void);
 void eds_queue_object_event(uint32_t event, EdsBaseRef ref);
 void eds_queue_state_event(uint32_t event, uint32_t param);
 void eds_queue_property_event(uint32_t event, uint32_t id, uint32_t param);

@@ -310,6 +310,11 @@ EdsBaseRef eds_camera_ref(void)
     return eds_the_camera() == NULL ? NULL : camera->ref;
 }
 
+uint32_t eds_camera_model_id(void)
+{
+    return eds_the_camera() == NULL ? 0 : camera->model->id;
+}
+
 int eds_session_open(EdsBaseRef ref)
 {
     eds_camera *c = eds_object_data(ref, EDS_KIND_CAMERA);

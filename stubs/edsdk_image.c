@@ -9,7 +9,6 @@
 #include <string.h>
 #include <time.h>
 
-#define MODEL_ID 0x80000250u
 #define PRODUCT_NAME "Simulated Camera"
 
 enum { kEdsImageSrc_FullView, kEdsImageSrc_Thumbnail, kEdsImageSrc_Preview };
@@ -315,7 +314,7 @@ EdsError EdsCreateImageRef(EdsStreamRef inStreamRef, EdsBaseRef *outImageRef)
     if (im->exif.model[0] != 0)
         eds_prop_put_str(set, kEdsPropID_ProductName, 0, im->exif.model);
     if (strcmp(im->exif.model, PRODUCT_NAME) == 0) {
-        eds_prop_put_u32(set, 0x01000001, 0, MODEL_ID);
+        eds_prop_put_u32(set, 0x01000001, 0, eds_camera_model_id());
         eds_prop_put_u32(set, 0x003, 0, im->exif.serial);
         eds_prop_put_str(set, kEdsPropID_OwnerName, 0, im->exif.owner);
     }
