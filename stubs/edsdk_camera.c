@@ -32,6 +32,7 @@ static const camera_model models[] = {
     { 0x80000169u, 1 },   /* JPEG quality, firmware, direct transfer, live view */
     { 0x80000234u, 1 },   /* card format, firmware, direct transfer */
     { 0x80000252u, 1 },   /* direct transfer, refused at once while busy */
+    { 0x80000261u, 1 },   /* firmware, direct transfer, live view; no aspect setting */
 };
 
 typedef uint32_t (*EdsPropertyEventHandler)(uint32_t event, uint32_t id, uint32_t param, void *context);
@@ -308,6 +309,11 @@ eds_camera *eds_the_camera(void)
 EdsBaseRef eds_camera_ref(void)
 {
     return eds_the_camera() == NULL ? NULL : camera->ref;
+}
+
+uint32_t eds_camera_model_id(void)
+{
+    return eds_the_camera() == NULL ? 0 : camera->model->id;
 }
 
 int eds_session_open(EdsBaseRef ref)
