@@ -99,6 +99,12 @@ public class CaptureWindowTests : IDisposable
             .Invoke(view, new object[] { view, new KeyEventArgs(Keys.C) });
         Until(() => Convert.ToUInt32(model.getProperty(EDSDK.PropID_Av, 0)) == 0x33 && Find("olcAv").Text == "F6.3");
     }
+    static void Wait(double seconds)
+    {
+        for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; Thread.Sleep(25))
+            Application.DoEvents();
+    }
+
     // A press of the shutter button with the mouse, as the user clicks it.
     static void Press(Control shutter)
     {
@@ -146,11 +152,11 @@ public class CaptureWindowTests : IDisposable
         Until(() => shutter.Enabled && model.SaveTo == (uint)EDSDK.EdsSaveTo.Host);
         Assert.Equal(EDSDK.EDS_ERR_OK, controller.actionPerformedSync("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_AEMode, 0, 4, 4u)));
         Until(() => Find("olcAEMode").Text == "BULB");
+        Wait(0.5);
         Press(shutter);
         Until(() => model.IsBulb);
         // Past the button's check of the camera's bulb time, the shutter is still open.
-        for (DateTime end = DateTime.Now.AddSeconds(3); DateTime.Now < end; Thread.Sleep(25))
-            Application.DoEvents();
+        Wait(3);
         Assert.True(model.IsBulb);
         Assert.Empty(Saved());
 
