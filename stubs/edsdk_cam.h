@@ -46,6 +46,7 @@ enum {
     kEdsPropID_Tv = 0x406, kEdsPropID_ExposureCompensation = 0x407,
     kEdsPropID_AvailableShots = 0x40A, kEdsPropID_LensName = 0x40D, kEdsPropID_LensStatus = 0x416,
     kEdsPropID_Artist = 0x418, kEdsPropID_Copyright = 0x419,
+    kEdsPropID_WFTStatus = 0x01000021, kEdsPropID_TransferCaption = 0x01000022,
     kEdsPropID_Evf_OutputDevice = 0x500, kEdsPropID_Evf_Mode = 0x501,
     kEdsPropID_Evf_WhiteBalance = 0x502, kEdsPropID_Evf_ColorTemperature = 0x503,
     kEdsPropID_Evf_DepthOfFieldPreview = 0x504, kEdsPropID_Evf_Zoom = 0x507,

@@ -191,6 +191,7 @@ static void camera_init(void)
     set_block(kEdsPropID_OwnerName, 0, kEdsDataType_String, "", 1);
     set_block(kEdsPropID_Artist, 0, kEdsDataType_String, "", 1);
     set_block(kEdsPropID_Copyright, 0, kEdsDataType_String, "", 1);
+    set_block(kEdsPropID_TransferCaption, 0, kEdsDataType_String, "", 1);
     set_block(kEdsPropID_DateTime, 0, kEdsDataType_Time, &t, sizeof t);
     SETTABLE(kEdsPropID_SaveTo, kEdsSaveTo_Camera, 1, 2, 3);
     SETTABLE(kEdsPropID_ImageQuality, 0x0064ff0f, 0x0064ff0f, 0x0164ff0f, 0x0264ff0f, 0x00130f0f, 0x00640013);
@@ -546,6 +547,9 @@ static EdsError find_prop(EdsBaseRef ref, uint32_t id, int32_t param, eds_prop *
             return EDS_ERR_SESSION_NOT_OPEN;
         if (id == kEdsPropID_AvailableShots)
             eds_prop_put_u32(set, id, 0, (uint32_t)(eds_card_free_bytes() / PICTURE_BYTES));
+        /* A wireless file transmitter is attached while EDSDK_WFT is set. */
+        if (id == kEdsPropID_WFTStatus)
+            eds_prop_put_u32(set, id, 0, getenv("EDSDK_WFT") != NULL);
         *out = camera_prop(id, param);
     } else {
         *out = eds_prop_find(set, id, param);

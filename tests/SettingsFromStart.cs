@@ -187,4 +187,40 @@ public class SettingsFromStartTests
         Assert.Equal(typeof(CameraModel).Assembly.GetType("EOSUtility.StringTable").GetProperty("MSG_LENS_NO_MORE_ADD", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null), message);
         app.MainMenu.Close();
     }
+
+    // With a transmitter attached (EDSDK_WFT), the setting menu lists the transfer caption; its
+    // dialog opens once the camera is locked.
+    [Fact]
+    public void TransferCaptionTypedInIsOnTheCameraAndShownAgainOnReopening()
+    {
+        Environment.SetEnvironmentVariable("EDSDK_WFT", "1");
+        try
+        {
+            App app = RemoteShooting();
+            SettingMenu menu = Descendants(app.CaptureView).OfType<SettingMenu>().Single();
+            Func<MenuItemBase> item = () => Descendants(menu).OfType<MenuItemBase>().SingleOrDefault(m => Equals(m.Tag, SettingMenu.MenuList.TransferCaption));
+            Until(() => item() != null && item().Enabled);
+            OnForm<WFTCaptionDlg>(d =>
+            {
+                d.Controls.OfType<TextBox>().Single().Text = "Studio 4";
+                d.AcceptButton.PerformClick();
+            });
+            Downloads.Click(item());
+            Until(() => "Studio 4".Equals(app.CameraController.CameraModel.SpecialProperty("TransferCaption")));
+            string shown = null;
+            OnForm<WFTCaptionDlg>(d =>
+            {
+                shown = d.Controls.OfType<TextBox>().Single().Text;
+                d.Close();
+            });
+            Downloads.Click(item());
+            Until(() => shown != null);
+            Assert.Equal("Studio 4", shown);
+            app.MainMenu.Close();
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("EDSDK_WFT", null);
+        }
+    }
 }

@@ -321,22 +321,29 @@ namespace EOSUtility
         }
 
         /// <summary>
+        /// The caption a wireless file transmitter adds to the pictures it sends: the special
+        /// property "TransferCaption", which the camera keeps as a text property of this number
+        /// (the code names none; it is the stand-in camera's).
+        /// </summary>
+        public const uint PropID_TransferCaption = 0x01000022;
+
+        /// <summary>
         /// Settings that a camera model keeps under its own names, apart from the properties.
-        /// The base camera has none.
+        /// The base camera has only the transfer caption; the models hand it their other names.
         /// </summary>
         public virtual object SpecialProperty(string specialProperty)
         {
-            return null;
+            return specialProperty == "TransferCaption" ? getProperty(PropID_TransferCaption, 0) : null;
         }
 
         public virtual uint DownloadSpecialProperty(string specialProperty)
         {
-            return EDSDK.EDS_ERR_OK;
+            return specialProperty == "TransferCaption" ? DownloadProperty(PropID_TransferCaption, 0) : EDSDK.EDS_ERR_OK;
         }
 
         public virtual uint UploadSpecialProperty(string specialProperty, int size, object data)
         {
-            return EDSDK.EDS_ERR_OK;
+            return specialProperty == "TransferCaption" ? UploadProperty(PropID_TransferCaption, 0, size, data) : EDSDK.EDS_ERR_OK;
         }
 
         #endregion

@@ -309,7 +309,7 @@ namespace EOSUtility
                 case "highlight tone priority": return cfn_HighlightTonePriority;
                 default: break;
             }
-            return null;
+            return base.SpecialProperty(specialProperty);
         }
 
         /// <summary>
@@ -529,7 +529,7 @@ namespace EOSUtility
                 default: break;
             }
             // Unknown keys are treated as success without contacting the camera.
-            return EDSDKLib.EDSDK.EDS_ERR_OK;
+            return base.DownloadSpecialProperty(specialProperty);
         }
 
         /// <summary>
@@ -550,7 +550,7 @@ namespace EOSUtility
                 default: break;
             }
             // Unknown keys report success without sending anything.
-            return EDSDKLib.EDSDK.EDS_ERR_OK;
+            return base.UploadSpecialProperty(specialProperty, size, data);
         }
 
         /// <summary>

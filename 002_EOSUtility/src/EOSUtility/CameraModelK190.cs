@@ -178,7 +178,7 @@ namespace EOSUtility {
                 case "highlight tone priority":
                     return cfn_HighlightTonePriority;
             }
-            return null;
+            return base.SpecialProperty(specialProperty);
         }
 
         public int CFn_AddAaspectRatioInformation {
@@ -313,7 +313,7 @@ namespace EOSUtility {
                 default:
                     break;
             }
-            return EdsError.OK;
+            return base.DownloadSpecialProperty(specialProperty);
         }
         //--------------------------------------------------
         // UploadSpecialProperty
@@ -329,7 +329,7 @@ namespace EOSUtility {
                 default:
                     break;
             }
-            return EdsError.OK;
+            return base.UploadSpecialProperty(specialProperty, size, data);
         }
         //--------------------------------------------------
         // downloadSpaeicalProperty

@@ -181,7 +181,7 @@ namespace EOSUtility
 					return getCastomFuctionValue(CFnEx.SELECT_AF_AREA_SELEC_MODE);
 				default:
 					// Unknown names return null rather than 0.
-					return null;
+					return base.SpecialProperty(specialProperty);
 
 			}
 		}
@@ -353,7 +353,7 @@ namespace EOSUtility
 					break;
 			}
 
-			return EDSDK.EDS_ERR_OK;
+			return base.DownloadSpecialProperty(specialProperty);
 		}
 
 		public override uint UploadSpecialProperty(string specialProperty, int size, object data)
@@ -366,8 +366,8 @@ namespace EOSUtility
 					return uploadSpecialProperty(specialProperty, EDSDK.PropID_CFn, 0x60F, size, data);
 			}
 
-			// Names other than aspect and mirrorup write nothing and still report OK.
-			return EDSDK.EDS_ERR_OK;
+			// Names other than aspect and mirrorup go to the base (the transfer caption).
+			return base.UploadSpecialProperty(specialProperty, size, data);
 		}
 
 		private uint downloadSpaeicalProperty(string specialProperty, uint propertyID, int param)

@@ -217,7 +217,7 @@ namespace EOSUtility
                 case "Live view exposure simulation":
                     return (EvfViewType == 1) ? 1 : 0;
             }
-            return null;
+            return base.SpecialProperty(specialProperty);
         }
         public override uint IsoValueL
         {
@@ -495,7 +495,7 @@ namespace EOSUtility
                     // setProperty is used, and nothing is read from the camera.
                     return cfn_AfOnAeLockButtonSwitch != 0 ? 0x40002u : 0u;
             }
-            return EDSDK.EDS_ERR_OK;
+            return base.DownloadSpecialProperty(specialProperty);
         }
 
         /// <summary>
@@ -511,7 +511,7 @@ namespace EOSUtility
                 case "mirrorup":
                     return uploadSpaeicalProperty(specialProperty, 0x9, 0x60f, size, data);
             }
-            return EDSDK.EDS_ERR_OK;
+            return base.UploadSpecialProperty(specialProperty, size, data);
         }
 
         /// <summary>

@@ -418,7 +418,7 @@ namespace EOSUtility
                 case "highlight tone priority":
                     return getCastomFuctionValue(CFnEx.HIGHLIGHT_TONE_PRIORITY);
             }
-            return null;
+            return base.SpecialProperty(specialProperty);
         }
 
         public int CFn_AddAaspectRatioInformation
@@ -527,7 +527,7 @@ namespace EOSUtility
                     return downloadSpaeicalProperty(
                         specialProperty, 9u, 515);
             }
-            return EDSDK.EdsErrorID.OK;
+            return base.DownloadSpecialProperty(specialProperty);
         }
 
         private uint downloadSpaeicalProperty(string specialProperty, uint propertyID, int param)
@@ -572,7 +572,7 @@ namespace EOSUtility
         public override uint UploadSpecialProperty(string specialProperty, int size, object data)
         {
             // Returns OK without sending anything to the camera.
-            return EDSDK.EdsErrorID.OK;
+            return base.UploadSpecialProperty(specialProperty, size, data);
         }
 
     }
