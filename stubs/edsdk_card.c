@@ -336,6 +336,17 @@ static uint32_t format_of(const char *name)
     return kEdsObjectFormat_Unknown;
 }
 
+/* The files of one shot (the same name but for the extension, as a RAW and JPEG pair) share a
+ * group, a number of their own that is never 0. */
+static uint32_t group_of(const char *path)
+{
+    const char *dot = strrchr(path, '.');
+    uint32_t group = 5381;
+    for (const char *c = path; *c != 0 && c != dot; c++)
+        group = group * 33 + (uint8_t)*c;
+    return group != 0 ? group : 1;
+}
+
 EdsError EdsGetDirectoryItemInfo(EdsBaseRef inDirItemRef, EdsDirectoryItemInfo *outDirItemInfo)
 {
     item *it = item_of(inDirItemRef);
@@ -351,10 +362,19 @@ EdsError EdsGetDirectoryItemInfo(EdsBaseRef inDirItemRef, EdsDirectoryItemInfo *
     name = name ? name + 1 : it->path;
     outDirItemInfo->size = it->folder ? 0 : (uint32_t)st.st_size;
     outDirItemInfo->isFolder = it->folder;
+    outDirItemInfo->groupID = it->folder ? 0 : group_of(it->path);
     snprintf(outDirItemInfo->szFileName, sizeof outDirItemInfo->szFileName, "%s", name);
     outDirItemInfo->format = it->folder ? 0x3001 : format_of(name);
     outDirItemInfo->dateTime = (uint32_t)st.st_mtime;
     return EDS_ERR_OK;
+}
+
+/* A protected file has no write permission (looked at in its mode: the super-user may write
+ * any file). */
+static int read_only(const char *path)
+{
+    struct stat st;
+    return stat(path, &st) == 0 && (st.st_mode & S_IWUSR) == 0;
 }
 
 EdsError EdsGetAttribute(EdsBaseRef inDirItemRef, uint32_t *outFileAttribute)
@@ -364,7 +384,7 @@ EdsError EdsGetAttribute(EdsBaseRef inDirItemRef, uint32_t *outFileAttribute)
         return EDS_ERR_INVALID_HANDLE;
     if (outFileAttribute == NULL)
         return EDS_ERR_INVALID_PARAMETER;
-    *outFileAttribute = it->attributes | (access(it->path, W_OK) == 0 ? 0 : kEdsFileAttribute_ReadOnly);
+    *outFileAttribute = it->attributes | (read_only(it->path) ? kEdsFileAttribute_ReadOnly : 0);
     return EDS_ERR_OK;
 }
 
@@ -412,11 +432,12 @@ EdsError EdsDeleteDirectoryItem(EdsBaseRef inDirItemRef)
         return EDS_ERR_INVALID_HANDLE;
     if (!eds_session_open(eds_camera_ref()))
         return EDS_ERR_SESSION_NOT_OPEN;
-    if (access(it->path, W_OK) != 0)
+    if (read_only(it->path))
         return EDS_ERR_FILE_IO;
     if (it->folder ? nftw(it->path, remove_entry, 16, FTW_DEPTH | FTW_PHYS) != 0 || rmdir(it->path) != 0
                    : unlink(it->path) != 0)
         return EDS_ERR_FILE_IO;
+    eds_queue_object_event(kEdsObjectEvent_DirItemRemoved, it->ref);
     item_remove(it);
     eds_shots_changed();
     return EDS_ERR_OK;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -21,6 +22,22 @@ public class SettingsFromStartTests
             Thread.Sleep(25);
         }
         Assert.True(done());
+    }
+
+    // Runs the message loop until the condition holds; a timer hands the modal windows that open
+    // on the way to answer.
+    static void Until(Func<bool> done, Action<Form> answer)
+    {
+        using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    answer(f);
+            };
+            timer.Start();
+            Until(done);
+        }
     }
 
     static IEnumerable<Control> Descendants(Control parent)
@@ -221,6 +238,52 @@ public class SettingsFromStartTests
         finally
         {
             Environment.SetEnvironmentVariable("EDSDK_WFT", null);
+        }
+    }
+
+    // The selected-image download deletes the checked images from the card and from its list;
+    // a protected image (no write permission on the card) is refused with the code's message.
+    [Fact]
+    public void SelectedImageDownloadDeletesTheCheckedImagesAndRefusesAProtectedOne()
+    {
+        string card = EdsdkCameraTests.CopyCard();
+        string first = Directory.GetFiles(card, "*.JPG", SearchOption.AllDirectories)[0];
+        string kept = Path.Combine(Path.GetDirectoryName(first), "IMG_0999.JPG");
+        File.Copy(first, kept);
+        File.SetAttributes(kept, System.IO.FileAttributes.ReadOnly);
+        Environment.SetEnvironmentVariable("EDSDK_CARD", card);
+        SelectedImageDownload.theTree = null;
+        try
+        {
+            App app = new App();
+            Assert.True(app.Start(new string[0]));
+            ((Button)app.MainMenu.Controls.Find("btnSelectDownload", true).Single()).PerformClick();
+            SelectedImageDownload window = app.SelectedImageDownload;
+            CustomControl.ThumbnailView view = Field<CustomControl.ThumbnailView>(window, "thumbnailView1");
+            Until(() => SelectedImageDownload.theTree.InitFlag);
+            Downloads.Click(Field<Control>(window, "bitmapButtonSD"));
+            Until(() => view.ItemCount == 3);
+            Field<CustomControl.BitmapButton>(window, "bitmapButtonInvertSel").PerformClick();
+            var messages = new List<string>();
+            Downloads.Click(Field<Control>(window, "bitmapButtonDelete"));
+            Until(() => SelectedImageDownload.theTree.VolumeList.Single().Items.Count == 1 && messages.Count == 2, f =>
+            {
+                messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                f.DialogResult = messages.Count == 1 ? DialogResult.Yes : DialogResult.OK;
+            });
+            // The card's tab shows what is left.
+            Downloads.Click(Field<Control>(window, "bitmapButtonSD"));
+            Until(() => view.ItemCount == 1);
+            Assert.Equal(new[] { "MSG_DELETE_WARNING", "MSG_DELETE_PROTECTED_WARNING" }, messages);
+            Assert.Equal(new[] { kept }, Directory.GetFiles(card, "*.JPG", SearchOption.AllDirectories));
+            Assert.Equal("IMG_0999.JPG", SelectedImageDownload.theTree.VolumeList.Single().Items.Single().DirectoryInfo.szFileName);
+            app.MainMenu.Close();
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("EDSDK_CARD", null);
+            File.SetAttributes(kept, System.IO.FileAttributes.Normal);
+            Directory.Delete(card, true);
         }
     }
 }
