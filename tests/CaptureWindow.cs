@@ -82,6 +82,10 @@ public class CaptureWindowTests : IDisposable
         ((Button)Find("btnLiveView")).PerformClick();
         Until(() => Application.OpenForms.OfType<FitView>().Any(f => f.Visible));
         Until(() => (model.EvfOutputDevice & EDSDK.EvfOutputDevice_PC) != 0);
+        // The frames show in the view's picture area, which has the room of a whole frame.
+        PictureBox picture = (PictureBox)Application.OpenForms.OfType<FitView>().Single().Controls.Find("pictureBox", true).Single();
+        Until(() => picture.Image != null);
+        Assert.True(picture.Width >= picture.Image.Width && picture.Height >= picture.Image.Height);
         Application.OpenForms.OfType<FitView>().Single().Close();
         Until(() => (model.EvfOutputDevice & EDSDK.EvfOutputDevice_PC) == 0);
     }
@@ -117,11 +121,14 @@ public class CaptureWindowTests : IDisposable
         Downloads.Settings["FileNamePrefix"] = "TRIP";
         Downloads.Settings["FileNameNumber"] = 7;
         Downloads.Settings.Save();
-        Control shutter = Find("takePictureButton");
-        Until(() => shutter.Enabled && model.SaveTo == (uint)EDSDK.EdsSaveTo.Host);
+        Control shutter = Find("takePictureButton"), shots = Find("olcAvailableShots");
+        Until(() => shutter.Enabled && model.SaveTo == (uint)EDSDK.EdsSaveTo.Host && shots.Text != "" && shots.Text != "0");
+        int left = int.Parse(shots.Text);
         Press(shutter);
         Until(() => Saved().Length == 1);
         Assert.Equal(new[] { "TRIP_0007.JPG" }, Saved());
+        // The shots left count down.
+        Until(() => shots.Text == (left - 1).ToString());
 
         Downloads.Settings["SubFolderCapture"] = true;
         Downloads.Settings.Save();

@@ -329,11 +329,13 @@ namespace EOSUtility
 
         /// <summary>
         /// Settings that a camera model keeps under its own names, apart from the properties.
-        /// The base camera has only the transfer caption; the models hand it their other names.
+        /// The base camera has only the transfer caption and, like the models without one, it
+        /// records no aspect (0); the models hand it the names they do not keep.
         /// </summary>
         public virtual object SpecialProperty(string specialProperty)
         {
-            return specialProperty == "TransferCaption" ? getProperty(PropID_TransferCaption, 0) : null;
+            return specialProperty == "TransferCaption" ? getProperty(PropID_TransferCaption, 0)
+                : specialProperty == "aspect" ? (object)0 : null;
         }
 
         public virtual uint DownloadSpecialProperty(string specialProperty)
