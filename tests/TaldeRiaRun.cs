@@ -120,7 +120,9 @@ sealed class TaldeRiaRun
             if (!late && DateTime.Now > end)
             {
                 late = true;
-                Application.Exit();
+                // Posted: closing may ask a question, which this timer answers only once its
+                // tick has returned.
+                SynchronizationContext.Current.Post(_ => Application.Exit(), null);
             }
             Form box = Front(IsMessageBox);
             if (late && box != null)
