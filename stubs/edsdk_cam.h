@@ -53,7 +53,7 @@ enum {
     kEdsPropID_Evf_ImagePosition = 0x50B, kEdsPropID_Evf_HistogramStatus = 0x50C,
     kEdsPropID_Evf_AFMode = 0x50E, kEdsPropID_Evf_CoordinateSystem = 0x540,
     kEdsPropID_Evf_ZoomRect = 0x541, kEdsPropID_FocusInfo = 0x01000111,
-    kEdsPropID_Evf_MovieMode = 0x01000142, kEdsPropID_Record = 0x01000510,
+    kEdsPropID_Evf_MovieMode = 0x01000142, kEdsPropID_Record = 0x01000510, kEdsPropID_MovieSw = 0x01000422,
     kEdsPropID_StroboSetting = 0x01000115, kEdsPropID_StroboSettingV2 = 0x01000515, kEdsPropID_StroboWirelessSetting = 0x01000116,
     kEdsPropID_LensList = 0x0100021D, kEdsPropID_Rating = 0x01000212, kEdsPropID_MusicID = 0x01000222, kEdsPropID_MusicTitle = 0x01000221,
 };
@@ -76,12 +76,13 @@ enum { kEdsCameraCommand_TakePicture = 0, kEdsCameraCommand_ExtendShutDownTimer 
        kEdsCameraCommand_BulbStart = 2, kEdsCameraCommand_BulbEnd = 3,
        kEdsCameraCommand_PressShutterButton = 4, kEdsCameraCommand_DoEvfAf = 0x102,
        kEdsCameraCommand_DriveLensEvf = 0x103, kEdsCameraCommand_DoClickWBEvf = 0x104,
+       kEdsCameraCommand_MovieSelectSwON = 0x107, kEdsCameraCommand_MovieSelectSwOFF = 0x108,
        kEdsCameraCommand_PassThrough = 0x1000, /* a PTP operation; the parameter points to it */
        kEdsCameraCommand_StoreCatalog = 0x1008 /* the catalog info whose reference is the parameter */ };
 enum { kEdsCameraState_UILock, kEdsCameraState_UIUnLock, kEdsCameraState_EnterDirectTransfer,
        kEdsCameraState_ExitDirectTransfer };
 enum { kEdsSaveTo_Camera = 1, kEdsSaveTo_Host = 2 };
-enum { kEdsEvfOutputDevice_PC = 2 };
+enum { kEdsEvfOutputDevice_TFT = 1, kEdsEvfOutputDevice_PC = 2 };
 
 typedef struct { int32_t x, y; } EdsPoint;
 typedef struct { int32_t width, height; } EdsSize;

@@ -57,6 +57,8 @@ struct eds_camera {
     event *events, *last_event;
     time_t bulb_start, bulb_told;
     int bulb;
+    time_t record_start;  /* while a movie is recorded */
+    uint32_t before_movie[3]; /* AE mode, live view mode and output before the movie switch */
     uint32_t frame;
 };
 
@@ -66,6 +68,7 @@ typedef struct {
 } evf_image;
 
 static eds_camera *camera;
+static void record(uint32_t value);
 static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
 
 /* ---- properties ---- */
@@ -232,6 +235,7 @@ static void camera_init(void)
     SETTABLE(kEdsPropID_Evf_Zoom, 1, 1, 5, 10);
     SETTABLE(kEdsPropID_Evf_AFMode, 0, 0, 1, 2, 3);
     SETTABLE(kEdsPropID_Record, 0, 0, 4);
+    eds_prop_put_u32(set, kEdsPropID_MovieSw, 0, 0);
     EdsPoint centre = { SENSOR_W / 2, SENSOR_H / 2 };
     set_block(kEdsPropID_Evf_ZoomPosition, 0, kEdsDataType_Point, &centre, sizeof centre);
     /* The strobe block of the custom file parser: item 0x20nn at byte nn (1: status). */
@@ -648,6 +652,8 @@ EdsError EdsSetPropertyData(EdsBaseRef inRef, uint32_t inPropertyID, int32_t inP
     pthread_mutex_unlock(&lock);
     if (err == EDS_ERR_OK && set == &camera->props)
         eds_queue_property_event(kEdsPropertyEvent_PropertyChanged, inPropertyID, (uint32_t)inParam);
+    if (err == EDS_ERR_OK && set == &camera->props && inPropertyID == kEdsPropID_Record)
+        record(eds_prop_u32(&camera->props, kEdsPropID_Record, 0, 0));
     return err;
 }
 
@@ -783,6 +789,66 @@ static EdsRect zoom_rect(void)
     return r;
 }
 
+/* The movie switch: on, the camera is in its movie mode (AE mode 20, live view mode 2, live
+ * view on its own screen as well); off, back in the modes it had. */
+static EdsError movie_switch(int on)
+{
+    static const uint32_t ids[3] = { kEdsPropID_AEMode, kEdsPropID_Evf_Mode, kEdsPropID_Evf_OutputDevice };
+    if (eds_prop_u32(&camera->props, kEdsPropID_MovieSw, 0, 0) == (uint32_t)on)
+        return EDS_ERR_OK;
+    eds_prop_put_u32(&camera->props, kEdsPropID_MovieSw, 0, (uint32_t)on);
+    eds_queue_property_event(kEdsPropertyEvent_PropertyChanged, kEdsPropID_MovieSw, 0);
+    for (int i = 0; i < 3; i++) {
+        uint32_t value = eds_prop_u32(&camera->props, ids[i], 0, 0);
+        if (on)
+            camera->before_movie[i] = value;
+        value = i == 0 ? (on ? 20 : camera->before_movie[0]) : i == 1 ? (on ? 2 : camera->before_movie[1])
+              : on ? value | kEdsEvfOutputDevice_TFT : (value & ~kEdsEvfOutputDevice_TFT) | (camera->before_movie[2] & kEdsEvfOutputDevice_TFT);
+        eds_prop_put_u32(&camera->props, ids[i], 0, value);
+        eds_queue_property_event(kEdsPropertyEvent_PropertyChanged, ids[i], 0);
+    }
+    return EDS_ERR_OK;
+}
+
+/* Record 4 starts a movie, 0 ends it: the camera puts it on its card as MVI_nnnn.MOV, the
+ * live view scene once a second recorded, as JPEGs one after the other (Motion JPEG). */
+static void record(uint32_t value)
+{
+    if (value != 0 || camera->record_start == 0) {
+        if (value != 0 && camera->record_start == 0)
+            camera->record_start = time(NULL);
+        return;
+    }
+    int seconds = (int)(time(NULL) - camera->record_start);
+    camera->record_start = 0;
+    uint8_t *movie = NULL;
+    size_t size = 0;
+    for (int i = 0; i < (seconds > 0 ? seconds : 1); i++) {
+        eds_bitmap bitmap;
+        size_t length;
+        uint8_t *jpeg = NULL, *grown = NULL;
+        if (render(zoom_rect(), EVF_W, EVF_H, camera->frame++, &bitmap) == 0) {
+            jpeg = eds_jpeg_encode(&bitmap, NULL, NULL, &length);
+            free(bitmap.rgb);
+        }
+        if (jpeg != NULL && (grown = realloc(movie, size + length)) != NULL) {
+            memcpy(grown + size, jpeg, length);
+            movie = grown;
+            size += length;
+        }
+        free(jpeg);
+    }
+    int number = 0;
+    EdsBaseRef item = movie == NULL ? NULL : eds_card_add_picture(movie, size, 1, ".MOV", &number);
+    free(movie);
+    if (item != NULL) {
+        eds_queue_object_event(kEdsObjectEvent_DirItemCreated, item);
+        eds_queue_object_event(kEdsObjectEvent_VolumeInfoChanged, eds_card_volume());
+        EdsRelease(item);
+        eds_shots_changed();
+    }
+}
+
 /* Click white balance: the colour of the scene at a point of the live view becomes the
  * white balance coefficients. */
 static EdsError click_wb(int32_t param)
@@ -876,6 +942,9 @@ EdsError EdsSendCommand(EdsBaseRef inCameraRef, uint32_t inCommand, intptr_t inA
         return live_view_on() ? EDS_ERR_OK : EDS_ERR_OBJECT_NOTREADY;
     case kEdsCameraCommand_DoClickWBEvf:
         return live_view_on() ? click_wb(inParam) : EDS_ERR_OBJECT_NOTREADY;
+    case kEdsCameraCommand_MovieSelectSwON:
+    case kEdsCameraCommand_MovieSelectSwOFF:
+        return movie_switch(inCommand == kEdsCameraCommand_MovieSelectSwON);
     case kEdsCameraCommand_StoreCatalog:
         return eds_card_store_ctg((EdsBaseRef)(intptr_t)inParam);
     case kEdsCameraCommand_PassThrough:

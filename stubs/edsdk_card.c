@@ -589,10 +589,12 @@ EdsBaseRef eds_card_add_picture(const uint8_t *jpeg, size_t length, int on_card,
     EdsBaseRef ref = NULL;
     if (folder != NULL && dir != NULL && *number == 0) {
         /* The camera counts on: a picture that has left its memory keeps its number. */
-        int next = next_number(dir, "IMG_");
+        int next = next_number(dir, "IMG_"), movies = next_number(dir, "MVI_");
+        next = movies > next ? movies : next;
         *number = card->last_number = next > card->last_number ? next : card->last_number + 1;
     }
-    if (folder != NULL && dir != NULL && asprintf(&path, "%s/IMG_%04d%s", dir, *number, ext) > 0) {
+    if (folder != NULL && dir != NULL
+        && asprintf(&path, "%s/%s_%04d%s", dir, strcmp(ext, ".MOV") == 0 ? "MVI" : "IMG", *number, ext) > 0) {
         FILE *file = fopen(path, "wb");
         int ok = file != NULL && fwrite(jpeg, 1, length, file) == length;
         if (file != NULL && fclose(file) != 0)

@@ -112,6 +112,41 @@ public class RemoteShootingTests
         Assert.Equal(EDSDK.EDS_ERR_OK, EDSDK.EdsGetPropertyData(model.Camera, 0x01000104, 1, out userset));
         Assert.Equal(view.UserData.Data.Take(12), userset.Skip(40).Take(12));
         Assert.NotEqual(BitConverter.ToUInt32(userset, 40), BitConverter.ToUInt32(userset, 48));
+        window.Close();
         app.MainMenu.Close();
+    }
+
+    // The movie button switches the camera to its movie mode, where live view shows the record
+    // button; a recording of a few seconds lands on the card, and once live view is closed the
+    // program offers to download it.
+    [Fact]
+    public void AMovieRecordedFromLiveViewLandsOnTheCardAndIsOfferedForDownload()
+    {
+        StartTests.OnFreshCard((card, saveFolder) =>
+        {
+            App app = CaptureOpened();
+            CameraModel model = app.CameraController.CameraModel;
+            Control movie = StartTests.Find(app.CaptureView, "btnPCMovie");
+            StartTests.Until(() => movie.Enabled);
+            Downloads.Click(movie);
+            StartTests.Until(() => Application.OpenForms.OfType<FitView>().Any(f => f.Visible));
+            FitView view = Application.OpenForms.OfType<FitView>().Single();
+            Control rec = Field<Control>(view, "lvRecButton1");
+            StartTests.Until(() => rec.Visible && Field<Control>(view, "lvMovieRecSize1").Visible);
+            Assert.Equal(2u, model.EvfMode);
+            Downloads.Click(rec);
+            StartTests.Until(() => model.Record == 4);
+            System.Threading.Thread.Sleep(2000);
+            Downloads.Click(rec);
+            StartTests.Until(() => Directory.GetFiles(card, "MVI_*.MOV", SearchOption.AllDirectories).Length == 1 && Field<uint>(view, "recordStatus") == 0);
+            view.Close();
+
+            StartTests.Until(() => Application.OpenForms.OfType<EOSUtility.CaptureViewControls.DownloadMessageDlg>().Any(f => f.Visible));
+            // Closing live view has turned the movie switch off again.
+            Assert.Equal(0u, model.MovieSwStatus);
+            Assert.NotEqual(20u, model.AEMode);
+            Application.OpenForms.OfType<EOSUtility.CaptureViewControls.DownloadMessageDlg>().Single().Close();
+            app.MainMenu.Close();
+        });
     }
 }

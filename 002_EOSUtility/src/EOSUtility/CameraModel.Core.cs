@@ -57,12 +57,12 @@ namespace EOSUtility
 
         /// <summary>
         /// Properties read when the session opens: the model ID, the name and firmware, where
-        /// pictures go, the shooting settings and the live view state.
+        /// pictures go, the shooting settings, the live view state and the lens.
         /// </summary>
         private static readonly uint[] initialProperties = {
             ModelIDPropertyID, EDSDK.PropID_ProductName, EDSDK.PropID_FirmwareVersion, EDSDK.PropID_BatteryLevel,
             EDSDK.PropID_SaveTo, EDSDK.PropID_AEMode, EDSDK.PropID_DriveMode, EDSDK.PropID_ImageQuality,
-            EDSDK.PropID_AvailableShots, EDSDK.PropID_Evf_OutputDevice, EDSDK.PropID_Evf_Mode };
+            EDSDK.PropID_AvailableShots, EDSDK.PropID_Evf_OutputDevice, EDSDK.PropID_Evf_Mode, EDSDK.PropID_LensStatus };
 
         public virtual uint CloseSession()
         {
