@@ -66,7 +66,7 @@ public class Downloads : IDisposable
     internal static readonly System.Configuration.ApplicationSettingsBase Settings = (System.Configuration.ApplicationSettingsBase)
         typeof(CameraModel).Assembly.GetType("EOSUtility.AppSettings").GetProperty("Default", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
 
-    static T Field<T>(object o, string name)
+    internal static T Field<T>(object o, string name)
     {
         return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
     }
@@ -77,7 +77,7 @@ public class Downloads : IDisposable
     }
 
     // Runs the message loop until the condition holds; a timer answers the modal dialogs on the way.
-    static void Until(string what, Func<bool> done, Action<Form> answer = null, int seconds = 20)
+    internal static void Until(string what, Func<bool> done, Action<Form> answer = null, int seconds = 20)
     {
         DateTime end = DateTime.Now.AddSeconds(seconds);
         using (Timer timer = new Timer { Interval = 50 })

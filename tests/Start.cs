@@ -11,7 +11,7 @@ using Xunit;
 [Collection("camera")]
 public class StartTests
 {
-    static void Until(Func<bool> done, int steps = 400)
+    internal static void Until(Func<bool> done, int steps = 400)
     {
         for (int i = 0; i < steps && !done(); i++)
         {
@@ -26,7 +26,7 @@ public class StartTests
         return controller.actionPerformedSync("getproperty", new PropertyChangedEventArgs(EDSDK.PropID_Tv, 0));
     }
 
-    static App Started()
+    internal static App Started()
     {
         App app = new App();
         Assert.True(app.Start(new string[0]));
@@ -100,13 +100,13 @@ public class StartTests
 
     const System.Reflection.BindingFlags Flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
 
-    static Control Find(Form window, string name)
+    internal static Control Find(Form window, string name)
     {
         return window.Controls.Find(name, true).Single();
     }
 
     // Clicks the button while a timer hands each modal window that opens to answer.
-    static void ClickAnswering(Control button, Action<Form> answer)
+    internal static void ClickAnswering(Control button, Action<Form> answer)
     {
         using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
         {
@@ -145,7 +145,7 @@ public class StartTests
     }
 
     // A fresh copy of the card and the save folder in a fresh temporary folder, for one test.
-    static void OnFreshCard(Action<string, string> test)
+    internal static void OnFreshCard(Action<string, string> test)
     {
         string card = EdsdkCameraTests.CopyCard();
         string saveFolder = Path.Combine(Path.GetTempPath(), "eu-start-" + Guid.NewGuid().ToString("N"));
@@ -167,7 +167,7 @@ public class StartTests
         }
     }
 
-    static string[] Saved(string saveFolder)
+    internal static string[] Saved(string saveFolder)
     {
         return Directory.GetFiles(saveFolder, "*", SearchOption.AllDirectories).Select(Path.GetFileName).OrderBy(n => n).ToArray();
     }

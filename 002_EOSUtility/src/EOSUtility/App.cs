@@ -28,6 +28,7 @@ namespace EOSUtility
         private SelectedImageDownload selectDownload;
         private FolderWatcher folderWatcher;
         private RenameCountroller folderWatcherRename;
+        private LinkedApplicationController linkedApp;
         private Timer shutDownTimer;
         private bool sdkInitialized;
         private bool terminated;
@@ -94,6 +95,11 @@ namespace EOSUtility
             CreateParams window = new CreateParams();
             window.Caption = "EOS Utility";
             nextInstance.CreateHandle(window);
+            linkedApp = new LinkedApplicationController(nextInstance.Handle);
+            linkedApp.SaveFolder = AppSettings.Default.SaveFolder;
+            linkedApp.SetupLinkedApp();
+            linkedApp.Load();
+            DownloadProgress.Downloaded += downloaded;
 
             using (Splash splash = new Splash())
             {
@@ -110,6 +116,7 @@ namespace EOSUtility
 
                 appSettings = new ApplicationSettings();
                 appSettings.SetCameraController(controller);
+                appSettings.FormClosed += preferencesClosed;
                 mainMenu = new MainMenu();
                 mainMenu.setCameraController(controller);
                 mainMenu.FormClosed += windowClosed;
@@ -176,6 +183,8 @@ namespace EOSUtility
                 captureView.ShowMainMenu += showMainMenu;
                 captureView.ShowSelectDownload += showSelectDownload;
                 captureView.FormClosed += windowClosed;
+                captureView.StartDownloadMovie += startDownloadMovie;
+                captureView.CompleteDownloadMovie += completeDownloadMovie;
             }
             switchTo(sender, captureView);
             captureView.SetSaveToModeSync();
@@ -233,7 +242,11 @@ namespace EOSUtility
             }
             try
             {
-                folderWatcherRename.Execute(e.ItemInfo, AppSettings.Default.SubFolderFolderWatcher);
+                string path = folderWatcherRename.Execute(e.ItemInfo, AppSettings.Default.SubFolderFolderWatcher);
+                if (path.Length != 0)
+                {
+                    downloaded(sender, new DownloadEventArgs(path, e.ItemInfo, e.Source));
+                }
             }
             catch (System.IO.IOException)
             {
@@ -245,6 +258,54 @@ namespace EOSUtility
         private void showPreferences(object sender, EventArgs e)
         {
             appSettings.ShowDialog(mainMenu);
+        }
+
+        /// <summary>
+        /// Whichever window opened the preferences, the linked application is the one they name
+        /// once they close, and it keeps the save folder. (Mono closes the dialog as its OK button
+        /// is clicked, before the click saves the settings: this waits for the click to end.)
+        /// </summary>
+        private void preferencesClosed(object sender, FormClosedEventArgs e)
+        {
+            mainMenu.BeginInvoke(new MethodInvoker(delegate
+            {
+                linkedApp.SaveFolder = AppSettings.Default.SaveFolder;
+                linkedApp.SetupLinkedApp();
+            }));
+        }
+
+        #endregion
+
+        #region Handing downloaded files to the linked application
+
+        /// <summary>
+        /// A file downloaded or moved to its final place goes to the linked application, on the
+        /// windows' thread (downloads end on the camera thread).
+        /// </summary>
+        private void downloaded(object sender, DownloadEventArgs e)
+        {
+            if (mainMenu.InvokeRequired)
+            {
+                mainMenu.BeginInvoke(new DownloadEventHandler(downloaded), sender, e);
+                return;
+            }
+            linkedApp.DownloadSource(e.Source);
+            linkedApp.Downloaded(e.FileName);
+            linkedApp.Notify();
+        }
+
+        /// <summary>
+        /// The remote shooting window downloads the movies just recorded: the linked application
+        /// hears of them as movies of remote shooting, and is notified once they are all down.
+        /// </summary>
+        private void startDownloadMovie(object sender, EventArgs e)
+        {
+            linkedApp.DownloadSource(DownloadEventArgs.DownloadSource.CaptureMovie);
+        }
+
+        private void completeDownloadMovie(object sender, EventArgs e)
+        {
+            linkedApp.Notify();
         }
 
         #endregion
@@ -366,6 +427,8 @@ namespace EOSUtility
             {
                 EDSDK.EdsTerminateSDK();
             }
+            DownloadProgress.Downloaded -= downloaded;
+            linkedApp.Close();
             Properties.Settings.Default.Save();
             base.ExitThreadCore();
         }

@@ -23,6 +23,11 @@ namespace EOSUtility
 		private int count;
 		private bool cancel;
 
+		/// <summary>
+		/// Each file at its place, for the linked application (App hands it on).
+		/// </summary>
+		public static event DownloadEventHandler Downloaded;
+
 		public DownloadProgress()
 		{
 			this.Text = StringTable.STR_DOWNLOAD_IMAGES;
@@ -118,6 +123,10 @@ namespace EOSUtility
 				if (path.Length != 0)
 				{
 					e.ItemInfo.DownloadPath = path;
+					if (Downloaded != null)
+					{
+						Downloaded(this, new DownloadEventArgs(path, e.ItemInfo, this.itemListArgs.DownloadSource));
+					}
 				}
 			}
 			catch (IOException)

@@ -28,5 +28,18 @@ namespace EOSUtility
 		{
 			JpegOnlySending = jpegOnly;
 		}
+
+		/// <summary>
+		/// Wakes the editor at the start and ends the start of the link (LinkedApplicationController.Load).
+		/// The messages the editor understands are not in the code: nothing is sent.
+		/// </summary>
+		public void WakeupApp() { }
+
+		public void EndInit() { }
+
+		public void Connect(bool connect)
+		{
+			ConnectFlag = connect;
+		}
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace EOSUtility
 {
@@ -6,7 +7,7 @@ namespace EOSUtility
 	/// Link to the linked viewer (ZoomBrowser EX), which reads the task files that
 	/// XmlForZoomBrowserEX writes into its XML folder.
 	/// </summary>
-	public class NotifyZoomBrowserEX
+	public class NotifyZoomBrowserEX : INotifyLinkedApp
 	{
 		/// <summary>
 		/// True while the viewer is connected; it then is the linked application.
@@ -22,5 +23,62 @@ namespace EOSUtility
 			xml.NotifyAction = true;
 			xml.Save();
 		}
+
+		private List<string> files = new List<string>();
+
+		#region INotifyLinkedApp
+
+		/// <summary>
+		/// The viewer is installed when its install entry names the XML folder it reads, where
+		/// XmlForZoomBrowserEX looks for it.
+		/// </summary>
+		public bool IsInstall()
+		{
+			try
+			{
+				return !string.IsNullOrEmpty(MainMenu.GetLocalMachineNewRegistry("ZoomBrowser Ex Shared\\Install", "XMLFolder"))
+					|| !string.IsNullOrEmpty(MainMenu.GetLocalMachineOldRegistry("ZoomBrowser Ex\\Install", "XMLFolder"));
+			}
+			catch (NullReferenceException)
+			{
+				return false;
+			}
+		}
+
+		public void FileAdded(string path)
+		{
+			files.Add(path);
+		}
+
+		public bool ChangeFolder(string path)
+		{
+			return true;
+		}
+
+		public bool ChangeFolderRequest(string path)
+		{
+			return true;
+		}
+
+		/// <summary>
+		/// The files added since the last call go to the viewer in one task file.
+		/// </summary>
+		public bool Notify()
+		{
+			if (files.Count == 0)
+			{
+				return true;
+			}
+			XmlForZoomBrowserEX xml = new XmlForZoomBrowserEX();
+			xml.FileAdded(files);
+			files.Clear();
+			return xml.Save().Length != 0;
+		}
+
+		public void DownloadSource(DownloadEventArgs.DownloadSource source) { }
+
+		public void Close() { }
+
+		#endregion
 	}
 }

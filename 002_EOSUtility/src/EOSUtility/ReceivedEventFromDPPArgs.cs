@@ -1,0 +1,11 @@
+using System;
+
+namespace EOSUtility
+{
+	/// <summary>
+	/// Data the linked editor (Digital Photo Professional) sends back (DataReceivedEventHandler).
+	/// </summary>
+	public class ReceivedEventFromDPPArgs : EventArgs
+	{
+	}
+}
