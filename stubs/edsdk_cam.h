@@ -36,7 +36,7 @@ enum { kEdsDataType_String = 2, kEdsDataType_UInt32 = 9, kEdsDataType_ByteBlock 
 enum {
     kEdsPropID_ProductName = 0x002, kEdsPropID_OwnerName = 0x004, kEdsPropID_MakerName = 0x005,
     kEdsPropID_DateTime = 0x006, kEdsPropID_FirmwareVersion = 0x007, kEdsPropID_CFn = 0x009,
-    kEdsPropID_BatteryLevel = 0x00A, kEdsPropID_SaveTo = 0x00B,
+    kEdsPropID_BatteryLevel = 0x00A, kEdsPropID_SaveTo = 0x00B, kEdsPropID_MyMenu = 0x00E,
     kEdsPropID_ImageQuality = 0x100, kEdsPropID_JpegQuality = 0x101, kEdsPropID_Orientation = 0x102,
     kEdsPropID_WhiteBalance = 0x106, kEdsPropID_ColorTemperature = 0x107,
     kEdsPropID_WhiteBalanceShift = 0x108, kEdsPropID_ColorSpace = 0x10D,
@@ -54,7 +54,7 @@ enum {
     kEdsPropID_Evf_AFMode = 0x50E, kEdsPropID_Evf_CoordinateSystem = 0x540,
     kEdsPropID_Evf_ZoomRect = 0x541, kEdsPropID_FocusInfo = 0x01000111,
     kEdsPropID_Evf_MovieMode = 0x01000142, kEdsPropID_Record = 0x01000510,
-    kEdsPropID_StroboSetting = 0x01000115, kEdsPropID_StroboWirelessSetting = 0x01000116,
+    kEdsPropID_StroboSetting = 0x01000115, kEdsPropID_StroboSettingV2 = 0x01000515, kEdsPropID_StroboWirelessSetting = 0x01000116,
     kEdsPropID_LensList = 0x0100021D, kEdsPropID_Rating = 0x01000212, kEdsPropID_MusicID = 0x01000222, kEdsPropID_MusicTitle = 0x01000221,
 };
 
@@ -65,6 +65,7 @@ enum {
     kEdsObjectEvent_All = 0x200, kEdsObjectEvent_VolumeInfoChanged = 0x201,
     kEdsObjectEvent_VolumeUpdateItems = 0x202, kEdsObjectEvent_DirItemCreated = 0x204,
     kEdsObjectEvent_DirItemRemoved = 0x205, kEdsObjectEvent_DirItemRequestTransfer = 0x208,
+    kEdsObjectEvent_DirItemRequestTransferDT = 0x209,
     kEdsStateEvent_All = 0x300, kEdsStateEvent_Shutdown = 0x301,
     kEdsStateEvent_JobStatusChanged = 0x302, kEdsStateEvent_CaptureError = 0x305,
     kEdsStateEvent_BulbExposureTime = 0x310,
@@ -75,6 +76,7 @@ enum { kEdsCameraCommand_TakePicture = 0, kEdsCameraCommand_ExtendShutDownTimer 
        kEdsCameraCommand_BulbStart = 2, kEdsCameraCommand_BulbEnd = 3,
        kEdsCameraCommand_PressShutterButton = 4, kEdsCameraCommand_DoEvfAf = 0x102,
        kEdsCameraCommand_DriveLensEvf = 0x103, kEdsCameraCommand_DoClickWBEvf = 0x104,
+       kEdsCameraCommand_PassThrough = 0x1000, /* a PTP operation; the parameter points to it */
        kEdsCameraCommand_StoreCatalog = 0x1008 /* the catalog info whose reference is the parameter */ };
 enum { kEdsCameraState_UILock, kEdsCameraState_UIUnLock, kEdsCameraState_EnterDirectTransfer,
        kEdsCameraState_ExitDirectTransfer };
@@ -141,6 +143,8 @@ EdsBaseRef eds_camera_ref(void);
 void eds_queue_object_event(uint32_t event, EdsBaseRef ref);
 void eds_queue_state_event(uint32_t event, uint32_t param);
 void eds_queue_property_event(uint32_t event, uint32_t id, uint32_t param);
+/* Tells the program that the shots left changed (after a shot, a format, a delete, an upload). */
+void eds_shots_changed(void);
 int eds_session_open(EdsBaseRef camera);
 
 /* The card (edsdk_card.c). */
@@ -149,10 +153,15 @@ EdsError eds_card_child(EdsBaseRef ref, int index, EdsBaseRef *out);
 EdsBaseRef eds_card_volume(void);
 uint64_t eds_card_free_bytes(void);
 /* Stores a new picture in the card's image folder (or only in the camera's memory when not
- * saving to the card); returns its item with one reference for the caller. */
-EdsBaseRef eds_card_add_picture(const uint8_t *jpeg, size_t length, int on_card);
+ * saving to the card) under the extension given, numbered *number (the next number when 0,
+ * which is then set); returns its item with one reference for the caller. */
+EdsBaseRef eds_card_add_picture(const uint8_t *jpeg, size_t length, int on_card, const char *ext, int *number);
 void eds_card_reset(void);
 /* Writes a catalog's music order, titles and ratings back to the card's items. */
 EdsError eds_card_store_ctg(EdsBaseRef ctgInfoRef);
+/* Whether the person put the file of a button into the card's folder (taken away once seen). */
+int eds_card_button_pressed(const char *name);
+/* Queues an object event for each image of the card's image folder. */
+void eds_card_queue_images(uint32_t ev);
 
 #endif

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using EDSDKLib;
 using EOSUtility;
 using Xunit;
 
@@ -33,6 +34,9 @@ public class LinkedApplicationTests
             finally
             {
                 app.MainMenu.Close();
+                // The remote shooting window is left open by the end of the program.
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    form.Dispose();
                 File.Delete(script);
                 File.Delete(handed);
             }
@@ -108,6 +112,25 @@ public class LinkedApplicationTests
             });
             Directory.Delete(watched, true);
             Assert.Equal(HandedOn(saveFolder, handed, 2), handed());
+        });
+    }
+
+    [Fact]
+    public void RemoteShootingHandsEachShotOnUnderItsName()
+    {
+        WithScript(true, (app, card, saveFolder, handed) =>
+        {
+            ((Button)StartTests.Find(app.MainMenu, "btnCapture")).PerformClick();
+            Control shutter = StartTests.Find(app.CaptureView, "takePictureButton");
+            Func<int> saved = () => Directory.GetFiles(saveFolder, "*", SearchOption.AllDirectories).Count(f => !f.EndsWith(".tmp", StringComparison.OrdinalIgnoreCase));
+            for (int shot = 1; shot <= 2; shot++)
+            {
+                int before = handed().Length;
+                StartTests.Until(() => shutter.Enabled && app.CameraController.CameraModel.SaveTo == (uint)EDSDK.EdsSaveTo.Host);
+                CaptureWindowTests.Press(shutter);
+                StartTests.Until(() => handed().Length > before && handed().Length == saved());
+            }
+            Assert.Equal(HandedOn(saveFolder, handed, saved()), handed());
         });
     }
 

@@ -69,22 +69,45 @@ public class StartTests
         Assert.True(app.MainMenu.IsDisposed);
     }
 
-    [Fact]
-    public void TheCameraShuttingDownEndsTheProgramOnceShutDownDelayIsCleared()
+    // The person switches the camera off (the stand-in's file in the card's folder).
+    static void SwitchOff(string card)
     {
-        App app = Started();
-        CameraController controller = app.CameraController;
-        Assert.Equal(EDSDK.EDS_ERR_OK, ReadProperty(controller));
+        File.WriteAllText(Path.Combine(card, ".off"), "");
+    }
 
-        app.ShutDownDelay = true;
-        controller.CameraModel.notifyShutDown(EventArgs.Empty);
-        Until(() => app.MainMenu.IsDisposed, 40);
-        Assert.True(app.MainMenu.Visible);
+    [Fact]
+    public void SwitchingTheCameraOffEndsTheProgramOnceShutDownDelayIsCleared()
+    {
+        OnFreshCard((card, saveFolder) =>
+        {
+            App app = Started();
+            CameraController controller = app.CameraController;
+            Assert.Equal(EDSDK.EDS_ERR_OK, ReadProperty(controller));
 
-        app.ShutDownDelay = false;
-        Until(() => app.MainMenu.IsDisposed);
-        Assert.True(app.MainMenu.IsDisposed);
-        Assert.Equal(EDSDK.EDS_ERR_SESSION_NOT_OPEN, ReadProperty(controller));
+            app.ShutDownDelay = true;
+            SwitchOff(card);
+            Until(() => app.MainMenu.IsDisposed, 40);
+            Assert.True(app.MainMenu.Visible);
+
+            app.ShutDownDelay = false;
+            Until(() => app.MainMenu.IsDisposed);
+            Assert.True(app.MainMenu.IsDisposed);
+            Assert.Equal(EDSDK.EDS_ERR_SESSION_NOT_OPEN, ReadProperty(controller));
+        });
+    }
+
+    [Fact]
+    public void SwitchingTheCameraOffDuringRemoteShootingEndsTheProgram()
+    {
+        OnFreshCard((card, saveFolder) =>
+        {
+            App app = StartedWithoutLiveView();
+            ((Button)Find(app.MainMenu, "btnCapture")).PerformClick();
+            SwitchOff(card);
+            Until(() => app.MainMenu.IsDisposed);
+            Assert.True(app.MainMenu.IsDisposed);
+            Assert.True(app.CaptureView.IsDisposed);
+        });
     }
 
     [Fact]
@@ -116,13 +139,13 @@ public class StartTests
                     answer(f);
             };
             timer.Start();
-            ((Button)button).PerformClick();
+            Downloads.Click(button);
         }
     }
 
     // The simulated camera keeps what earlier tests set: its live view is off, as when it is
     // switched on (only then does the remote shooting window let the user leave).
-    static App StartedWithoutLiveView()
+    internal static App StartedWithoutLiveView()
     {
         App app = Started();
         Assert.Equal(EDSDK.EDS_ERR_OK, app.CameraController.actionPerformedSync("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_Evf_OutputDevice, 0, 4, 0u)));
@@ -246,6 +269,127 @@ public class StartTests
             Assert.Empty(Directory.GetFiles(watched));
             app.MainMenu.Close();
             Directory.Delete(watched, true);
+        });
+    }
+
+    // One second of 16-bit stereo silence.
+    static string Wave(string folder, string name, int rate)
+    {
+        string wave = Path.Combine(folder, name + ".wav");
+        using (BinaryWriter w = new BinaryWriter(File.Create(wave)))
+        {
+            w.Write("RIFF".ToCharArray()); w.Write(36 + rate * 4); w.Write("WAVEfmt ".ToCharArray());
+            w.Write(16); w.Write((short)1); w.Write((short)2); w.Write(rate); w.Write(rate * 4); w.Write((short)4); w.Write((short)16);
+            w.Write("data".ToCharArray()); w.Write(rate * 4); w.Write(new byte[rate * 4]);
+        }
+        return wave;
+    }
+
+    // Setting menu, music: two WAVE files (one converted to the camera's 48 kHz) go onto the card
+    // and are listed again on reopening; a file that is not a WAVE is refused.
+    [Fact]
+    public void MusicFromTheSettingMenuRegistersWaveFilesOnTheCard()
+    {
+        OnFreshCard((card, saveFolder) =>
+        {
+            string[] files = { Wave(saveFolder, "Tune", 44100), Wave(saveFolder, "Song", 48000), Path.Combine(saveFolder, "Notes.wav") };
+            File.WriteAllText(files[2], "not a wave");
+            string music = Path.Combine(card, "MUSIC");
+            App app = StartedWithoutLiveView();
+            ((Button)Find(app.MainMenu, "btnCapture")).PerformClick();
+            Control item = (Control)typeof(SettingMenu).GetMethod("getMenuItem", Flags).Invoke(Find(app.CaptureView, "settingMenu"), new object[] { SettingMenu.MenuList.BGM });
+            int step = 0;
+            Func<BGMSettingDlg, ListView> list = dialog => (ListView)Find(dialog, "listMusicView");
+            ClickAnswering(item, f =>
+            {
+                BGMSettingDlg dialog = f as BGMSettingDlg;
+                if (dialog == null)
+                    f.DialogResult = DialogResult.OK;
+                else if (step++ == 0)
+                    // The files the user picks in the open dialog, then the register button.
+                    dialog.BeginInvoke((Action)(() =>
+                    {
+                        foreach (string file in files)
+                            typeof(BGMSettingDlg).GetMethod("musicFileAdd", Flags).Invoke(dialog, new object[] { file, true });
+                        Downloads.Click(Find(dialog, "buttonRegist"));
+                    }));
+                else if (dialog.Enabled && Directory.Exists(music) && Directory.GetFiles(music).Length == 2 || step > 400)
+                    dialog.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal(new[] { 48000, 48000 }, Directory.GetFiles(music).Select(f => BitConverter.ToInt32(File.ReadAllBytes(f), 24)));
+            string[] listed = null;
+            ClickAnswering(item, f =>
+            {
+                TextBox camera = (TextBox)Find(f, "textBoxCameraList");
+                listed = list((BGMSettingDlg)f).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                if (camera.Text.Contains("Song"))
+                    f.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal(new[] { "Tune", "Song" }, listed);
+            app.MainMenu.Close();
+        });
+    }
+
+    // On a model that can (K169), the camera's direct-transfer button opens the direct-transfer
+    // window; the card's images land in the save folder under the name rule and it closes.
+    [Fact]
+    public void TheCamerasDirectTransferButtonDownloadsTheImagesIntoTheSaveFolder()
+    {
+        OnFreshCard((card, saveFolder) =>
+        {
+            Downloads.Settings["FileCustomizeIndex"] = 1;
+            Downloads.Settings["FileNamePrefix"] = "TRIP";
+            Downloads.Settings["FileNameNumber"] = 7;
+            Downloads.Settings.Save();
+            Environment.SetEnvironmentVariable("EDSDK_MODEL", "0x80000169");
+            App app;
+            try
+            {
+                app = Started();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("EDSDK_MODEL", null);
+            }
+            File.WriteAllText(Path.Combine(card, ".direct-transfer"), "");
+            // The window is made once, and shows as a dialog while the images come.
+            Func<DirectTransfer> window = () => (DirectTransfer)typeof(App).GetField("directTransfer", Flags).GetValue(app);
+            Until(() => window() != null && !window().Visible && Saved(saveFolder).Length == 2);
+            Assert.Equal("100-0002", Find(window(), "label1").Text);
+            Assert.Equal(new[] { "TRIP_0007.JPG", "TRIP_0008.JPG" }, Saved(saveFolder));
+            app.MainMenu.Close();
+        });
+    }
+
+    // K252 refuses the mode at once while its dial is on movie: the warning stays until the dial
+    // is turned, and no image comes.
+    [Fact]
+    public void DirectTransferWithTheDialOnMovieShowsTheWarningUntilItIsTurned()
+    {
+        OnFreshCard((card, saveFolder) =>
+        {
+            Environment.SetEnvironmentVariable("EDSDK_MODEL", "0x80000252");
+            App app;
+            try
+            {
+                app = Started();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("EDSDK_MODEL", null);
+            }
+            Func<uint, uint> dial = mode => app.CameraController.actionPerformedSync("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_AEMode, 0, 4, mode));
+            Assert.Equal(EDSDK.EDS_ERR_OK, dial(EDSDK.AEMode_Movie));
+            File.WriteAllText(Path.Combine(card, ".direct-transfer"), "");
+            Until(() => Application.OpenForms.OfType<CanNotDTDlg>().Any(f => f.Visible));
+            CanNotDTDlg warning = Application.OpenForms.OfType<CanNotDTDlg>().Single();
+            Assert.False(((Form)typeof(App).GetField("directTransfer", Flags).GetValue(app)).Visible);
+            Assert.Empty(Saved(saveFolder));
+
+            Assert.Equal(EDSDK.EDS_ERR_OK, dial(3));
+            Until(() => warning.IsDisposed);
+            Assert.True(warning.IsDisposed);
+            app.MainMenu.Close();
         });
     }
 

@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using EDSDKLib;
+using EOSUtility;
+using Xunit;
+
+// The camera setting screens of the remote shooting window, reached from the program's start
+// on the stand-in camera as a user reaches them.
+[Collection("camera")]
+public class SettingsFromStartTests
+{
+    static void Until(Func<bool> done)
+    {
+        for (int i = 0; i < 400 && !done(); i++)
+        {
+            Application.DoEvents();
+            Thread.Sleep(25);
+        }
+        Assert.True(done());
+    }
+
+    static IEnumerable<Control> Descendants(Control parent)
+    {
+        foreach (Control c in parent.Controls)
+        {
+            yield return c;
+            foreach (Control d in Descendants(c))
+                yield return d;
+        }
+    }
+
+    static T Field<T>(object o, string name)
+    {
+        return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+    }
+
+    // Acts once on the first shown form of type T, from the message loop (also a modal one); a
+    // closed one may stay listed a while.
+    static void OnForm<T>(Action<T> act) where T : Form
+    {
+        var timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += delegate
+        {
+            T found = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !f.IsDisposed);
+            if (found != null)
+            {
+                timer.Dispose();
+                act(found);
+            }
+        };
+        timer.Start();
+    }
+
+    // The program started, with the remote shooting window open (the camera's live view off).
+    static App RemoteShooting()
+    {
+        App app = new App();
+        Assert.True(app.Start(new string[0]));
+        Assert.Equal(EDSDK.EDS_ERR_OK, app.CameraController.actionPerformedSync("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_Evf_OutputDevice, 0, 4, 0u)));
+        ((Button)app.MainMenu.Controls.Find("btnCapture", true).Single()).PerformClick();
+        Assert.True(app.CaptureView.Visible);
+        return app;
+    }
+
+    [Fact]
+    public void MyMenuEditorRegistersTwoItemsOnTheCameraWhichComeBackOnReopening()
+    {
+        App app = RemoteShooting();
+        MenuItemBase editorItem = Descendants(app.CaptureView).OfType<MyMenu>().Single().Controls.OfType<MenuItemBase>().First();
+        string[] added = null;
+        OnForm<MyMenuEditor>(d =>
+        {
+            ListView items = Field<ListView>(d, "listViewItems");
+            Until(() => items.Items.Count > 2 && Field<int>(d, "MyMenuMax") == 6);
+            added = new[] { items.Items[1].Text, items.Items[2].Text };
+            foreach (int i in new[] { 1, 2 })
+            {
+                items.Items[i].Selected = true;
+                Field<Button>(d, "buttonLeft").PerformClick();
+            }
+            Field<Button>(d, "buttonSet").PerformClick();
+            Until(() => app.CameraController.CameraModel.MyMenu.Count(id => id != -1) == 2);
+            d.Close();
+        });
+        Downloads.Click(editorItem);
+        string[] shown = null;
+        OnForm<MyMenuEditor>(d =>
+        {
+            ListView selected = Field<ListView>(d, "listViewSelected");
+            Until(() => selected.Items.Count == 2);
+            shown = selected.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+            d.Close();
+        });
+        Downloads.Click(editorItem);
+        Assert.Equal(new[] { 0x0003, 0x0004, -1, -1, -1, -1 }, app.CameraController.CameraModel.MyMenu);
+        Assert.Equal(added, shown);
+        app.MainMenu.Close();
+    }
+
+    // Chooses the value of one of the flash rows in its dialog, as a click on its button does.
+    static void Choose<T>(StroboSetting window, EdsCFParse.EdsStroboSettingID id, int value) where T : Form
+    {
+        OnForm<T>(d =>
+        {
+            d.ActiveControl = d.Controls.OfType<CustomControl.BitmapButton>().Single(b => Equals(b.Tag, value));
+            d.Close();
+        });
+        Descendants(window).OfType<OlcStrbItem>().Single(i => i.PropertyID == (uint)id).showSettingDialog();
+    }
+
+    [Fact]
+    public void StrobeWindowShowsTheCameraFlashValuesAndSendsShutterSyncAndMasterFlash()
+    {
+        App app = RemoteShooting();
+        CameraModel model = app.CameraController.CameraModel;
+        StroboSettingMenu menu = Descendants(app.CaptureView).OfType<StroboSettingMenu>().Single();
+        Downloads.Click(menu.Controls.OfType<MenuItemBase>().Single(m => Equals(m.Tag, StroboSettingMenu.MenuList.StroboSetting)));
+        StroboSetting window = menu.StroboSettingView;
+        ComboBox flashMode = Descendants(window).OfType<EOSUtility.View.Strobo.strbFlashMode>().First();
+        Until(() => flashMode.Items.Count == 6 && model.UILockCount == 0);
+
+        Choose<SetOlcStrbShutterSync>(window, EdsCFParse.EdsStroboSettingID.STROBO_SETTING_SYNCRO_TIMING, 1);
+        Until(() => model.StroboSetting[0x08] == 1 && model.UILockCount == 0);
+        Choose<SetOlcStrbMasterFlash>(window, EdsCFParse.EdsStroboSettingID.STROBO_SETTING_MASTER_FIRING, 1);
+        Until(() => model.StroboSetting[0x11] == 1 && model.UILockCount == 0);
+        window.Close();
+        app.MainMenu.Close();
+    }
+
+    // Selects the lens of that name in the list and presses the space bar, which ticks or unticks it.
+    static void Toggle(CustomControl.LensListView list, string name)
+    {
+        list.SelectedIndex = list.Items.Cast<ListViewItem>().ToList().FindIndex(i => i.Text == name);
+        Message key = Message.Create(list.Handle, 0x100, (IntPtr)Keys.Space, IntPtr.Zero);
+        object[] args = { key, Keys.Space };
+        typeof(CustomControl.LensListView).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, args);
+    }
+
+    [Fact]
+    public void LensDataSendsTwoLensesRemovesOneCountsTheirSizesAndRefusesTheLimit()
+    {
+        App app = RemoteShooting();
+        CameraModel model = app.CameraController.CameraModel;
+        Func<int> onCamera = () => BitConverter.ToInt32((byte[])model.getProperty(0x0100021D, 0), 4);
+        MenuItemBase lensItem = Descendants(app.CaptureView).OfType<MyMenu>().Single().Controls.OfType<MenuItemBase>().ElementAt(1);
+        string counter = null, message = null;
+        // The lens on the camera (size 4) is ticked on opening; the user ticks a second one (3).
+        OnForm<LensAdjustSetting>(d =>
+        {
+            CustomControl.LensListView list = Descendants(d).OfType<CustomControl.LensListView>().Single();
+            Until(() => Field<Control>(d, "labelCounter").Text == "4 / 20");
+            Toggle(list, "50mm f/1.8");
+            counter = Field<Control>(d, "labelCounter").Text;
+            Downloads.Click(Field<Control>(d, "bitmapButton2"));
+            Until(() => onCamera() == 2);
+            d.Close();
+        });
+        Downloads.Click(lensItem);
+        Assert.Equal("7 / 20", counter);
+        // On reopening both are ticked and one is removed; on the next, the others are ticked up
+        // to the limit.
+        OnForm<LensAdjustSetting>(d =>
+        {
+            Until(() => Field<Control>(d, "labelCounter").Text == "7 / 20");
+            Toggle(Descendants(d).OfType<CustomControl.LensListView>().Single(), "50mm f/1.8");
+            Downloads.Click(Field<Control>(d, "bitmapButton2"));
+            Until(() => onCamera() == 1);
+            d.Close();
+        });
+        Downloads.Click(lensItem);
+        OnForm<LensAdjustSetting>(d =>
+        {
+            CustomControl.LensListView list = Descendants(d).OfType<CustomControl.LensListView>().Single();
+            Until(() => Field<Control>(d, "labelCounter").Text == "4 / 20");
+            foreach (string lens in new[] { "Zoom 16-35mm f/4", "Zoom 70-200mm f/4", "50mm f/1.8", "Macro 100mm f/2.8" })
+                Toggle(list, lens);
+            counter = Field<Control>(d, "labelCounter").Text;
+            message = Field<Control>(d, "labelMessage").Text;
+            d.Close();
+        });
+        Downloads.Click(lensItem);
+        Assert.Equal("17 / 20", counter);
+        Assert.Equal(typeof(CameraModel).Assembly.GetType("EOSUtility.StringTable").GetProperty("MSG_LENS_NO_MORE_ADD", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null), message);
+        app.MainMenu.Close();
+    }
+}
