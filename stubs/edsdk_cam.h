@@ -46,6 +46,7 @@ enum {
     kEdsPropID_Tv = 0x406, kEdsPropID_ExposureCompensation = 0x407,
     kEdsPropID_AvailableShots = 0x40A, kEdsPropID_LensName = 0x40D, kEdsPropID_LensStatus = 0x416,
     kEdsPropID_Artist = 0x418, kEdsPropID_Copyright = 0x419,
+    kEdsPropID_WFTStatus = 0x01000021, kEdsPropID_TransferCaption = 0x01000022,
     kEdsPropID_Evf_OutputDevice = 0x500, kEdsPropID_Evf_Mode = 0x501,
     kEdsPropID_Evf_WhiteBalance = 0x502, kEdsPropID_Evf_ColorTemperature = 0x503,
     kEdsPropID_Evf_DepthOfFieldPreview = 0x504, kEdsPropID_Evf_Zoom = 0x507,
@@ -140,6 +141,8 @@ int eds_jpeg_size(const uint8_t *jpeg, size_t length, int *width, int *height);
 typedef struct eds_camera eds_camera;
 eds_camera *eds_the_camera(void);
 EdsBaseRef eds_camera_ref(void);
+/* The model ID of the model the camera presents. */
+uint32_t eds_camera_model_id(void);
 void eds_queue_object_event(uint32_t event, EdsBaseRef ref);
 void eds_queue_state_event(uint32_t event, uint32_t param);
 void eds_queue_property_event(uint32_t event, uint32_t id, uint32_t param);

@@ -99,6 +99,12 @@ public class CaptureWindowTests : IDisposable
             .Invoke(view, new object[] { view, new KeyEventArgs(Keys.C) });
         Until(() => Convert.ToUInt32(model.getProperty(EDSDK.PropID_Av, 0)) == 0x33 && Find("olcAv").Text == "F6.3");
     }
+    static void Wait(double seconds)
+    {
+        for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; Thread.Sleep(25))
+            Application.DoEvents();
+    }
+
     // A press of the shutter button with the mouse, as the user clicks it.
     internal static void Press(Control shutter)
     {
@@ -121,11 +127,14 @@ public class CaptureWindowTests : IDisposable
         Downloads.Settings["FileNamePrefix"] = "TRIP";
         Downloads.Settings["FileNameNumber"] = 7;
         Downloads.Settings.Save();
-        Control shutter = Find("takePictureButton");
-        Until(() => shutter.Enabled && model.SaveTo == (uint)EDSDK.EdsSaveTo.Host);
+        Control shutter = Find("takePictureButton"), shots = Find("olcAvailableShots");
+        Until(() => shutter.Enabled && model.SaveTo == (uint)EDSDK.EdsSaveTo.Host && shots.Text != "" && shots.Text != "0");
+        int left = int.Parse(shots.Text);
         Press(shutter);
         Until(() => Saved().Length == 1);
         Assert.Equal(new[] { "TRIP_0007.JPG" }, Saved());
+        // The shots left count down.
+        Until(() => shots.Text == (left - 1).ToString());
 
         Downloads.Settings["SubFolderCapture"] = true;
         Downloads.Settings.Save();
@@ -143,11 +152,11 @@ public class CaptureWindowTests : IDisposable
         Until(() => shutter.Enabled && model.SaveTo == (uint)EDSDK.EdsSaveTo.Host);
         Assert.Equal(EDSDK.EDS_ERR_OK, controller.actionPerformedSync("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_AEMode, 0, 4, 4u)));
         Until(() => Find("olcAEMode").Text == "BULB");
+        Wait(0.5);
         Press(shutter);
         Until(() => model.IsBulb);
         // Past the button's check of the camera's bulb time, the shutter is still open.
-        for (DateTime end = DateTime.Now.AddSeconds(3); DateTime.Now < end; Thread.Sleep(25))
-            Application.DoEvents();
+        Wait(3);
         Assert.True(model.IsBulb);
         Assert.Empty(Saved());
 
