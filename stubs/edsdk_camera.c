@@ -31,6 +31,8 @@ static const camera_model models[] = {
     { 0x80000250u, 2 },
     { 0x80000169u, 1 },   /* JPEG quality, firmware, direct transfer, live view */
     { 0x80000234u, 1 },   /* card format, firmware, direct transfer */
+    { 0x80000252u, 1 },   /* direct transfer, refused at once while busy */
+    { 0x80000261u, 1 },   /* firmware, direct transfer, live view; no aspect setting */
 };
 
 typedef uint32_t (*EdsPropertyEventHandler)(uint32_t event, uint32_t id, uint32_t param, void *context);
@@ -60,6 +62,7 @@ struct eds_camera {
     time_t record_start;  /* while a movie is recorded */
     uint32_t before_movie[3]; /* AE mode, live view mode and output before the movie switch */
     uint32_t frame;
+    int64_t host_free;    /* the host's free space (EdsSetCapacity), less the shots sent since */
 };
 
 typedef struct {
@@ -194,6 +197,7 @@ static void camera_init(void)
     set_block(kEdsPropID_OwnerName, 0, kEdsDataType_String, "", 1);
     set_block(kEdsPropID_Artist, 0, kEdsDataType_String, "", 1);
     set_block(kEdsPropID_Copyright, 0, kEdsDataType_String, "", 1);
+    set_block(kEdsPropID_TransferCaption, 0, kEdsDataType_String, "", 1);
     set_block(kEdsPropID_DateTime, 0, kEdsDataType_Time, &t, sizeof t);
     SETTABLE(kEdsPropID_SaveTo, kEdsSaveTo_Camera, 1, 2, 3);
     SETTABLE(kEdsPropID_ImageQuality, 0x00130f0f, 0x0064ff0f, 0x0164ff0f, 0x0264ff0f, 0x00130f0f, 0x00640013);
@@ -310,6 +314,11 @@ eds_camera *eds_the_camera(void)
 EdsBaseRef eds_camera_ref(void)
 {
     return eds_the_camera() == NULL ? NULL : camera->ref;
+}
+
+uint32_t eds_camera_model_id(void)
+{
+    return eds_the_camera() == NULL ? 0 : camera->model->id;
 }
 
 int eds_session_open(EdsBaseRef ref)
@@ -549,7 +558,12 @@ static EdsError find_prop(EdsBaseRef ref, uint32_t id, int32_t param, eds_prop *
         if (!camera->session)
             return EDS_ERR_SESSION_NOT_OPEN;
         if (id == kEdsPropID_AvailableShots)
-            eds_prop_put_u32(set, id, 0, (uint32_t)(eds_card_free_bytes() / PICTURE_BYTES));
+            eds_prop_put_u32(set, id, 0, eds_prop_u32(set, kEdsPropID_SaveTo, 0, kEdsSaveTo_Camera) == kEdsSaveTo_Host
+                             ? (uint32_t)(camera->host_free > 0 ? camera->host_free / PICTURE_BYTES : 0)
+                             : (uint32_t)(eds_card_free_bytes() / PICTURE_BYTES));
+        /* A wireless file transmitter is attached while EDSDK_WFT is set. */
+        if (id == kEdsPropID_WFTStatus)
+            eds_prop_put_u32(set, id, 0, getenv("EDSDK_WFT") != NULL);
         *out = camera_prop(id, param);
     } else {
         *out = eds_prop_find(set, id, param);
@@ -740,8 +754,10 @@ static EdsError take_picture(void)
         }
         if (on_card)
             eds_queue_object_event(kEdsObjectEvent_DirItemCreated, item);
-        if (save_to & kEdsSaveTo_Host)
+        if (save_to & kEdsSaveTo_Host) {
             eds_queue_object_event(kEdsObjectEvent_DirItemRequestTransfer, item);
+            camera->host_free -= PICTURE_BYTES;
+        }
         EdsRelease(item);
     }
     free(jpeg);
@@ -969,6 +985,9 @@ EdsError EdsSendStatusCommand(EdsBaseRef inCameraRef, uint32_t inCameraState, in
         return EDS_ERR_OK;
     case kEdsCameraState_EnterDirectTransfer:
     case kEdsCameraState_ExitDirectTransfer:
+        /* Not with the mode dial on movie. */
+        if (inCameraState == kEdsCameraState_EnterDirectTransfer && eds_prop_u32(&c->props, kEdsPropID_AEMode, 0, 0) == 20)
+            return EDS_ERR_DEVICE_BUSY;
         c->direct_transfer = inCameraState == kEdsCameraState_EnterDirectTransfer;
         return EDS_ERR_OK;
     default:
@@ -978,7 +997,8 @@ EdsError EdsSendStatusCommand(EdsBaseRef inCameraRef, uint32_t inCameraState, in
 
 typedef struct { int32_t numberOfFreeClusters, bytesPerSector, reset; } EdsCapacity;
 
-/* The host's free space, for pictures saved there. */
+/* The host's free space, for pictures saved there: the whole of it on a reset, else a correction
+ * of what the camera counted off for the shots it sent. */
 EdsError EdsSetCapacity(EdsBaseRef inCameraRef, EdsCapacity inCapacity)
 {
     eds_camera *c = eds_object_data(inCameraRef, EDS_KIND_CAMERA);
@@ -987,6 +1007,9 @@ EdsError EdsSetCapacity(EdsBaseRef inCameraRef, EdsCapacity inCapacity)
     if (!c->session)
         return EDS_ERR_SESSION_NOT_OPEN;
     eds_prop_put(&c->props, 0x7FFF0001, 0, kEdsDataType_ByteBlock, &inCapacity, sizeof inCapacity);
+    c->host_free = (inCapacity.reset ? 0 : c->host_free)
+                   + (int64_t)inCapacity.numberOfFreeClusters * inCapacity.bytesPerSector;
+    eds_shots_changed();
     return EDS_ERR_OK;
 }
 

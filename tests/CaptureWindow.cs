@@ -82,6 +82,10 @@ public class CaptureWindowTests : IDisposable
         ((Button)Find("btnLiveView")).PerformClick();
         Until(() => Application.OpenForms.OfType<FitView>().Any(f => f.Visible));
         Until(() => (model.EvfOutputDevice & EDSDK.EvfOutputDevice_PC) != 0);
+        // The frames show in the view's picture area, which has the room of a whole frame.
+        PictureBox picture = (PictureBox)Application.OpenForms.OfType<FitView>().Single().Controls.Find("pictureBox", true).Single();
+        Until(() => picture.Image != null);
+        Assert.True(picture.Width >= picture.Image.Width && picture.Height >= picture.Image.Height);
         Application.OpenForms.OfType<FitView>().Single().Close();
         Until(() => (model.EvfOutputDevice & EDSDK.EvfOutputDevice_PC) == 0);
     }
@@ -95,8 +99,14 @@ public class CaptureWindowTests : IDisposable
             .Invoke(view, new object[] { view, new KeyEventArgs(Keys.C) });
         Until(() => Convert.ToUInt32(model.getProperty(EDSDK.PropID_Av, 0)) == 0x33 && Find("olcAv").Text == "F6.3");
     }
+    static void Wait(double seconds)
+    {
+        for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; Thread.Sleep(25))
+            Application.DoEvents();
+    }
+
     // A press of the shutter button with the mouse, as the user clicks it.
-    static void Press(Control shutter)
+    internal static void Press(Control shutter)
     {
         MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0);
         foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
@@ -117,11 +127,14 @@ public class CaptureWindowTests : IDisposable
         Downloads.Settings["FileNamePrefix"] = "TRIP";
         Downloads.Settings["FileNameNumber"] = 7;
         Downloads.Settings.Save();
-        Control shutter = Find("takePictureButton");
-        Until(() => shutter.Enabled && model.SaveTo == (uint)EDSDK.EdsSaveTo.Host);
+        Control shutter = Find("takePictureButton"), shots = Find("olcAvailableShots");
+        Until(() => shutter.Enabled && model.SaveTo == (uint)EDSDK.EdsSaveTo.Host && shots.Text != "" && shots.Text != "0");
+        int left = int.Parse(shots.Text);
         Press(shutter);
         Until(() => Saved().Length == 1);
         Assert.Equal(new[] { "TRIP_0007.JPG" }, Saved());
+        // The shots left count down.
+        Until(() => shots.Text == (left - 1).ToString());
 
         Downloads.Settings["SubFolderCapture"] = true;
         Downloads.Settings.Save();
@@ -139,11 +152,11 @@ public class CaptureWindowTests : IDisposable
         Until(() => shutter.Enabled && model.SaveTo == (uint)EDSDK.EdsSaveTo.Host);
         Assert.Equal(EDSDK.EDS_ERR_OK, controller.actionPerformedSync("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_AEMode, 0, 4, 4u)));
         Until(() => Find("olcAEMode").Text == "BULB");
+        Wait(0.5);
         Press(shutter);
         Until(() => model.IsBulb);
         // Past the button's check of the camera's bulb time, the shutter is still open.
-        for (DateTime end = DateTime.Now.AddSeconds(3); DateTime.Now < end; Thread.Sleep(25))
-            Application.DoEvents();
+        Wait(3);
         Assert.True(model.IsBulb);
         Assert.Empty(Saved());
 

@@ -129,7 +129,7 @@ public class StartTests
     }
 
     // Clicks the button while a timer hands each modal window that opens to answer.
-    static void ClickAnswering(Control button, Action<Form> answer)
+    internal static void ClickAnswering(Control button, Action<Form> answer)
     {
         using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
         {
@@ -326,6 +326,69 @@ public class StartTests
                     f.DialogResult = DialogResult.OK;
             });
             Assert.Equal(new[] { "Tune", "Song" }, listed);
+            app.MainMenu.Close();
+        });
+    }
+
+    // On a model that can (K169), the camera's direct-transfer button opens the direct-transfer
+    // window; the card's images land in the save folder under the name rule and it closes.
+    [Fact]
+    public void TheCamerasDirectTransferButtonDownloadsTheImagesIntoTheSaveFolder()
+    {
+        OnFreshCard((card, saveFolder) =>
+        {
+            Downloads.Settings["FileCustomizeIndex"] = 1;
+            Downloads.Settings["FileNamePrefix"] = "TRIP";
+            Downloads.Settings["FileNameNumber"] = 7;
+            Downloads.Settings.Save();
+            Environment.SetEnvironmentVariable("EDSDK_MODEL", "0x80000169");
+            App app;
+            try
+            {
+                app = Started();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("EDSDK_MODEL", null);
+            }
+            File.WriteAllText(Path.Combine(card, ".direct-transfer"), "");
+            // The window is made once, and shows as a dialog while the images come.
+            Func<DirectTransfer> window = () => (DirectTransfer)typeof(App).GetField("directTransfer", Flags).GetValue(app);
+            Until(() => window() != null && !window().Visible && Saved(saveFolder).Length == 2);
+            Assert.Equal("100-0002", Find(window(), "label1").Text);
+            Assert.Equal(new[] { "TRIP_0007.JPG", "TRIP_0008.JPG" }, Saved(saveFolder));
+            app.MainMenu.Close();
+        });
+    }
+
+    // K252 refuses the mode at once while its dial is on movie: the warning stays until the dial
+    // is turned, and no image comes.
+    [Fact]
+    public void DirectTransferWithTheDialOnMovieShowsTheWarningUntilItIsTurned()
+    {
+        OnFreshCard((card, saveFolder) =>
+        {
+            Environment.SetEnvironmentVariable("EDSDK_MODEL", "0x80000252");
+            App app;
+            try
+            {
+                app = Started();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("EDSDK_MODEL", null);
+            }
+            Func<uint, uint> dial = mode => app.CameraController.actionPerformedSync("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_AEMode, 0, 4, mode));
+            Assert.Equal(EDSDK.EDS_ERR_OK, dial(EDSDK.AEMode_Movie));
+            File.WriteAllText(Path.Combine(card, ".direct-transfer"), "");
+            Until(() => Application.OpenForms.OfType<CanNotDTDlg>().Any(f => f.Visible));
+            CanNotDTDlg warning = Application.OpenForms.OfType<CanNotDTDlg>().Single();
+            Assert.False(((Form)typeof(App).GetField("directTransfer", Flags).GetValue(app)).Visible);
+            Assert.Empty(Saved(saveFolder));
+
+            Assert.Equal(EDSDK.EDS_ERR_OK, dial(3));
+            Until(() => warning.IsDisposed);
+            Assert.True(warning.IsDisposed);
             app.MainMenu.Close();
         });
     }

@@ -28,6 +28,12 @@ namespace EOSUtility
         private SelectedImageDownload selectDownload;
         private FolderWatcher folderWatcher;
         private RenameCountroller folderWatcherRename;
+        private LinkedApplicationController linkedApp;
+        private DirectTransfer directTransfer;
+        private bool directTransferRunning;
+        private readonly System.Collections.Generic.Queue<ObjectEventArgs> directTransferItems = new System.Collections.Generic.Queue<ObjectEventArgs>();
+        private DownloadEventArgs directTransferLast;
+        private RenameCountroller directTransferRename;
         private RenameCountroller captureRename;
         private Timer shutDownTimer;
         private bool sdkInitialized;
@@ -95,6 +101,11 @@ namespace EOSUtility
             CreateParams window = new CreateParams();
             window.Caption = "EOS Utility";
             nextInstance.CreateHandle(window);
+            linkedApp = new LinkedApplicationController(nextInstance.Handle);
+            linkedApp.SaveFolder = AppSettings.Default.SaveFolder;
+            linkedApp.SetupLinkedApp();
+            linkedApp.Load();
+            DownloadProgress.Downloaded += downloaded;
 
             using (Splash splash = new Splash())
             {
@@ -107,12 +118,14 @@ namespace EOSUtility
                     controller = new CameraController(camera);
                     controller.CameraModel.ShutDown += cameraShutDown;
                     controller.CameraModel.SessionClosed += sessionClosed;
+                    controller.CameraModel.RequestTransferDT += directTransferRequested;
                     controller.CameraModel.DownloadComplete += captureDownloadComplete;
                 }
                 AppSettings.Default.SettingsSaving += settingsSaving;
 
                 appSettings = new ApplicationSettings();
                 appSettings.SetCameraController(controller);
+                appSettings.FormClosed += preferencesClosed;
                 mainMenu = new MainMenu();
                 mainMenu.setCameraController(controller);
                 mainMenu.FormClosed += windowClosed;
@@ -179,6 +192,8 @@ namespace EOSUtility
                 captureView.ShowMainMenu += showMainMenu;
                 captureView.ShowSelectDownload += showSelectDownload;
                 captureView.FormClosed += windowClosed;
+                captureView.StartDownloadMovie += startDownloadMovie;
+                captureView.CompleteDownloadMovie += completeDownloadMovie;
             }
             switchTo(sender, captureView);
             captureView.SetSaveToModeSync();
@@ -236,7 +251,11 @@ namespace EOSUtility
             }
             try
             {
-                folderWatcherRename.Execute(e.ItemInfo, AppSettings.Default.SubFolderFolderWatcher);
+                string path = folderWatcherRename.Execute(e.ItemInfo, AppSettings.Default.SubFolderFolderWatcher);
+                if (path.Length != 0)
+                {
+                    downloaded(sender, new DownloadEventArgs(path, e.ItemInfo, e.Source));
+                }
             }
             catch (System.IO.IOException)
             {
@@ -259,7 +278,11 @@ namespace EOSUtility
 
         private void captureDownloadComplete(object sender, DownloadEventArgs e)
         {
-            renameCapture(e);
+            string path = renameCapture(e);
+            if (path.Length != 0)
+            {
+                downloaded(sender, new DownloadEventArgs(path, e.ItemInfo, e.Source));
+            }
         }
 
         /// <summary>
@@ -293,6 +316,54 @@ namespace EOSUtility
         private void showPreferences(object sender, EventArgs e)
         {
             appSettings.ShowDialog(mainMenu);
+        }
+
+        /// <summary>
+        /// Whichever window opened the preferences, the linked application is the one they name
+        /// once they close, and it keeps the save folder. (Mono closes the dialog as its OK button
+        /// is clicked, before the click saves the settings: this waits for the click to end.)
+        /// </summary>
+        private void preferencesClosed(object sender, FormClosedEventArgs e)
+        {
+            mainMenu.BeginInvoke(new MethodInvoker(delegate
+            {
+                linkedApp.SaveFolder = AppSettings.Default.SaveFolder;
+                linkedApp.SetupLinkedApp();
+            }));
+        }
+
+        #endregion
+
+        #region Handing downloaded files to the linked application
+
+        /// <summary>
+        /// A file downloaded or moved to its final place goes to the linked application, on the
+        /// windows' thread (downloads end on the camera thread).
+        /// </summary>
+        private void downloaded(object sender, DownloadEventArgs e)
+        {
+            if (mainMenu.InvokeRequired)
+            {
+                mainMenu.BeginInvoke(new DownloadEventHandler(downloaded), sender, e);
+                return;
+            }
+            linkedApp.DownloadSource(e.Source);
+            linkedApp.Downloaded(e.FileName);
+            linkedApp.Notify();
+        }
+
+        /// <summary>
+        /// The remote shooting window downloads the movies just recorded: the linked application
+        /// hears of them as movies of remote shooting, and is notified once they are all down.
+        /// </summary>
+        private void startDownloadMovie(object sender, EventArgs e)
+        {
+            linkedApp.DownloadSource(DownloadEventArgs.DownloadSource.CaptureMovie);
+        }
+
+        private void completeDownloadMovie(object sender, EventArgs e)
+        {
+            linkedApp.Notify();
         }
 
         #endregion
@@ -329,6 +400,125 @@ namespace EOSUtility
                 mainMenu.Activate();
             }
         }
+
+        #region Direct transfer
+
+        /// <summary>
+        /// The camera asks for an image by direct transfer (on the camera thread, as every step
+        /// below). On a model that can, the first request of a run opens the direct-transfer
+        /// window and puts the camera into the mode; the images are then downloaded one after the
+        /// other, and the run leaves the mode once none is left.
+        /// </summary>
+        private void directTransferRequested(object sender, ObjectEventArgs e)
+        {
+            CameraModel model = controller.CameraModel;
+            if (!model.IsSupportDirectTransder)
+            {
+                EDSDK.EdsRelease(e.Object);
+                return;
+            }
+            directTransferItems.Enqueue(e);
+            if (!directTransferRunning)
+            {
+                directTransferRunning = true;
+                mainMenu.BeginInvoke(new MethodInvoker(startDirectTransfer));
+            }
+        }
+
+        /// <summary>
+        /// The window, made once, shows as a dialog; it closes itself when the run is complete.
+        /// </summary>
+        private void startDirectTransfer()
+        {
+            if (directTransfer == null)
+            {
+                directTransfer = new DirectTransfer();
+                directTransfer.setCameraController(controller);
+                directTransfer.VisibleChanged += directTransferShown;
+            }
+            directTransfer.ShowDialog();
+        }
+
+        /// <summary>
+        /// The camera enters the mode once the window shows (and listens).
+        /// </summary>
+        private void directTransferShown(object sender, EventArgs e)
+        {
+            if (directTransfer.Visible)
+            {
+                controller.actionPerformed(new DirectTransferModeCommand(controller.CameraModel, true), directTransferEntered);
+            }
+        }
+
+        /// <summary>
+        /// A camera that can't enter the mode now (its mode dial) says so with CanNotDTDlg, which
+        /// closes itself once the dial is turned; the run ends without its images.
+        /// </summary>
+        private void directTransferEntered(IAsyncResult result)
+        {
+            if (Convert.ToUInt32(result.AsyncState) == EDSDK.EDS_ERR_DEVICE_BUSY)
+            {
+                while (directTransferItems.Count > 0)
+                {
+                    EDSDK.EdsRelease(directTransferItems.Dequeue().Object);
+                }
+                mainMenu.BeginInvoke(new MethodInvoker(delegate
+                {
+                    CanNotDTDlg dialog = new CanNotDTDlg();
+                    dialog.SetCameraController(controller);
+                    dialog.Show();
+                }));
+            }
+            directTransferNext();
+        }
+
+        private void directTransferNext()
+        {
+            CameraModel model = controller.CameraModel;
+            if (directTransferItems.Count == 0)
+            {
+                model.notifyCompleteDT(directTransferLast);
+                directTransferRunning = false;
+                controller.actionPerformed(new DirectTransferModeCommand(model, false));
+                return;
+            }
+            DirectTransferDownloadCommand download = new DirectTransferDownloadCommand(model, directTransferItems.Dequeue());
+            controller.actionPerformed(download, delegate(IAsyncResult result)
+            {
+                if (download.LastError == EDSDK.EDS_ERR_OK)
+                {
+                    directTransferDownloaded(download.Args);
+                }
+                directTransferNext();
+            });
+        }
+
+        /// <summary>
+        /// An image of direct transfer takes the name the preferences give, in the download
+        /// subfolder when that is on, as a download does.
+        /// </summary>
+        private void directTransferDownloaded(DownloadEventArgs e)
+        {
+            if (directTransferRename == null)
+            {
+                directTransferRename = new RenameCountroller();
+            }
+            try
+            {
+                e.ItemInfo.DownloadPath = directTransferRename.Execute(e.ItemInfo, AppSettings.Default.SubFolderDownload);
+                directTransferLast = e;
+                if (e.ItemInfo.DownloadPath.Length != 0)
+                {
+                    downloaded(this, new DownloadEventArgs(e.ItemInfo.DownloadPath, e.ItemInfo, e.Source));
+                }
+            }
+            catch (System.IO.IOException)
+            {
+                mainMenu.BeginInvoke(new MethodInvoker(delegate { MessageBox.Show(StringTable.MSG_DISK_FULL.Replace("\\n", "\n"), "EOS Utility"); }));
+            }
+        }
+
+        #endregion
 
         private void windowClosed(object sender, FormClosedEventArgs e)
         {
@@ -398,7 +588,7 @@ namespace EOSUtility
                     window.Close();
                 }
             }
-            foreach (Form window in new Form[] { folderWatcher, appSettings })
+            foreach (Form window in new Form[] { folderWatcher, appSettings, directTransfer })
             {
                 if (window != null)
                 {
@@ -414,6 +604,8 @@ namespace EOSUtility
             {
                 EDSDK.EdsTerminateSDK();
             }
+            DownloadProgress.Downloaded -= downloaded;
+            linkedApp.Close();
             Properties.Settings.Default.Save();
             base.ExitThreadCore();
         }
