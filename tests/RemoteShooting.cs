@@ -118,9 +118,9 @@ public class RemoteShootingTests
 
     // The movie button switches the camera to its movie mode, where live view shows the record
     // button; a recording of a few seconds lands on the card, and once live view is closed the
-    // program offers to download it.
+    // program downloads it into the save folder.
     [Fact]
-    public void AMovieRecordedFromLiveViewLandsOnTheCardAndIsOfferedForDownload()
+    public void AMovieRecordedFromLiveViewIsDownloadedIntoTheSaveFolder()
     {
         StartTests.OnFreshCard((card, saveFolder) =>
         {
@@ -145,7 +145,11 @@ public class RemoteShootingTests
             // Closing live view has turned the movie switch off again.
             Assert.Equal(0u, model.MovieSwStatus);
             Assert.NotEqual(20u, model.AEMode);
-            Application.OpenForms.OfType<EOSUtility.CaptureViewControls.DownloadMessageDlg>().Single().Close();
+            Application.OpenForms.OfType<EOSUtility.CaptureViewControls.DownloadMessageDlg>().Single().Controls.OfType<Button>().First().PerformClick();
+            Downloads.Until("movie download", () => StartTests.Saved(saveFolder).Any(n => n.EndsWith(".MOV")) && !Application.OpenForms.OfType<DownloadProgress>().Any(),
+                f => ((Button)f.AcceptButton).PerformClick(), 30);
+            Assert.Equal(Directory.GetFiles(card, "MVI_*.MOV", SearchOption.AllDirectories).Select(File.ReadAllBytes),
+                Directory.GetFiles(saveFolder, "*.MOV", SearchOption.AllDirectories).Select(File.ReadAllBytes));
             app.MainMenu.Close();
         });
     }
