@@ -106,7 +106,7 @@ public class CaptureWindowTests : IDisposable
     }
 
     // A press of the shutter button with the mouse, as the user clicks it.
-    static void Press(Control shutter)
+    internal static void Press(Control shutter)
     {
         MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0);
         foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })

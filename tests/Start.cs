@@ -129,7 +129,7 @@ public class StartTests
     }
 
     // Clicks the button while a timer hands each modal window that opens to answer.
-    static void ClickAnswering(Control button, Action<Form> answer)
+    internal static void ClickAnswering(Control button, Action<Form> answer)
     {
         using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
         {
