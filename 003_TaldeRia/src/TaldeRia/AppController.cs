@@ -455,6 +455,10 @@ namespace TaldeRia
         {
             if (sender == xmcController)
             {
+                // The worker can get here before ShowDialog has made the dialog's window, which
+                // BeginInvoke needs (under Mono the window goes each time the dialog closes).
+                while (!progressDlg.IsHandleCreated)
+                    System.Threading.Thread.Sleep(10);
                 if (progressDlg.InvokeRequired)
                 {
                     progressDlg.BeginInvoke(new ProgressEventDelegate(ProgressEvent), new Object[] { sender, e });
@@ -478,6 +482,8 @@ namespace TaldeRia
         {
             if (sender == xmcController)
             {
+                while (!progressDlg.IsHandleCreated)
+                    System.Threading.Thread.Sleep(10);
                 if (progressDlg.InvokeRequired)
                 {
                     progressDlg.BeginInvoke(new ProgressFinishEventDelegate(ProgressFinishEvent), new Object[] { sender, e });
