@@ -157,6 +157,11 @@ public class CameraModelsTests
             }
             else
             {
+                // Mono's dialog lists its folder on a thread that then posts the list to it; the
+                // user picks once it is listed (closed before, the post throws on that thread).
+                object folder = typeof(FileDialog).GetField("vfs", Flags).GetValue(dialog);
+                if (((System.Threading.Thread)folder.GetType().GetField("worker", Flags).GetValue(folder))?.IsAlive == true)
+                    return;
                 // The file picked in the open dialog (closed as its Open button closes it).
                 dialog.FileName = file;
                 typeof(FileDialog).GetField("disable_form_closed_event", Flags).SetValue(dialog, true);
