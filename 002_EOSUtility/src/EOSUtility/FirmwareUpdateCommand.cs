@@ -95,7 +95,7 @@ namespace EOSUtility
                         pt.inWriteData = gch.AddrOfPinnedObject();
                         GCHandle ptgh = GCHandle.Alloc(pt, GCHandleType.Pinned);
                         IntPtr ptptr = ptgh.AddrOfPinnedObject();
-                        err = EDSDK.EdsSendCommand(model.Camera, 0x1000, (int)ptptr);
+                        err = EDSDK.EdsSendCommand(model.Camera, 0x1000, ptptr);
                         pt = (EdsPassThrough.PassThrough)Marshal.PtrToStructure(ptptr,
                              typeof(EdsPassThrough.PassThrough));
                         if (err == EDSDK.EDS_ERR_OK && pt.outResponseCode != 0x2001)
