@@ -41,19 +41,7 @@ public class CameraModelsTests
     // Runs the message loop until the condition holds; a timer answers the modal dialogs on the way.
     static void Until(Func<bool> done, Action<Form> answer = null)
     {
-        DateTime end = DateTime.Now.AddSeconds(20);
-        using (Timer timer = new Timer { Interval = 50 })
-        {
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                    if (answer != null) answer(f);
-            };
-            timer.Start();
-            while (!done() && DateTime.Now < end)
-                Application.DoEvents();
-        }
-        Assert.True(done(), "open: " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "+" : "-"))));
+        Downloads.Until("the condition", done, answer);
     }
 
     // Clicks the item of a setting menu that opens the given page.

@@ -28,16 +28,7 @@ public class SettingsFromStartTests
     // on the way to answer.
     static void Until(Func<bool> done, Action<Form> answer)
     {
-        using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-        {
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                    answer(f);
-            };
-            timer.Start();
-            Until(done);
-        }
+        Downloads.Until("the condition", done, answer);
     }
 
     static IEnumerable<Control> Descendants(Control parent)
