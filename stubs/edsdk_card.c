@@ -147,6 +147,13 @@ uint64_t eds_card_free_bytes(void)
     return used >= CARD_BYTES ? 0 : CARD_BYTES - used;
 }
 
+/* A file copied to the host (its archive attribute cleared) has its owner's execute permission:
+ * the card keeps the mark across starts, as it keeps protection in the write permission. */
+static int copied(mode_t mode)
+{
+    return S_ISREG(mode) && (mode & S_IXUSR) != 0;
+}
+
 /* The item for a path, made once; the caller gets a reference. */
 static EdsBaseRef item_for(const char *path, EdsBaseRef parent, int transient)
 {
@@ -160,7 +167,7 @@ static EdsBaseRef item_for(const char *path, EdsBaseRef parent, int transient)
         it->parent = parent;
         it->folder = S_ISDIR(st.st_mode);
         it->transient = transient;
-        it->attributes = it->folder ? kEdsFileAttribute_Normal : kEdsFileAttribute_Archive;
+        it->attributes = it->folder || copied(st.st_mode) ? kEdsFileAttribute_Normal : kEdsFileAttribute_Archive;
         it->ref = eds_object_new(EDS_KIND_ITEM, it, item_destroy);
         it->next = items;
         items = it;
@@ -389,7 +396,8 @@ EdsError EdsGetAttribute(EdsBaseRef inDirItemRef, uint32_t *outFileAttribute)
     return EDS_ERR_OK;
 }
 
-/* Read-only is the file's write permission; the archive flag marks a file not yet copied. */
+/* Read-only is the file's write permission; the archive flag marks a file not yet copied. The
+ * camera announces the item's changed information. */
 EdsError EdsSetAttribute(EdsBaseRef inDirItemRef, uint32_t inFileAttribute)
 {
     item *it = item_of(inDirItemRef);
@@ -399,9 +407,12 @@ EdsError EdsSetAttribute(EdsBaseRef inDirItemRef, uint32_t inFileAttribute)
     if (stat(it->path, &st) != 0)
         return EDS_ERR_FILE_NOT_FOUND;
     mode_t mode = inFileAttribute & kEdsFileAttribute_ReadOnly ? st.st_mode & ~0222 : st.st_mode | 0200;
+    if (S_ISREG(st.st_mode))
+        mode = inFileAttribute & kEdsFileAttribute_Archive ? mode & ~S_IXUSR : mode | S_IXUSR;
     if (chmod(it->path, mode) != 0)
         return EDS_ERR_FILE_IO;
     it->attributes = inFileAttribute & ~kEdsFileAttribute_ReadOnly;
+    eds_queue_object_event(kEdsObjectEvent_DirItemInfoChanged, it->ref);
     return EDS_ERR_OK;
 }
 
@@ -445,7 +456,7 @@ EdsError EdsDeleteDirectoryItem(EdsBaseRef inDirItemRef)
 }
 
 /* Copies the next inReadSize bytes of the item into the stream, reporting progress to the
- * stream's callback. */
+ * stream's callback; once read to its end, the item is read again from its start. */
 EdsError EdsDownload(EdsBaseRef inDirItemRef, uint32_t inReadSize, EdsStreamRef outStream)
 {
     item *it = item_of(inDirItemRef);
@@ -476,6 +487,8 @@ EdsError EdsDownload(EdsBaseRef inDirItemRef, uint32_t inReadSize, EdsStreamRef 
             err = EDS_ERR_OPERATION_CANCELLED;
     }
     fclose(file);
+    if (it->offset >= (uint64_t)st.st_size)
+        it->offset = 0;
     if (err == EDS_ERR_OK && done < inReadSize)
         err = EDS_ERR_FILE_IO;
     return err;
@@ -609,8 +622,11 @@ EdsBaseRef eds_card_add_picture(const uint8_t *jpeg, size_t length, int on_card,
     char *dir = card_folder(on_card ? IMAGE_FOLDER : CAMERA_MEMORY), *path = NULL;
     EdsBaseRef ref = NULL;
     if (folder != NULL && dir != NULL && *number == 0) {
-        /* The camera counts on: a picture that has left its memory keeps its number. */
-        int next = next_number(dir, "IMG_"), movies = next_number(dir, "MVI_");
+        /* The camera counts on from the card's last picture, also for one that goes only to the
+         * host: a picture that has left its memory keeps its number. */
+        char *images = card_folder(IMAGE_FOLDER);
+        int next = next_number(images, "IMG_"), movies = next_number(images, "MVI_");
+        free(images);
         next = movies > next ? movies : next;
         *number = card->last_number = next > card->last_number ? next : card->last_number + 1;
     }

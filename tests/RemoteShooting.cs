@@ -53,6 +53,25 @@ public class RemoteShootingTests
         });
     }
 
+    // Shots saved only to the computer keep the camera's numbers, counted on from the card's
+    // last picture (IMG_0002).
+    [Fact]
+    public void ShotsSavedOnlyToTheComputerAreNumberedAfterTheCardsLastPicture()
+    {
+        StartTests.OnFreshCard((card, saveFolder) =>
+        {
+            App app = CaptureOpened();
+            Control shutter = StartTests.Find(app.CaptureView, "takePictureButton");
+            StartTests.Until(() => shutter.Enabled && app.CameraController.CameraModel.SaveTo == (uint)EDSDK.EdsSaveTo.Host);
+            CaptureWindowTests.Press(shutter);
+            Downloads.Until("first shot", () => StartTests.Saved(saveFolder).Count(n => n.EndsWith(".JPG")) == 1);
+            CaptureWindowTests.Press(shutter);
+            Downloads.Until("second shot", () => StartTests.Saved(saveFolder).Count(n => n.EndsWith(".JPG")) == 2);
+            Assert.Equal(new[] { "IMG_0003.JPG", "IMG_0004.JPG" }, StartTests.Saved(saveFolder));
+            app.MainMenu.Close();
+        });
+    }
+
     const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
 
     static T Field<T>(object o, string name)

@@ -232,14 +232,15 @@ public class SettingsFromStartTests
         }
     }
 
-    // The selected-image download deletes the checked images from the card and from its list;
-    // a protected image (no write permission on the card) is refused with the code's message.
+    // The selected-image download deletes the checked images from the card and from its list at
+    // once; a protected image (no write permission on the card) is refused with the code's message.
     [Fact]
     public void SelectedImageDownloadDeletesTheCheckedImagesAndRefusesAProtectedOne()
     {
         string card = EdsdkCameraTests.CopyCard();
         string first = Directory.GetFiles(card, "*.JPG", SearchOption.AllDirectories)[0];
         string kept = Path.Combine(Path.GetDirectoryName(first), "IMG_0999.JPG");
+        File.Copy(first, Path.Combine(Path.GetDirectoryName(first), "IMG_0998.JPG"));
         File.Copy(first, kept);
         File.SetAttributes(kept, System.IO.FileAttributes.ReadOnly);
         Environment.SetEnvironmentVariable("EDSDK_CARD", card);
@@ -253,21 +254,18 @@ public class SettingsFromStartTests
             CustomControl.ThumbnailView view = Field<CustomControl.ThumbnailView>(window, "thumbnailView1");
             Until(() => SelectedImageDownload.theTree.InitFlag);
             Downloads.Click(Field<Control>(window, "bitmapButtonSD"));
-            Until(() => view.ItemCount == 3);
-            Field<CustomControl.BitmapButton>(window, "bitmapButtonInvertSel").PerformClick();
+            Until(() => view.ItemCount == 4);
+            StartTests.Tick(window, "IMG_0002.JPG", "IMG_0998.JPG", "IMG_0999.JPG");
             var messages = new List<string>();
             Downloads.Click(Field<Control>(window, "bitmapButtonDelete"));
-            Until(() => SelectedImageDownload.theTree.VolumeList.Single().Items.Count == 1 && messages.Count == 2, f =>
+            Until(() => view.ItemCount == 2 && messages.Count == 2, f =>
             {
                 messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
                 f.DialogResult = messages.Count == 1 ? DialogResult.Yes : DialogResult.OK;
             });
-            // The card's tab shows what is left.
-            Downloads.Click(Field<Control>(window, "bitmapButtonSD"));
-            Until(() => view.ItemCount == 1);
             Assert.Equal(new[] { "MSG_DELETE_WARNING", "MSG_DELETE_PROTECTED_WARNING" }, messages);
-            Assert.Equal(new[] { kept }, Directory.GetFiles(card, "*.JPG", SearchOption.AllDirectories));
-            Assert.Equal("IMG_0999.JPG", SelectedImageDownload.theTree.VolumeList.Single().Items.Single().DirectoryInfo.szFileName);
+            Assert.Equal(new[] { "IMG_0001.JPG", "IMG_0999.JPG" }, Directory.GetFiles(card, "*.JPG", SearchOption.AllDirectories).Select(Path.GetFileName).OrderBy(f => f));
+            Assert.StartsWith("1 / 2 ", Field<Label>(window, "labelSelectCount").Text);
             app.MainMenu.Close();
         }
         finally

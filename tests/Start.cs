@@ -195,6 +195,30 @@ public class StartTests
         return Directory.GetFiles(saveFolder, "*", SearchOption.AllDirectories).Select(Path.GetFileName).OrderBy(n => n).ToArray();
     }
 
+    // Presses the main window's "download images"; a progress window that has not closed by
+    // itself within 30 s is closed, and the test fails.
+    internal static void Download(App app)
+    {
+        DateTime end = DateTime.Now.AddSeconds(30);
+        bool stayed = false;
+        ClickAnswering(Find(app.MainMenu, "btnDownload"), f =>
+        {
+            if (f is DownloadProgress && DateTime.Now > end)
+            {
+                stayed = true;
+                f.DialogResult = DialogResult.Cancel;
+            }
+        });
+        Assert.False(stayed, "the download did not end");
+    }
+
+    // The download windows' reading of the card, once the camera has told it of what was
+    // downloaded (the archive attribute cleared).
+    static void UntilNewImagesAre(int count)
+    {
+        Downloads.Until("marks", () => SelectedImageDownload.theTree.VolumeList.Single().Items.Count(i => (i.Attribute & EDSDK.EdsFileAttribute.Archive) != 0) == count);
+    }
+
     [Fact]
     public void DownloadDownloadsTheNewImagesOfTheCard()
     {
@@ -203,8 +227,107 @@ public class StartTests
             SelectedImageDownload.theTree = null;
             App app = Started();
             string[] images = Directory.GetFiles(card, "*.JPG", SearchOption.AllDirectories).Select(Path.GetFileName).OrderBy(n => n).ToArray();
-            ((Button)Find(app.MainMenu, "btnDownload")).PerformClick();
+            Download(app);
             Assert.Equal(images, Saved(saveFolder));
+            app.MainMenu.Close();
+
+            // The card, taken out and put in again, is read afresh as at the next start: it has
+            // kept the marks of what was downloaded.
+            Directory.Move(card, card + "-again");
+            Environment.SetEnvironmentVariable("EDSDK_CARD", card + "-again");
+            SelectedImageDownload.theTree = null;
+            try
+            {
+                app = Started();
+                Download(app);
+                Assert.Equal(images, Saved(saveFolder));
+                app.MainMenu.Close();
+            }
+            finally
+            {
+                Directory.Move(card + "-again", card);
+            }
+        });
+    }
+
+    // Ticks the named images in the selected-image download's list, as the space key does.
+    internal static void Tick(SelectedImageDownload window, params string[] names)
+    {
+        var list = (System.Collections.Generic.List<ObjectItemInfo>)typeof(SelectedImageDownload).GetField("activeList", Flags).GetValue(window);
+        foreach (string name in names)
+            typeof(SelectedImageDownload).GetMethod("ThumbnailItemUpdateEvent", Flags).Invoke(window, new object[] { window,
+                new CustomControl.ThumbnailItemUpdateArgs(list.FindIndex(i => i.DirectoryInfo.szFileName == name), CustomControl.ThumbnailItemUpdateArgs.UpdateType.SpaceKey, null) });
+    }
+
+    // The selected-image download window, from the main window, listing the card's images.
+    static SelectedImageDownload SelectedImageDownloadListed(App app, int images)
+    {
+        ((Button)Find(app.MainMenu, "btnSelectDownload")).PerformClick();
+        SelectedImageDownload window = app.SelectedImageDownload;
+        Downloads.Until("card read", () => SelectedImageDownload.theTree.InitFlag);
+        // The stand-in camera reports no current card, so the user picks the card's tab.
+        Downloads.Click(Find(window, "bitmapButtonSD"));
+        Downloads.Until("card listed", () => Downloads.Field<CustomControl.ThumbnailView>(window, "thumbnailView1").ItemCount == images);
+        return window;
+    }
+
+    // A selected-image download of two of the card's four images, then "download images" (the
+    // new ones) from the main window: the two others come and the download ends; a second press
+    // finds nothing new.
+    [Fact]
+    public void DownloadAfterASelectedImageDownloadTakesOnlyTheOtherImages()
+    {
+        OnFreshCard((card, saveFolder) =>
+        {
+            string first = Directory.GetFiles(card, "*.JPG", SearchOption.AllDirectories)[0];
+            File.Copy(first, Path.Combine(Path.GetDirectoryName(first), "IMG_0003.JPG"));
+            File.Copy(first, Path.Combine(Path.GetDirectoryName(first), "IMG_0004.JPG"));
+            SelectedImageDownload.theTree = null;
+            App app = Started();
+            SelectedImageDownload window = SelectedImageDownloadListed(app, 4);
+            Tick(window, "IMG_0002.JPG", "IMG_0003.JPG");
+            Downloads.Click(Find(window, "bitmapButtonDL"));
+            Downloads.Until("selected download", () => Saved(saveFolder).Length == 2 && !Application.OpenForms.OfType<DownloadProgress>().Any(),
+                f => { if (f is DownloadFolderConfirmDlg) f.DialogResult = DialogResult.OK; });
+            Assert.Equal(new[] { "IMG_0002.JPG", "IMG_0003.JPG" }, Saved(saveFolder));
+            ((Button)Find(window, "bitmapButtonMainMenu")).PerformClick();
+            UntilNewImagesAre(2);
+
+            Download(app);
+            Assert.Equal(new[] { "IMG_0001.JPG", "IMG_0002.JPG", "IMG_0003.JPG", "IMG_0004.JPG" }, Saved(saveFolder));
+            UntilNewImagesAre(0);
+            Download(app);
+            Assert.Equal(4, Saved(saveFolder).Length);
+            app.MainMenu.Close();
+        });
+    }
+
+    // After the preferences were opened and closed, an image taken off the card behind the
+    // program's back fails its download: the camera's error is reported, the download ends, and
+    // the program goes on (a shot of remote shooting still arrives).
+    [Fact]
+    public void ADownloadErrorAfterThePreferencesClosedEndsTheDownloadAndTheProgramGoesOn()
+    {
+        OnFreshCard((card, saveFolder) =>
+        {
+            SelectedImageDownload.theTree = null;
+            App app = StartedWithoutLiveView();
+            ClickAnswering(Find(app.MainMenu, "btnPreferences"), f => f.Close());
+            SelectedImageDownload window = SelectedImageDownloadListed(app, 2);
+            ((Button)Find(window, "bitmapButtonMainMenu")).PerformClick();
+            uint error = 0;
+            app.CameraController.CameraModel.Error += (o, e) => error = e.ErrorCode;
+            foreach (string image in Directory.GetFiles(card, "*.JPG", SearchOption.AllDirectories))
+                File.Delete(image);
+            Download(app);
+            Assert.Equal(EDSDK.EDS_ERR_FILE_NOT_FOUND, error);
+            Assert.DoesNotContain(Saved(saveFolder), n => n.EndsWith(".JPG"));
+
+            ((Button)Find(app.MainMenu, "btnCapture")).PerformClick();
+            Control shutter = Find(app.CaptureView, "takePictureButton");
+            Downloads.Until("shutter", () => shutter.Enabled && app.CameraController.CameraModel.SaveTo == (uint)EDSDK.EdsSaveTo.Host);
+            CaptureWindowTests.Press(shutter);
+            Downloads.Until("shot", () => Saved(saveFolder).Count(n => n.EndsWith(".JPG")) == 1);
             app.MainMenu.Close();
         });
     }

@@ -27,8 +27,9 @@ namespace EOSUtility
 		private void shutDownEventHandler(Object sender, EventArgs e)
 		{
 			// Camera events may arrive off the UI thread, so the handler re-posts itself before
-			// touching the form.
-			if (this.InvokeRequired)
+			// touching the form; a form closed again has no window to post to (Mono), as before it
+			// was first shown.
+			if (this.InvokeRequired && this.IsHandleCreated)
 			{
 				this.BeginInvoke(new EventHandler(shutDownEventHandler), sender, e);
 			}
@@ -40,7 +41,7 @@ namespace EOSUtility
 
 		private void errorEventHandler(object sender, ErrorEventArgs e)
 		{
-			if (this.InvokeRequired)
+			if (this.InvokeRequired && this.IsHandleCreated)
 			{
 				this.BeginInvoke(new ErrorEventHandler(errorEventHandler), sender, e);
 			}

@@ -18,7 +18,7 @@ namespace EOSUtility
         public delegate void InitializeResultHandler(object sender, EventArgs e);
 
         /// <summary>
-        /// Raised once the tree has been read.
+        /// Raised once the tree has been read, and after each change to it from then on.
         /// </summary>
         public event InitializeResultHandler InitializeReturn;
 
@@ -128,7 +128,7 @@ namespace EOSUtility
 
         /// <summary>
         /// A list with a newly listed card is a whole tree and replaces what was known; other
-        /// lists add or remove single items.
+        /// lists add or remove single items, or bring an item's new attributes.
         /// </summary>
         private void directoryItemChanged(object sender, ObjectItemInfoListArgs e)
         {
@@ -153,9 +153,26 @@ namespace EOSUtility
                     {
                         add(item);
                     }
+                    else if (item.Event == ObjectItemEvent.InfoChanged)
+                    {
+                        foreach (VolumeInfo volume in volumeList)
+                        {
+                            foreach (ObjectItemInfo listed in volume.Items)
+                            {
+                                foreach (ObjectItemInfo file in listed.Items.FindAll(i => i.ObjectRef == item.ObjectRef))
+                                {
+                                    file.Attribute = item.Attribute;
+                                }
+                                if (listed.ObjectRef == item.ObjectRef)
+                                {
+                                    listed.Attribute = item.Attribute;
+                                }
+                            }
+                        }
+                    }
                 }
             }
-            if (tree)
+            if (tree || initFlag)
             {
                 initFlag = true;
                 InitializeReturn?.Invoke(this, EventArgs.Empty);

@@ -140,6 +140,7 @@ namespace EOSUtility
         public EDSDK.EdsFileAttribute Attribute
         {
             get { return attribute; }
+            set { attribute = value; }
         }
 
         public string SourcePath
