@@ -99,8 +99,11 @@ public class CameraModelsTests
             app.CameraController.actionPerformedSync("getVolumeInfo", EventArgs.Empty);
             Assert.Equal(before, images());
 
+            // OK, then the message that the format is done.
+            var answered = new System.Collections.Generic.HashSet<Form>();
             app.CaptureView.BeginInvoke((Action)(() => Downloads.Click(format)));
-            Until(() => images() == 0 && !Application.OpenForms.Cast<Form>().Any(f => f.Modal), f => f.DialogResult = DialogResult.OK);
+            Until(() => answered.Count == 2 && !Application.OpenForms.Cast<Form>().Any(f => f.Modal), f => { answered.Add(f); f.DialogResult = DialogResult.OK; });
+            Assert.Equal(0, images());
             app.MainMenu.Close();
         }
         finally
