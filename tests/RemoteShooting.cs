@@ -129,7 +129,7 @@ public class RemoteShootingTests
             Control movie = StartTests.Find(app.CaptureView, "btnPCMovie");
             StartTests.Until(() => movie.Enabled);
             Downloads.Click(movie);
-            StartTests.Until(() => Application.OpenForms.OfType<FitView>().Any(f => f.Visible));
+            Downloads.Until("live view", () => Application.OpenForms.OfType<FitView>().Any(f => f.Visible));
             FitView view = Application.OpenForms.OfType<FitView>().Single();
             Control rec = Field<Control>(view, "lvRecButton1");
             StartTests.Until(() => rec.Visible && Field<Control>(view, "lvMovieRecSize1").Visible);

@@ -183,6 +183,9 @@ public class StartTests
         }
         finally
         {
+            // A test that failed leaves no program running: the next one would wait on it.
+            if (App.Instance?.MainMenu?.IsDisposed == false)
+                App.Instance.MainMenu.Close();
             Environment.SetEnvironmentVariable("EDSDK_CARD", null);
             Downloads.Settings.Reset();
             Directory.Delete(card, true);

@@ -253,12 +253,12 @@ namespace EOSUtility
         public uint MovieSwStatus { get { return uintProperty(0x01000422); } }
         public uint MovieParam { get { return uintProperty(0x01000423); } }
         /// <summary>
-        /// True while the camera is in its movie shooting mode with live view on its own screen,
-        /// where it shows its movie warning; the computer's settings wait then.
+        /// True while the camera is in its movie shooting mode with live view on the computer: its
+        /// own screen then shows its movie warning, and the computer's settings wait.
         /// </summary>
         public bool IsMovieWarningOnTFT
         {
-            get { return IsSupportMovie && AEMode == EDSDK.AEMode_Movie && (EvfOutputDevice & EDSDK.Evf_OutputDevice_TFT) != 0; }
+            get { return IsSupportMovie && AEMode == EDSDK.AEMode_Movie && (EvfOutputDevice & EDSDK.EvfOutputDevice_PC) != 0; }
         }
 
         /// <summary>
