@@ -117,8 +117,8 @@ public class RemoteShootingTests
     }
 
     // The movie button switches the camera to its movie mode, where live view shows the record
-    // button; a recording of a few seconds lands on the card, and once live view is closed the
-    // program downloads it into the save folder.
+    // button; a recording of a few seconds (its time counting) lands on the card, and once live
+    // view is closed the program downloads it into the save folder.
     [Fact]
     public void AMovieRecordedFromLiveViewIsDownloadedIntoTheSaveFolder()
     {
@@ -136,7 +136,8 @@ public class RemoteShootingTests
             Assert.Equal(2u, model.EvfMode);
             Downloads.Click(rec);
             StartTests.Until(() => model.Record == 4);
-            System.Threading.Thread.Sleep(2000);
+            // The recording time counts up while it records.
+            Downloads.Until("recording time", () => Field<Control>(view, "lvRecDisp1").Text == "REC 00:00:02");
             Downloads.Click(rec);
             StartTests.Until(() => Directory.GetFiles(card, "MVI_*.MOV", SearchOption.AllDirectories).Length == 1 && Field<uint>(view, "recordStatus") == 0);
             view.Close();

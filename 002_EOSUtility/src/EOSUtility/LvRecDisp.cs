@@ -30,9 +30,11 @@ namespace EOSUtility
 		{
 			if (e.PropertyID != PropertyID.Record)
 				return;
-			if (InvokeRequired)
+			// Hidden until a recording starts, the label has no window of its own: its parent
+			// answers for the window's thread (the timer ticks only there).
+			if (Parent.InvokeRequired)
 			{
-				BeginInvoke(new PropertyChangedEventHandler(updateValue), sender, e);
+				Parent.BeginInvoke(new PropertyChangedEventHandler(updateValue), sender, e);
 				return;
 			}
 			bool recording = (uint)e.Data == EDSDK.RecordStart;
