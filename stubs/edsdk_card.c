@@ -713,7 +713,8 @@ EdsError EdsCreateDirectoryItemRef(EdsBaseRef inCameraRef, uint32_t inFormat, in
 }
 
 /* Appends the next inWriteSize bytes of the stream to the item; all ones cancels the upload
- * and takes the item off the card. */
+ * and takes the item off the card. Once the stream is all sent, the camera announces the new
+ * item (whole, with its size). */
 EdsError EdsUpload(EdsStreamRef inStreamRef, uint32_t inWriteSize, EdsBaseRef inDirItemRef,
                    EdsProgressCallback inProgressFunc, void *inContext)
 {
@@ -748,6 +749,9 @@ EdsError EdsUpload(EdsStreamRef inStreamRef, uint32_t inWriteSize, EdsBaseRef in
         err = EDS_ERR_FILE_IO;
     if (err == EDS_ERR_OK)
         eds_shots_changed();
+    struct stat st;
+    if (err == EDS_ERR_OK && fstat(fileno(stream->file), &st) == 0 && ftell(stream->file) >= st.st_size)
+        eds_queue_object_event(kEdsObjectEvent_DirItemCreated, it->ref);
     return err;
 }
 

@@ -288,8 +288,9 @@ public class StartTests
         return wave;
     }
 
-    // Setting menu, music: two WAVE files (one converted to the camera's 48 kHz) go onto the card
-    // and are listed again on reopening; a file that is not a WAVE is refused.
+    // Setting menu, music: two WAVE files (one converted to the camera's 48 kHz) go onto the card,
+    // show in the camera's list at once (registering again uploads nothing) and are listed again
+    // on reopening; a file that is not a WAVE is refused.
     [Fact]
     public void MusicFromTheSettingMenuRegistersWaveFilesOnTheCard()
     {
@@ -302,6 +303,8 @@ public class StartTests
             ((Button)Find(app.MainMenu, "btnCapture")).PerformClick();
             Control item = (Control)typeof(SettingMenu).GetMethod("getMenuItem", Flags).Invoke(Find(app.CaptureView, "settingMenu"), new object[] { SettingMenu.MenuList.BGM });
             int step = 0;
+            string shown = null;
+            bool again = false;
             Func<BGMSettingDlg, ListView> list = dialog => (ListView)Find(dialog, "listMusicView");
             ClickAnswering(item, f =>
             {
@@ -316,9 +319,15 @@ public class StartTests
                             typeof(BGMSettingDlg).GetMethod("musicFileAdd", Flags).Invoke(dialog, new object[] { file, true });
                         Downloads.Click(Find(dialog, "buttonRegist"));
                     }));
-                else if (dialog.Enabled && Directory.Exists(music) && Directory.GetFiles(music).Length == 2 || step > 400)
+                else if (shown == null && dialog.Enabled && Find(dialog, "textBoxCameraList").Text.Contains("Song"))
+                {
+                    shown = Find(dialog, "textBoxCameraList").Text;
+                    dialog.BeginInvoke((Action)(() => { Downloads.Click(Find(dialog, "buttonRegist")); again = true; }));
+                }
+                else if (again && dialog.Enabled || step > 400)
                     dialog.DialogResult = DialogResult.OK;
             });
+            Assert.Equal("Tune\r\nSong\r\n", shown);
             Assert.Equal(new[] { 48000, 48000 }, Directory.GetFiles(music).Select(f => BitConverter.ToInt32(File.ReadAllBytes(f), 24)));
             string[] listed = null;
             ClickAnswering(item, f =>
