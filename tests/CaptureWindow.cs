@@ -86,6 +86,12 @@ public class CaptureWindowTests : IDisposable
         PictureBox picture = (PictureBox)Application.OpenForms.OfType<FitView>().Single().Controls.Find("pictureBox", true).Single();
         Until(() => picture.Image != null);
         Assert.True(picture.Width >= picture.Image.Width && picture.Height >= picture.Image.Height);
+        // At its default size the window shows all its controls: each lies within its parent (a
+        // tab page within its tab control's display area).
+        Func<Control, Control[]> all = null;
+        all = c => c.Controls.Cast<Control>().SelectMany(d => all(d).Concat(new[] { d })).ToArray();
+        Func<Control, System.Drawing.Rectangle> room = p => p is TabPage ? new System.Drawing.Rectangle(System.Drawing.Point.Empty, p.Parent.DisplayRectangle.Size) : p.ClientRectangle;
+        Assert.Empty(all(Application.OpenForms.OfType<FitView>().Single()).Where(c => !room(c.Parent).Contains(c.Bounds)).Select(c => c.Name + " " + c.Bounds));
         Application.OpenForms.OfType<FitView>().Single().Close();
         Until(() => (model.EvfOutputDevice & EDSDK.EvfOutputDevice_PC) == 0);
     }
