@@ -158,7 +158,8 @@ public class CaptureWindowTests : IDisposable
         Until(() => shutter.Enabled && model.SaveTo == (uint)EDSDK.EdsSaveTo.Host);
         Assert.Equal(EDSDK.EDS_ERR_OK, controller.actionPerformedSync("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_AEMode, 0, 4, 4u)));
         Until(() => Find("olcAEMode").Text == "BULB");
-        Wait(0.5);
+        // The release button has seen bulb mode.
+        Until(() => (bool)shutter.GetType().GetField("isBulbMode", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(shutter));
         Press(shutter);
         Until(() => model.IsBulb);
         // Past the button's check of the camera's bulb time, the shutter is still open.
