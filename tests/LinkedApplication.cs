@@ -63,7 +63,7 @@ public class LinkedApplicationTests
                 linked.SelectedIndex = linked.Items.IndexOf(Path.GetFileName((string)Downloads.Settings["LinkedApp"]));
                 Downloads.Click(StartTests.Find(f, "btnOK"));
             });
-            ((Button)StartTests.Find(app.MainMenu, "btnDownload")).PerformClick();
+            StartTests.Download(app);
             Assert.Equal(HandedOn(saveFolder, handed, 2), handed());
         });
     }
@@ -73,11 +73,7 @@ public class LinkedApplicationTests
     {
         WithScript(true, (app, card, saveFolder, handed) =>
         {
-            ((Button)StartTests.Find(app.MainMenu, "btnSelectDownload")).PerformClick();
-            SelectedImageDownload window = app.SelectedImageDownload;
-            Downloads.Until("card read", () => SelectedImageDownload.theTree.InitFlag);
-            Downloads.Click(StartTests.Find(window, "bitmapButtonSD"));
-            Downloads.Until("card listed", () => Downloads.Field<CustomControl.ThumbnailView>(window, "thumbnailView1").ItemCount == 2);
+            SelectedImageDownload window = StartTests.SelectedImageDownloadListed(app, 2);
             Downloads.Field<CustomControl.BitmapButton>(window, "bitmapButtonInvertSel").PerformClick();
             Downloads.Click(StartTests.Find(window, "bitmapButtonDL"));
             Downloads.Until("download", () => handed().Length == 2, f => { if (f is DownloadFolderConfirmDlg) f.DialogResult = DialogResult.OK; });

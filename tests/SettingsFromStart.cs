@@ -249,12 +249,8 @@ public class SettingsFromStartTests
         {
             App app = new App();
             Assert.True(app.Start(new string[0]));
-            ((Button)app.MainMenu.Controls.Find("btnSelectDownload", true).Single()).PerformClick();
-            SelectedImageDownload window = app.SelectedImageDownload;
+            SelectedImageDownload window = StartTests.SelectedImageDownloadListed(app, 4);
             CustomControl.ThumbnailView view = Field<CustomControl.ThumbnailView>(window, "thumbnailView1");
-            Until(() => SelectedImageDownload.theTree.InitFlag);
-            Downloads.Click(Field<Control>(window, "bitmapButtonSD"));
-            Until(() => view.ItemCount == 4);
             StartTests.Tick(window, "IMG_0002.JPG", "IMG_0998.JPG", "IMG_0999.JPG");
             var messages = new List<string>();
             Downloads.Click(Field<Control>(window, "bitmapButtonDelete"));

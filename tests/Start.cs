@@ -263,7 +263,7 @@ public class StartTests
     }
 
     // The selected-image download window, from the main window, listing the card's images.
-    static SelectedImageDownload SelectedImageDownloadListed(App app, int images)
+    internal static SelectedImageDownload SelectedImageDownloadListed(App app, int images)
     {
         ((Button)Find(app.MainMenu, "btnSelectDownload")).PerformClick();
         SelectedImageDownload window = app.SelectedImageDownload;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using EDSDKLib;
@@ -159,13 +160,9 @@ namespace EOSUtility
                         {
                             foreach (ObjectItemInfo listed in volume.Items)
                             {
-                                foreach (ObjectItemInfo file in listed.Items.FindAll(i => i.ObjectRef == item.ObjectRef))
+                                foreach (ObjectItemInfo file in listed.Items.Concat(new[] { listed }).Where(i => i.ObjectRef == item.ObjectRef))
                                 {
                                     file.Attribute = item.Attribute;
-                                }
-                                if (listed.ObjectRef == item.ObjectRef)
-                                {
-                                    listed.Attribute = item.Attribute;
                                 }
                             }
                         }
