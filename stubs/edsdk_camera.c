@@ -233,6 +233,7 @@ static void camera_init(void)
              0x00, 0xFD, 0xFB, 0xF8, 0xF5, 0xF3, 0xF0, 0xED, 0xEB, 0xE8);
     SETTABLE(kEdsPropID_Evf_OutputDevice, 0, 0, 1, 2, 3);
     SETTABLE(kEdsPropID_Evf_Mode, 1, 0, 1, 2);
+    SETTABLE(0x01000513, 0, 0, 1);   /* live view type: exposure simulation off, on */
     SETTABLE(kEdsPropID_Evf_WhiteBalance, 0, 0, 1, 2, 3, 4, 5, 6, 8, 9, 10, 11, 12, 20, 21);
     SETTABLE(kEdsPropID_Evf_ColorTemperature, 5200, 2500, 3000, 4000, 5000, 5200, 5500, 6500, 8000, 10000);
     SETTABLE(kEdsPropID_Evf_DepthOfFieldPreview, 0, 0, 1);
@@ -255,10 +256,13 @@ static void camera_init(void)
     set_block(0x01000506, 0, kEdsDataType_ByteBlock, userset, 8 + 32 + 12);
     for (int32_t i = 0x21; i <= 0x23; i++)
         set_block(0x01000203, i, kEdsDataType_ByteBlock, userset, sizeof userset);
+    /* The quick AF focus info the live view windows read by number: no focus points. */
+    static const uint8_t no_focus[4 * 4 + 4 + 128 * 32 + 4];
+    set_block(0x104, 0, kEdsDataType_FocusInfo, no_focus, sizeof no_focus);
     /* Settings the program reads and writes by number, that the camera only keeps. */
-    static const uint32_t plain[] = { 0x104, 0x40B, 0x40E, 0x01000021, 0x01000040, 0x01000041,
+    static const uint32_t plain[] = { 0x40B, 0x40E, 0x01000021, 0x01000040, 0x01000041,
         0x0100020D, 0x01000210, 0x01000211, 0x01000415, 0x0100041C, 0x01000434, 0x01000505,
-        0x0100050D, 0x01000131, 0x01000511, 0x01000512, 0x01000513, 0x01000514, 0x01000516 };
+        0x0100050D, 0x01000131, 0x01000511, 0x01000512, 0x01000514, 0x01000516 };
     for (size_t i = 0; i < sizeof plain / sizeof plain[0]; i++)
         set_block(plain[i], 0, kEdsDataType_UInt32, "\0\0\0", 4);
     /* My menu: six slots of the items registered, ending in -1, and the items it can hold. */

@@ -121,7 +121,7 @@ public class StartTests
 
     // The main window's buttons open their screens, and the screens switch between each other.
 
-    const System.Reflection.BindingFlags Flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+    internal const System.Reflection.BindingFlags Flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
 
     internal static Control Find(Form window, string name)
     {

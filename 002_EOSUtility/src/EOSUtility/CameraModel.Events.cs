@@ -1,4 +1,7 @@
 using System;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
 using EDSDKLib;
 
 namespace EOSUtility
@@ -46,180 +49,205 @@ namespace EOSUtility
         public event VolumeInfoChangedEventHandler VolumeInfoChanged;
         public event EvfImageEventHandler EvfImageCreated;
 
+        // Each listener gets the event in turn. A window without a handle (closed, or not yet shown)
+        // answers InvokeRequired under Mono and its BeginInvoke throws, where under .NET its handler
+        // runs on this thread; what its handler throws stops no other listener.
+        private void raise(Delegate handlers, object e)
+        {
+            if (handlers == null)
+            {
+                return;
+            }
+            foreach (Delegate handler in handlers.GetInvocationList())
+            {
+                try
+                {
+                    handler.DynamicInvoke(this, e);
+                }
+                catch (TargetInvocationException x)
+                {
+                    if (!(handler.Target is Control window) || window.IsHandleCreated)
+                    {
+                        ExceptionDispatchInfo.Capture(x.InnerException).Throw();
+                    }
+                }
+            }
+        }
+
         public void notifyPropertyChanged(PropertyChangedEventArgs e)
         {
-            PropertyChanged?.Invoke(this, e);
+            raise(PropertyChanged, e);
         }
 
         public void notifyPropertyDescChanged(PropertyDescChangedEventArgs e)
         {
-            PropertyDescChanged?.Invoke(this, e);
+            raise(PropertyDescChanged, e);
         }
 
         public void notifySpecialPropertyChanged(SpecialPropertyChangedEventArgs e)
         {
-            SpecialPropertyChanged?.Invoke(this, e);
+            raise(SpecialPropertyChanged, e);
         }
 
         public void notifyWarning(WarningEventArgs e)
         {
-            Warning?.Invoke(this, e);
+            raise(Warning, e);
         }
 
         public void notifyError(ErrorEventArgs e)
         {
-            Error?.Invoke(this, e);
+            raise(Error, e);
         }
 
         public void notifyJobStatusChanged(StateEventArgs e)
         {
-            JobStatusChanged?.Invoke(this, e);
+            raise(JobStatusChanged, e);
         }
 
         public void notifyStatus(StatusChangedEventArgs e)
         {
-            StatusChanged?.Invoke(this, e);
+            raise(StatusChanged, e);
         }
 
         public void notifyShutDown(EventArgs e)
         {
-            ShutDown?.Invoke(this, e);
+            raise(ShutDown, e);
             notifyPropertyChanged(new PropertyChangedEventArgs(PropertyID.DisconnectCamera));
         }
 
         public void notifySessionClosed(EventArgs e)
         {
-            SessionClosed?.Invoke(this, e);
+            raise(SessionClosed, e);
         }
 
         public void notifyCaptureClosing(EventArgs e)
         {
-            CaptureClosing?.Invoke(this, e);
+            raise(CaptureClosing, e);
         }
 
         public void notifyCaptureClosed(EventArgs e)
         {
-            CaptureClosed?.Invoke(this, e);
+            raise(CaptureClosed, e);
         }
 
         public void notifyAfOnResult(VirtualCameraEventArgs e)
         {
-            AfOnResult?.Invoke(this, e);
+            raise(AfOnResult, e);
         }
 
         public void notifyTakePictureResult(TakePictureResultEventArgs e)
         {
-            TakePictureResult?.Invoke(this, e);
+            raise(TakePictureResult, e);
         }
 
         public void notifyBulbExposureTime(BulbExposureTimeEventArgs e)
         {
-            BulbExposureTime?.Invoke(this, e);
+            raise(BulbExposureTime, e);
         }
 
         public void notifyTimerSettingReady(TimerSettingReadyEventArgs e)
         {
-            TimerSettingReady?.Invoke(this, e);
+            raise(TimerSettingReady, e);
         }
 
         public void notifyDownloadStart(DownloadStartEventArgs e)
         {
-            DownloadStart?.Invoke(this, e);
+            raise(DownloadStart, e);
         }
 
         public void notifyDownloadComplete(DownloadEventArgs e)
         {
-            DownloadComplete?.Invoke(this, e);
+            raise(DownloadComplete, e);
         }
 
         public void notifyRequestTransferDT(ObjectEventArgs e)
         {
-            RequestTransferDT?.Invoke(this, e);
+            raise(RequestTransferDT, e);
         }
 
         public void notifyDownloadStartDT(DownloadEventArgs e)
         {
-            DownloadStartDT?.Invoke(this, e);
+            raise(DownloadStartDT, e);
         }
 
         public void notifyProgressDT(ProgressEventArgs e)
         {
-            ProgressDT?.Invoke(this, e);
+            raise(ProgressDT, e);
         }
 
         public void notifyCompleteDT(DownloadEventArgs e)
         {
-            CompleteDT?.Invoke(this, e);
+            raise(CompleteDT, e);
         }
 
         public void notifyDownloadCompleteThumbnail(DownloadEventArgs e)
         {
-            DownloadCompleteThumbnail?.Invoke(this, e);
+            raise(DownloadCompleteThumbnail, e);
         }
 
         public void notifyDownloadCompleteSimple(DownloadEventArgs e)
         {
-            DownloadCompleteSimple?.Invoke(this, e);
+            raise(DownloadCompleteSimple, e);
         }
 
         public void notifyDownloadTestPictureComplete(DownloadEventArgs e)
         {
-            DownloadTestPictureComplete?.Invoke(this, e);
+            raise(DownloadTestPictureComplete, e);
         }
 
         public void notifyDownloadStartObjectList(DownloadEventArgs e)
         {
-            DownloadStartObjectList?.Invoke(this, e);
+            raise(DownloadStartObjectList, e);
         }
 
         public void notifyDownloadCompleteObjectList(DownloadEventArgs e)
         {
-            DownloadCompleteObjectList?.Invoke(this, e);
+            raise(DownloadCompleteObjectList, e);
         }
 
         public void notifyDownloadFinishObjectList(EventArgs e)
         {
-            DownloadFinishObjectList?.Invoke(this, e);
+            raise(DownloadFinishObjectList, e);
         }
 
         public void notifyProgress(ProgressEventArgs e)
         {
-            Progress?.Invoke(this, e);
+            raise(Progress, e);
         }
 
         public void notifyProgressTS(ProgressEventArgs e)
         {
-            ProgressTS?.Invoke(this, e);
+            raise(ProgressTS, e);
         }
 
         public void notifyProgressObjectList(ProgressEventArgs e)
         {
-            ProgressObjectList?.Invoke(this, e);
+            raise(ProgressObjectList, e);
         }
 
         public void notifyCtgInfoChanged(CtgInfoEventArgs e)
         {
-            CtgInfoChanged?.Invoke(this, e);
+            raise(CtgInfoChanged, e);
         }
 
         public void notifyQuickPreview(ObjectEventArgs e)
         {
-            QuickPreview?.Invoke(this, e);
+            raise(QuickPreview, e);
         }
 
         public void notifyDirectoryItemChange(ObjectItemInfoListArgs e)
         {
-            DirectoryItemChange?.Invoke(this, e);
+            raise(DirectoryItemChange, e);
         }
 
         public void notifyVolumeInfoChanged(VolumeInfoChangedEventArgs e)
         {
-            VolumeInfoChanged?.Invoke(this, e);
+            raise(VolumeInfoChanged, e);
         }
 
         public void notifyEvfImageCreated(EvfImageEventArgs e)
         {
-            EvfImageCreated?.Invoke(this, e);
+            raise(EvfImageCreated, e);
         }
     }
 }
