@@ -90,6 +90,12 @@ typedef struct { int32_t x, y; } EdsPoint;
 typedef struct { int32_t width, height; } EdsSize;
 typedef struct { int32_t x, y, width, height; } EdsRect;
 typedef struct { int32_t year, month, day, hour, minute, second, milliseconds; } EdsTime;
+typedef struct {
+    EdsRect imageRect;
+    uint32_t pointNumber;
+    struct { uint32_t valid, selected, justFocus; EdsRect rect; uint32_t reserved; } point[128];
+    uint32_t executeMode;
+} EdsFocusInfo;
 
 /* A property: its value and, when it can be set, the values it may take. */
 typedef struct eds_prop {

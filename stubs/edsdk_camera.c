@@ -257,8 +257,8 @@ static void camera_init(void)
     for (int32_t i = 0x21; i <= 0x23; i++)
         set_block(0x01000203, i, kEdsDataType_ByteBlock, userset, sizeof userset);
     /* The quick AF focus info the live view windows read by number: no focus points. */
-    static const uint8_t no_focus[4 * 4 + 4 + 128 * 32 + 4];
-    set_block(0x104, 0, kEdsDataType_FocusInfo, no_focus, sizeof no_focus);
+    static const EdsFocusInfo no_focus;
+    set_block(0x104, 0, kEdsDataType_FocusInfo, &no_focus, sizeof no_focus);
     /* Settings the program reads and writes by number, that the camera only keeps. */
     static const uint32_t plain[] = { 0x40B, 0x40E, 0x01000021, 0x01000040, 0x01000041,
         0x0100020D, 0x01000210, 0x01000211, 0x01000415, 0x0100041C, 0x01000434, 0x01000505,
@@ -1088,12 +1088,7 @@ EdsError EdsDownloadEvfImage(EdsBaseRef inCameraRef, EdsBaseRef inEvfImageRef)
         return err;
     EdsPoint position = { rect.x, rect.y }, image = { 0, 0 }, coordinates = { SENSOR_W, SENSOR_H };
     uint32_t status = 1, movie = 0;
-    struct {
-        EdsRect imageRect;
-        uint32_t pointNumber;
-        struct { uint32_t valid, selected, justFocus; EdsRect rect; uint32_t reserved; } point[128];
-        uint32_t executeMode;
-    } focus = { { 0, 0, SENSOR_W, SENSOR_H }, 1,
+    EdsFocusInfo focus = { { 0, 0, SENSOR_W, SENSOR_H }, 1,
                 { { 1, 1, 0, { SENSOR_W / 2 - 60, SENSOR_H / 2 - 40, 120, 80 }, 0 } }, 0 };
     pthread_mutex_lock(&lock);
     eds_propset *set = &evf->props;
