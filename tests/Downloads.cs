@@ -213,6 +213,41 @@ public class Downloads : IDisposable
         Assert.Equal(9, Settings["FileNameNumber"]);
     }
 
+    // The camera's thread renames each download and saves the next number while the UI thread
+    // saves the window settings (EOSUtility.Properties.Settings): both write the one user.config,
+    // which must stay readable, or no later start can read its settings.
+    [Fact]
+    public void SavesFromTheCameraThreadAndTheUiThreadKeepTheSettingsReadable()
+    {
+        Settings["FileCustomizeIndex"] = 1;
+        Settings["FileNameNumber"] = 1;
+        System.Configuration.ApplicationSettingsBase window = (System.Configuration.ApplicationSettingsBase)typeof(CameraModel).Assembly
+            .GetType("EOSUtility.Properties.Settings").GetProperty("Default", BindingFlags.Static | BindingFlags.Public).GetValue(null);
+        Exception fault = null;
+        System.Threading.Thread camera = new System.Threading.Thread(() =>
+        {
+            try
+            {
+                for (int i = 0; i < 10; i++)
+                {
+                    string shot = Path.Combine(card, "SHOT" + i + ".JPG");
+                    File.WriteAllText(shot, "");
+                    new RenameCountroller().Execute(new ObjectItemInfo(shot), false);
+                }
+            }
+            catch (Exception e)
+            {
+                fault = e;
+            }
+        });
+        camera.Start();
+        for (int i = 0; camera.IsAlive; i++)
+            window["FirmupFileInitialDirectory"] = "folder" + i;
+        Assert.Null(fault);
+        Settings.Reload();
+        Assert.Equal(11, Settings["FileNameNumber"]);
+    }
+
     // A custom folder rule is edited as text with its keywords named, and comes back unchanged;
     // the presets come first in the list the preferences offer.
     [Fact]

@@ -11,6 +11,16 @@ namespace EOSUtility {
             get { return defaultInstance; }
         }
 
+        // Both settings classes write the one user.config, from the UI thread and from the camera's;
+        // two saves at once under Mono leave the file empty, and no later start can read it.
+        internal static readonly object SaveLock = new object();
+
+        public override void Save() {
+            lock (SaveLock) {
+                base.Save();
+            }
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool AutoLaunch {

@@ -21,6 +21,12 @@ namespace EOSUtility.Properties {
             Save();
         }
 
+        public override void Save() {
+            lock (AppSettings.SaveLock) {
+                base.Save();
+            }
+        }
+
         public static Settings Default {
             get {
                 return defaultInstance;
