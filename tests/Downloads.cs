@@ -214,16 +214,24 @@ public class Downloads : IDisposable
     }
 
     // The camera's thread renames each download and saves the next number while the UI thread
-    // saves the window settings (EOSUtility.Properties.Settings): both write the one user.config,
-    // which must stay readable, or no later start can read its settings.
+    // saves the window settings (EOSUtility.Properties.Settings), after a window with a save folder
+    // label has closed: both classes write the one user.config, which must stay readable, and the
+    // closed label's handler of the save must not stop it.
     [Fact]
-    public void SavesFromTheCameraThreadAndTheUiThreadKeepTheSettingsReadable()
+    public void RenamingOnTheCameraThreadSavesTheNumberAfterAWindowClosedAndWhileTheUiSaves()
     {
+        using (Form closed = new Form())
+        {
+            closed.Controls.Add((Control)Activator.CreateInstance(typeof(CameraModel).Assembly.GetType("EOSUtility.SaveFolderLabel")));
+            closed.Show();
+            closed.Close();
+        }
         Settings["FileCustomizeIndex"] = 1;
         Settings["FileNameNumber"] = 1;
         System.Configuration.ApplicationSettingsBase window = (System.Configuration.ApplicationSettingsBase)typeof(CameraModel).Assembly
             .GetType("EOSUtility.Properties.Settings").GetProperty("Default", BindingFlags.Static | BindingFlags.Public).GetValue(null);
         Exception fault = null;
+        bool renamed = false;
         System.Threading.Thread camera = new System.Threading.Thread(() =>
         {
             try
@@ -239,9 +247,10 @@ public class Downloads : IDisposable
             {
                 fault = e;
             }
+            renamed = true;
         });
         camera.Start();
-        for (int i = 0; camera.IsAlive; i++)
+        for (int i = 0; !System.Threading.Volatile.Read(ref renamed); i++)
             window["FirmupFileInitialDirectory"] = "folder" + i;
         Assert.Null(fault);
         Settings.Reload();

@@ -46,7 +46,9 @@ public class LiveViewTests
     static void Close(App app, FitView view)
     {
         view.Close();
-        Until(() => (app.CameraController.CameraModel.EvfOutputDevice & EDSDK.EvfOutputDevice_PC) == 0);
+        // The live view button starts nothing until the ended live view's adopter is let go.
+        Until(() => (app.CameraController.CameraModel.EvfOutputDevice & EDSDK.EvfOutputDevice_PC) == 0
+                    && Downloads.Field<object>(app.CaptureView, "lvAdopter") == null);
     }
 
     // Picks the radio button of the live view/movie function dialog, then OK, once; a disabled

@@ -21,6 +21,14 @@ namespace EOSUtility {
             }
         }
 
+        // The screens hear of each save as they hear the camera's events (CameraModel.raise): a
+        // closed window's handler does not stop a save from the camera's thread under Mono.
+        public new event global::System.Configuration.SettingsSavingEventHandler SettingsSaving;
+
+        protected override void OnSettingsSaving(object sender, global::System.ComponentModel.CancelEventArgs e) {
+            CameraModel.raise(SettingsSaving, sender, e);
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool AutoLaunch {

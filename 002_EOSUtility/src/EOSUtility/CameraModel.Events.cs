@@ -54,6 +54,11 @@ namespace EOSUtility
         // runs on this thread; what its handler throws stops no other listener.
         private void raise(Delegate handlers, object e)
         {
+            raise(handlers, this, e);
+        }
+
+        internal static void raise(Delegate handlers, object sender, object e)
+        {
             if (handlers == null)
             {
                 return;
@@ -62,7 +67,7 @@ namespace EOSUtility
             {
                 try
                 {
-                    handler.DynamicInvoke(this, e);
+                    handler.DynamicInvoke(sender, e);
                 }
                 catch (TargetInvocationException x)
                 {
