@@ -87,6 +87,7 @@ public class CameraModelsTests
         try
         {
             App app = CaptureOn("0x80000234");
+            StartTests.ShowTab(app, "tabPageSetting");
             Choose(Find(app.CaptureView, "settingMenu"), SettingMenu.MenuList.FormatCard);
             Button format = Find(app.CaptureView, "cardFormat").Controls.OfType<Button>().First();
             Func<int> images = () => Directory.GetFiles(card, "*.JPG", SearchOption.AllDirectories).Length;
@@ -132,8 +133,10 @@ public class CameraModelsTests
     // returns the messages shown.
     static string[] UpdateFirmware(App app, string file)
     {
+        StartTests.ShowTab(app, "tabPageSetting");
         Choose(Find(app.CaptureView, "settingMenu"), SettingMenu.MenuList.FirmwareVersion);
         Control update = Find(app.CaptureView, "firmwareUpdate");
+        Until(() => update.IsHandleCreated);
         OpenFileDialog dialog = (OpenFileDialog)update.GetType().GetField("openFileDialog", Flags).GetValue(update);
         var messages = new System.Collections.Generic.List<string>();
         bool done = false;

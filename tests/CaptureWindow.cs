@@ -76,7 +76,12 @@ public class CaptureWindowTests : IDisposable
         Control shutter = Find("takePictureButton");
         Until(() => shutter.Enabled && model.SaveTo == (uint)EDSDK.EdsSaveTo.Host);
         shutter.GetType().GetMethod("PerformClick").Invoke(shutter, null);
-        Until(() => Directory.GetFiles(saveFolder).Any(f => new FileInfo(f).Length > 2 && File.ReadAllBytes(f)[0] == 0xFF && File.ReadAllBytes(f)[1] == 0xD8));
+        // (The download's temporary file is renamed while it is looked at.)
+        Until(() => Directory.GetFiles(saveFolder).Any(f =>
+        {
+            try { byte[] b = File.ReadAllBytes(f); return b.Length > 2 && b[0] == 0xFF && b[1] == 0xD8; }
+            catch (IOException) { return false; }
+        }));
 
         // Live view opens its window with the camera's frames; closing it ends live view.
         ((Button)Find("btnLiveView")).PerformClick();

@@ -103,7 +103,7 @@ public class LiveViewTests
     // locked, and is answered.
     static void ExposureSimulation(App app, string radio)
     {
-        ((TabControl)Find(app.CaptureView, "cameraSettingTab")).SelectedTab = (TabPage)Find(app.CaptureView, "tabPageSetting");
+        StartTests.ShowTab(app, "tabPageSetting");
         Control menu = Find(app.CaptureView, "settingMenu");
         Until(() => menu.Visible && menu.Controls.Cast<Control>().Any(c => SettingMenu.MenuList.LiveViewMovie.Equals(c.Tag)));
         Downloads.Click(menu.Controls.Cast<Control>().Single(c => SettingMenu.MenuList.LiveViewMovie.Equals(c.Tag)));

@@ -78,6 +78,7 @@ public class SettingsFromStartTests
     public void MyMenuEditorRegistersTwoItemsOnTheCameraWhichComeBackOnReopening()
     {
         App app = RemoteShooting();
+        StartTests.ShowTab(app, "tabPageMyMenu");
         MenuItemBase editorItem = Descendants(app.CaptureView).OfType<MyMenu>().Single().Controls.OfType<MenuItemBase>().First();
         string[] added = null;
         OnForm<MyMenuEditor>(d =>
@@ -125,6 +126,7 @@ public class SettingsFromStartTests
     {
         App app = RemoteShooting();
         CameraModel model = app.CameraController.CameraModel;
+        StartTests.ShowTab(app, "tabPageStroboSetting");
         StroboSettingMenu menu = Descendants(app.CaptureView).OfType<StroboSettingMenu>().Single();
         Downloads.Click(menu.Controls.OfType<MenuItemBase>().Single(m => Equals(m.Tag, StroboSettingMenu.MenuList.StroboSetting)));
         StroboSetting window = menu.StroboSettingView;
@@ -154,6 +156,7 @@ public class SettingsFromStartTests
         App app = RemoteShooting();
         CameraModel model = app.CameraController.CameraModel;
         Func<int> onCamera = () => BitConverter.ToInt32((byte[])model.getProperty(0x0100021D, 0), 4);
+        StartTests.ShowTab(app, "tabPageMyMenu");
         MenuItemBase lensItem = Descendants(app.CaptureView).OfType<MyMenu>().Single().Controls.OfType<MenuItemBase>().ElementAt(1);
         string counter = null, message = null;
         // The lens on the camera (size 4) is ticked on opening; the user ticks a second one (3).
@@ -205,6 +208,7 @@ public class SettingsFromStartTests
         try
         {
             App app = RemoteShooting();
+            StartTests.ShowTab(app, "tabPageSetting");
             SettingMenu menu = Descendants(app.CaptureView).OfType<SettingMenu>().Single();
             Func<MenuItemBase> item = () => Descendants(menu).OfType<MenuItemBase>().SingleOrDefault(m => Equals(m.Tag, SettingMenu.MenuList.TransferCaption));
             Until(() => item() != null && item().Enabled);

@@ -128,6 +128,15 @@ public class StartTests
         return window.Controls.Find(name, true).Single();
     }
 
+    // The user opens the remote shooting window's tab before using what is on it; the camera's
+    // answers then come back to its shown controls on the window's thread.
+    internal static void ShowTab(App app, string page)
+    {
+        TabPage tab = (TabPage)Find(app.CaptureView, page);
+        ((TabControl)tab.Parent).SelectedTab = tab;
+        Downloads.Until("the tab shown", () => tab.Controls.Cast<Control>().All(c => c.IsHandleCreated));
+    }
+
     // Clicks the button while a timer hands each modal window that opens to answer.
     internal static void ClickAnswering(Control button, Action<Form> answer)
     {
@@ -424,6 +433,7 @@ public class StartTests
             string music = Path.Combine(card, "MUSIC");
             App app = StartedWithoutLiveView();
             ((Button)Find(app.MainMenu, "btnCapture")).PerformClick();
+            ShowTab(app, "tabPageSetting");
             Control item = (Control)typeof(SettingMenu).GetMethod("getMenuItem", Flags).Invoke(Find(app.CaptureView, "settingMenu"), new object[] { SettingMenu.MenuList.BGM });
             int step = 0;
             string shown = null;
