@@ -141,6 +141,9 @@ public class StartTests
     internal static void ClickAnswering(Control button, Action<Form> answer)
     {
         using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+        // A dialog closed from a posted call before its modal loop waits leaves Mono's loop asleep
+        // until the next event, which a user's mouse gives: a post each second stands in for it.
+        using (new System.Threading.Timer(_ => { try { button.BeginInvoke((Action)(() => { })); } catch (Exception) { } }, null, 1000, 1000))
         {
             timer.Tick += delegate
             {
@@ -442,6 +445,9 @@ public class StartTests
             ClickAnswering(item, f =>
             {
                 BGMSettingDlg dialog = f as BGMSettingDlg;
+                // The upload's progress closes by itself; the user answers the warnings.
+                if (f is UploadProgress)
+                    return;
                 if (dialog == null)
                     f.DialogResult = DialogResult.OK;
                 else if (step++ == 0)
