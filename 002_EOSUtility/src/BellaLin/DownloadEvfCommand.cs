@@ -49,6 +49,7 @@ namespace EOSUtility
             var evfImageRef = IntPtr.Zero;
             IntPtr stream = IntPtr.Zero;
             uint err = 0;
+            bool streamCreated = false;
 
             if (e != null)
             {
@@ -60,6 +61,7 @@ namespace EOSUtility
             if (stream == IntPtr.Zero)
             {
                 err = EDSDK.EdsCreateMemoryStream(0, out stream);
+                streamCreated = true;
             }
 
             // Seek to the beginning of the stream.
@@ -203,8 +205,8 @@ namespace EOSUtility
                 }
             }
 
-            // The image ref is released on every path once it was created; the stream is not
-            // released here.
+            // The image ref is released on every path once it was created; a stream made here is
+            // released only when the command fails.
             if (evfImageRef != IntPtr.Zero)
             {
                 EDSDK.EdsRelease(evfImageRef);
@@ -212,6 +214,10 @@ namespace EOSUtility
 
             if (err != EDSDK.EDS_ERR_OK)
             {
+                if (streamCreated && stream != IntPtr.Zero)
+                {
+                    EDSDK.EdsRelease(stream);
+                }
                 model.notifyError(new ErrorEventArgs(err));
             }
 
