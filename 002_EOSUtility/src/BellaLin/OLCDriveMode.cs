@@ -124,10 +124,10 @@ namespace EOSUtility
 
         private void updateDriveModeImage()
         {
-            // Draws straight into the control's own bitmap without clearing it first, so an
-            // unmatched drive mode in the default case leaves the previous icon in place beneath
-            // the arrow.
+            // Draws straight into the control's own bitmap after clearing it, so an unmatched
+            // drive mode in the default case shows only the arrow.
             Graphics g = Graphics.FromImage(Image);
+            g.Clear(Color.Transparent);
             Point imageLocate = new Point(0, 0);
 
             // An empty list of choices means the setting cannot be changed now, so the greyed-out
