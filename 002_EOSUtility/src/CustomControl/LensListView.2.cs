@@ -216,7 +216,7 @@ namespace CustomControl {
             // the last full row gives -1.
             int index = indexV < viewVCount ? hs.Value * viewVCount + indexV + e.X / ItemWidth * viewVCount : -1;
             this.SelectedIndex = index;
-            if ((this.SelectedIndex < 0) || (this.SelectedIndex > (Items.Count - 1))) {
+            if ((index < 0) || (index > (Items.Count - 1))) {
                 this.SelectedIndex = -1;
 
             } else {
@@ -423,9 +423,12 @@ namespace CustomControl {
             hs.SmallChange = hs.LargeChange = 1;
             // The bar appears once the items overflow a single column at full height. The buffer
             // is then cut shorter by the bar height so the bar is not painted over.
+            if (offScreen != null) {
+                offScreen.Dispose();
+            }
             if (this.items.Count > dcnt) {
                 hs.Visible = true;
-                // A new buffer is created on every resize without disposing the old one. A window
+                // A new buffer is created on every resize; the old one is disposed above. A window
                 // still too small for a buffer (as when its handle is made) gets one of 1 pixel.
                 offScreen = new Bitmap(Math.Max(1, this.ClientSize.Width - 2), Math.Max(1, this.ClientSize.Height - SCROLL_WIDTH - 1));
             } else {

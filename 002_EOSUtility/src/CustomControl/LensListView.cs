@@ -157,7 +157,7 @@ namespace CustomControl {
 			
 			SelectedIndex = index;
 
-			if (SelectedIndex < 0 || SelectedIndex >= Items.Count) {
+			if (index < 0 || index >= Items.Count) {
 				SelectedIndex = -1;
 			} else {
 				if (ea != null) {
@@ -350,6 +350,9 @@ namespace CustomControl {
 			hs.SmallChange = hs.LargeChange = 1;
 
 			// Listのサイズをスクロールバーのサイズにあわせて変更
+			if (offScreen != null) {
+				offScreen.Dispose();
+			}
 			if (items.Count > viewCount) {
 				hs.Visible = true;
 
