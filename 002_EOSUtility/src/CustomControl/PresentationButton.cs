@@ -86,6 +86,15 @@ namespace CustomControl {
 			}
 		}
 
+		protected override void OnEnabledChanged(EventArgs e) {
+			base.OnEnabledChanged(e);
+			if (base.Enabled == false) {
+				this.Status = ButtonStatus.Disable;
+			} else if (this.Status == ButtonStatus.Disable) {
+				this.Status = ButtonStatus.Normal;
+			}
+		}
+
 		protected override Color textColor {
 			get {
 				Color c = ForeColor;
