@@ -203,6 +203,7 @@ namespace CustomControl
 			// The buffer must match the client size before the first paint, because OnPaint draws
 			// into it without a null check.
 			offScreen = new Bitmap(ClientSize.Width, ClientSize.Height);
+			frameChenged = true;
 		}
 
 		private Bitmap offScreen;
@@ -423,7 +424,7 @@ namespace CustomControl
 				if (bitmap != null)
 				{
 					if (TransparentColor != Color.Empty)
-						bitmap.MakeTransparent(Color.FromArgb(0xff, 0x00, 0xff));
+						bitmap.MakeTransparent(TransparentColor);
 					System.Drawing.Imaging.ColorMatrix cm = new System.Drawing.Imaging.ColorMatrix();
 					cm.Matrix00 = 1.0f;
 					cm.Matrix11 = 1.0f;
@@ -533,8 +534,11 @@ namespace CustomControl
 
 			// Children are flagged before they step, so a parent's change also forces each child
 			// to redraw, even if the child's own opacity stays the same.
-			foreach (PresentationControl control in Controls)
+			foreach (Control child in Controls)
 			{
+				PresentationControl control = child as PresentationControl;
+				if (control == null)
+					continue;
 				if (frameChenged)
 				{
 					control.frameChenged = true;
