@@ -118,7 +118,7 @@ namespace CustomControl {
 		[Description("画像")]
 		public Image Image {
 			get { return image; }
-			set { image = value; }
+			set { image = value; frameChenged = true; Invalidate(); }
 		}
 
 		/// <summary>
@@ -294,6 +294,8 @@ namespace CustomControl {
 			// OnPaint draws through this bitmap, which exists only after the first resize and is
 			// rebuilt at the client size on every resize.
 			offScreen = new Bitmap(ClientSize.Width, ClientSize.Height);
+			frameChenged = true;
+			base.OnResize(e);
 		}
 
 		/// <summary>
@@ -460,7 +462,7 @@ namespace CustomControl {
 				// Transparency is applied only when TransparentColor is set. MakeTransparent
 				// changes the bitmap itself, so the change stays for later paints.
 				if (TransparentColor != Color.Empty) {
-					image.MakeTransparent(Color.FromArgb(255, 0, 255));
+					image.MakeTransparent(TransparentColor);
 				}
 				// This is an identity matrix except Matrix33, which scales every pixel's alpha by
 				// imageAlpha.
@@ -551,9 +553,11 @@ namespace CustomControl {
 			if (imageAlpha != lastIA) {
 				frameChenged = true;
 			}
-			// Every child must be a PresentationControl, because the foreach casts each one. A
-			// changed parent frame also marks each child as changed.
-			foreach (PresentationControl ctrl1 in Controls) {
+			// Children that are not PresentationControl are skipped. A changed parent frame also
+			// marks each child as changed.
+			foreach (Control c in Controls) {
+				PresentationControl ctrl1 = c as PresentationControl;
+				if (ctrl1 == null) continue;
 				if (frameChenged) ctrl1.frameChenged = frameChenged;
 				ctrl1.ActionControl();
 			}
