@@ -456,6 +456,7 @@ namespace CustomControl
 		{
 			if ( disposing )
 			{
+				Application.Idle -= new EventHandler(Retrieve);
 				if (components != null) 
 				{
 					components.Dispose();
