@@ -18,6 +18,7 @@ namespace EDSDKLib
 		/// finalizer to run terminates it, so the library stays up while any AFCLIB is alive.
 		/// </summary>
 		private static int count;
+		private static readonly object countLock = new object();
 		private IntPtr parseRef = IntPtr.Zero;
 
 		/// <summary>
@@ -26,9 +27,12 @@ namespace EDSDKLib
 		public AFCLIB()
 		{
 			// Only the call that raises the count from 0 to 1 initializes the library.
-			if (count++ == 0)
+			lock (countLock)
 			{
-				EdsAFC.EdsAfcInitialize();
+				if (count++ == 0)
+				{
+					EdsAFC.EdsAfcInitialize();
+				}
 			}
 			this.parseRef = IntPtr.Zero;
 		}
@@ -40,9 +44,12 @@ namespace EDSDKLib
 		{
 			// Runs only from the finalizer, so termination waits on garbage collection, not on
 			// Dispose.
-			if (--count == 0)
+			lock (countLock)
 			{
-				EdsAFC.EdsAfcTerminate();
+				if (--count == 0)
+				{
+					EdsAFC.EdsAfcTerminate();
+				}
 			}
 		}
 

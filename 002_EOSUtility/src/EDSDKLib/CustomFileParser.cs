@@ -11,14 +11,18 @@ namespace EDSDKLib
 	public class CustomFileParser : IDisposable
 	{
 		static private int count = 0;
+		static private readonly object countLock = new object();
 
 		private IntPtr parseRef = System.IntPtr.Zero;
 
 		public CustomFileParser()
 		{
-			if ((count++) == 0)
+			lock (countLock)
 			{
-				EdsCFParse.EdsCfpInitialize();
+				if ((count++) == 0)
+				{
+					EdsCFParse.EdsCfpInitialize();
+				}
 			}
 			parseRef = IntPtr.Zero;
 		}
@@ -29,9 +33,12 @@ namespace EDSDKLib
 		/// </summary>
 		~CustomFileParser()
 		{
-			if ((--count) == 0)
+			lock (countLock)
 			{
-				EdsCFParse.EdsCfpTerminate();
+				if ((--count) == 0)
+				{
+					EdsCFParse.EdsCfpTerminate();
+				}
 			}
 		}
 
