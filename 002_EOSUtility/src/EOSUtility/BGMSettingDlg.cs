@@ -284,7 +284,7 @@ namespace EOSUtility
                     int index = item + 1;
                     ListViewItem itemx = this.listMusicView.Items[item];
                     this.listMusicView.Items.Remove(itemx);
-                    this.listMusicView.Items.Insert(index, itemx);
+                    this.listMusicView.Items.Insert(index, itemx).Selected = true;
                 }
             }
             this.updateButton();
