@@ -623,8 +623,9 @@ namespace EOSUtility
 
         /// <summary>
         /// Runs on the UI thread because it may call Close. While Record stays at 4, it re-queues
-        /// itself through a 300 ms "delay", so Record is checked about every 300 ms. Once Record
-        /// leaves 4, it closes the form, which goes through CaptureView_FormClosing again.
+        /// itself through a 300 ms "delay", so Record is checked about every 300 ms; after a busy
+        /// answer (129) to the stop request it sends the stop again instead. Once Record leaves 4,
+        /// it closes the form, which goes through CaptureView_FormClosing again.
         /// </summary>
         private void CaptureClosingRecordStopSec(System.IAsyncResult result)
         {
@@ -642,6 +643,7 @@ namespace EOSUtility
                 {
                     this.cameraController.actionPerformed("setproperty", new PropertyChangedEventArgs(0x01000510, 0, 4, 0),
                                                           new AsyncCallback(CaptureClosingRecordStopSec));
+                    return;
                 }
 
                 // 撮影停止が完了するまで、待機→撮影停止処理
@@ -2868,8 +2870,9 @@ namespace EOSUtility
 
         /// <summary>
         /// Result 129 with UILockCount at 0 waits 300 ms on the UI thread and requests the lock
-        /// again. With a nonzero count, it returns without retrying. Any other nonzero result ends
-        /// the attempt and clears IsShowDownloadMovieConfirmDlg.
+        /// again. With a nonzero count, it gives up: IsShowDownloadMovieConfirmDlg is cleared and
+        /// DirectoryItemChange subscribed again. Any other nonzero result ends the attempt and
+        /// clears IsShowDownloadMovieConfirmDlg.
         /// </summary>
         private void doDownload(IAsyncResult ar)
         {
@@ -2886,6 +2889,11 @@ namespace EOSUtility
                 {
                     System.Threading.Thread.Sleep(300);
                     this.cameraController.actionPerformed("UILock", new UILockedEventArgs(), new System.AsyncCallback(this.doDownload));
+                }
+                else
+                {
+                    this.IsShowDownloadMovieConfirmDlg = false;
+                    this.setDirectoryItemChangeEvent();
                 }
                 return;
             }
