@@ -182,10 +182,13 @@ namespace EOSUtility
             }
 
             // 保存先ディレクトリ作成
-            string path2 = Path.GetDirectoryName(savePath);
-            if (path2.Length != 0 && !File.Exists(path2))
+            if (err == 0)
             {
-                Directory.CreateDirectory(path2);
+                string path2 = Path.GetDirectoryName(savePath);
+                if (!string.IsNullOrEmpty(path2) && !File.Exists(path2))
+                {
+                    Directory.CreateDirectory(path2);
+                }
             }
 
             // 撮影回数延長用
@@ -199,34 +202,37 @@ namespace EOSUtility
 
 
             // DL実行
-            DownloadSequence dSeq = new DownloadSequence(model, new ObjectEventArgs(refStream, item.DirectoryInfo.szFileName));
-            dSeq.SavePath = savePath;
-            dSeq.IsPreview = !sameGroup;
-            dSeq.IsPartialEx = bPartialEx;
-            dSeq.ProgressCallback = ProgressFunc;
-            // downloadPartial is repeated until it returns true. Only a movie can be aborted in
-            // the middle of the transfer.
-            while (!dSeq.downloadPartial())
+            if (err == 0)
             {
+                DownloadSequence dSeq = new DownloadSequence(model, new ObjectEventArgs(refStream, item.DirectoryInfo.szFileName));
+                dSeq.SavePath = savePath;
+                dSeq.IsPreview = !sameGroup;
+                dSeq.IsPartialEx = bPartialEx;
+                dSeq.ProgressCallback = ProgressFunc;
+                // downloadPartial is repeated until it returns true. Only a movie can be aborted in
+                // the middle of the transfer.
+                while (!dSeq.downloadPartial())
+                {
+                    if (isMovie && cancel)
+                    {
+                        // 動画もキャンセル渡しで既にキャンセルされている？
+                        EDSDK.EdsDownloadCancel(refStream);
+                        dSeq.CancelDL();
+                        err = EDSDK.EDS_ERR_OPERATION_CANCELLED;
+                        break;
+                    }
+                }
+                // Checked again after the loop, so a cancel that arrives during the last chunk still
+                // discards the movie.
                 if (isMovie && cancel)
                 {
-                    // 動画もキャンセル渡しで既にキャンセルされている？
-                    EDSDK.EdsDownloadCancel(refStream);
                     dSeq.CancelDL();
                     err = EDSDK.EDS_ERR_OPERATION_CANCELLED;
-                    break;
                 }
+                // Read back because the download sequence may change the path. Later attribute and
+                // delete steps must use the changed path.
+                savePath = dSeq.SavePath;
             }
-            // Checked again after the loop, so a cancel that arrives during the last chunk still
-            // discards the movie.
-            if (isMovie && cancel)
-            {
-                dSeq.CancelDL();
-                err = EDSDK.EDS_ERR_OPERATION_CANCELLED;
-            }
-            // Read back because the download sequence may change the path. Later attribute and
-            // delete steps must use the changed path.
-            savePath = dSeq.SavePath;
 
 
             if (err == 0 && bNeedDownloadThumb)
