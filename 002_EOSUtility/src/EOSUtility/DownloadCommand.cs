@@ -324,6 +324,13 @@ namespace EOSUtility
 				}
 				if( tgtStream !=  IntPtr.Zero )
 				{
+					// The save thread is let finish before the stream it reads is released.
+					saveThread.DownLoadSize = tgtDirItemInfo.Size;
+					while( saveThread.Active )
+					{
+						System.Threading.Thread.Sleep( 5 );
+					}
+					savePath = saveThread.SavePath;
 					EDSDK.EdsRelease(tgtStream);
 					tgtStream = IntPtr.Zero;
 				}

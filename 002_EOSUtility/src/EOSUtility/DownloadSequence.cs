@@ -187,7 +187,10 @@ namespace EOSUtility
                 this.TickCount = 0;
                 this.tgtDirItemInfo = new EDSDK.EdsDirectoryItemInfo();
                 err = EDSDK.EdsGetDirectoryItemInfo(address, out this.tgtDirItemInfo);
-                err = this.downloadStart();
+                if (err == EDSDK.EDS_ERR_OK)
+                {
+                    err = this.downloadStart();
+                }
                 if (err == EDSDK.EDS_ERR_OK)
                 {
                     err = EDSDK.EdsCreateMemoryStream(this.tgtDirItemInfo.Size, out this.tgtStream);
@@ -226,9 +229,9 @@ namespace EOSUtility
                 // write.
                 this.saveThread.DownLoadSize = this.completeSize;
             }
-            // If an earlier step failed, completeSize stays short of Size and this block is
-            // skipped, so downloadEnd never runs on the error path.
-            if (this.completeSize == this.tgtDirItemInfo.Size)
+            // If an earlier step failed, this block is skipped, so downloadEnd never runs on the
+            // error path.
+            if ((err == EDSDK.EDS_ERR_OK) && (this.completeSize == this.tgtDirItemInfo.Size))
             {
                 // Sends an empty preview first, then blocks this thread in 100 ms steps until
                 // QuickPreview.AutoShow turns false. The real stream is sent to the preview only
@@ -270,6 +273,7 @@ namespace EOSUtility
             {
                 if (this.tgtStream != IntPtr.Zero)
                 {
+                    this.stopSaveThread();
                     EDSDK.EdsRelease(this.tgtStream);
                     this.tgtStream = IntPtr.Zero;
                 }
@@ -312,7 +316,10 @@ namespace EOSUtility
                 this.TickCount = 0;
                 this.tgtDirItemInfo = new EDSDK.EdsDirectoryItemInfo();
                 err = EDSDK.EdsGetDirectoryItemInfo(address, out this.tgtDirItemInfo);
-                err = this.downloadStart();
+                if (err == EDSDK.EDS_ERR_OK)
+                {
+                    err = this.downloadStart();
+                }
                 if (err == EDSDK.EDS_ERR_OK)
                 {
                     string folder = this.model.SaveFolder;
@@ -400,7 +407,7 @@ namespace EOSUtility
             {
                 this.completeSize += writeSize;
             }
-            if (this.completeSize == this.tgtDirItemInfo.Size)
+            if ((err == EDSDK.EDS_ERR_OK) && (this.completeSize == this.tgtDirItemInfo.Size))
             {
                 r = true;
                 if (this.tgtStream != IntPtr.Zero)
@@ -457,7 +464,10 @@ namespace EOSUtility
             this.TickCount = 0;
             this.tgtDirItemInfo = new EDSDK.EdsDirectoryItemInfo();
             err = EDSDK.EdsGetDirectoryItemInfo(address, out this.tgtDirItemInfo);
-            err = this.downloadStart();
+            if (err == EDSDK.EDS_ERR_OK)
+            {
+                err = this.downloadStart();
+            }
             if (err == EDSDK.EDS_ERR_OK)
             {
                 err = EDSDK.EdsCreateMemoryStream(this.tgtDirItemInfo.Size, out this.tgtStream);
@@ -517,6 +527,7 @@ namespace EOSUtility
             {
                 if (this.tgtStream != IntPtr.Zero)
                 {
+                    this.stopSaveThread();
                     EDSDK.EdsRelease(this.tgtStream);
                     this.tgtStream = IntPtr.Zero;
                 }
@@ -559,7 +570,10 @@ namespace EOSUtility
                 this.TickCount = 0;
                 this.tgtDirItemInfo = new EDSDK.EdsDirectoryItemInfo();
                 err = EDSDK.EdsGetDirectoryItemInfo(address, out this.tgtDirItemInfo);
-                err = this.downloadStart();
+                if (err == EDSDK.EDS_ERR_OK)
+                {
+                    err = this.downloadStart();
+                }
                 if (err == EDSDK.EDS_ERR_OK)
                 {
                     string folder = this.model.SaveFolder;
@@ -631,7 +645,7 @@ namespace EOSUtility
             {
                 this.completeSize += writeSize;
             }
-            if (this.completeSize == this.tgtDirItemInfo.Size)
+            if ((err == EDSDK.EDS_ERR_OK) && (this.completeSize == this.tgtDirItemInfo.Size))
             {
                 r = true;
                 if (this.tgtStream != IntPtr.Zero)
@@ -710,6 +724,24 @@ namespace EOSUtility
                 return null;
             }
             return dest.ToString();
+        }
+
+        /// <summary>
+        /// Lets a running save thread finish and waits for it, so the shared stream can be released.
+        /// </summary>
+        private void stopSaveThread()
+        {
+            if (this.saveThread == null)
+            {
+                return;
+            }
+            this.saveThread.DownLoadSize = this.tgtDirItemInfo.Size;
+            while (this.saveThread.Active)
+            {
+                Thread.Sleep(5);
+            }
+            this.savePath = this.saveThread.SavePath;
+            this.saveThread = null;
         }
     }
 }
