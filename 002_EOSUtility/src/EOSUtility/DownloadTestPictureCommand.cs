@@ -64,7 +64,7 @@ namespace EOSUtility
                 err = EDSDK.EDS_ERR_FILE_OPEN_ERROR;
             }
             // The sequence runs even when err is already set. Its own errors are stored in
-            // seq.LastError and are not merged into err.
+            // seq.LastError and are merged into err when err is not already set.
             DownloadSequence seq = new DownloadSequence(this.model, new ObjectEventArgs(address, tgtDirItemInfo.szFileName));
             seq.IsPreview = false;
             seq.SavePath = savePath;
@@ -72,6 +72,10 @@ namespace EOSUtility
             // downloadPartial returns true on completion or error, so this loop always ends.
             while (!seq.downloadPartial())
             {
+            }
+            if (err == EDSDK.EDS_ERR_OK)
+            {
+                err = seq.LastError;
             }
             if (err == EDSDK.EDS_ERR_OK)
             {
