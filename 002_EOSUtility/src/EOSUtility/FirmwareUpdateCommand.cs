@@ -31,11 +31,18 @@ namespace EOSUtility
             uint modelID = 0;
             uint err = 0;
 
-            // The result of checkHeader is not checked; a missing or short file throws here,
-            // outside the try below.
+            // The result of checkHeader is not checked; a missing or short file is reported
+            // as a file error.
             if (err == 0)
             {
-                checkHeader();
+                try
+                {
+                    checkHeader();
+                }
+                catch
+                {
+                    err = EDSDK.EDS_ERR_FILE_IO_ERROR;
+                }
             }
             if (err == EDSDK.EDS_ERR_OK)
             {
