@@ -643,6 +643,7 @@ namespace EOSUtility
 				this.cameraController.CameraModel.PropertyChanged -= cameraPropertyChangedEventHandler;
 				this.cameraController.CameraModel.SpecialPropertyChanged -= cameraSpecialPropertyChangedEventHandler;
 				this.cameraController.CameraModel.AfOnResult -= afOnResult;
+				this.cameraController.CameraModel.Warning -= updateWarning;
 			}
 			// The last frame is disposed and cleared so nothing paints it afterwards.
 			if (pictureBox.Image != null)
