@@ -109,6 +109,7 @@ namespace EOSUtility
                 }
                 else
                 {
+                    desc = e.PropertyDesc;
                     Enabled = e.PropertyDesc.NumElements != 0 && cameraController.CameraModel.EvfWhiteBalance == (int)EDSDK.WhiteBalance.Temperature;
                 }
             }
