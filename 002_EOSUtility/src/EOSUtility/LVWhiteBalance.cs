@@ -295,7 +295,7 @@ namespace EOSUtility {
 			for(int i=0; i<desc.NumElements; i++){
 				int wb0 = desc.PropDesc[i];
 
-				// A value with no case adds no item.
+				// A value with no case adds an item showing the raw value, so indices stay aligned.
 				switch(wb0){
 					case -1:
 						this.Items.Add(StringTable.STR_WB_CLICK);
@@ -357,6 +357,9 @@ namespace EOSUtility {
 						break;
 					case 21:
 						this.Items.Add(StringTable.STR_WB_PCSET5);
+						break;
+					default:
+						this.Items.Add(wb0.ToString());
 						break;
 				}
 			}
