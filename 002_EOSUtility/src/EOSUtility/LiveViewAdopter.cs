@@ -128,7 +128,7 @@ namespace EOSUtility {
 
         private void RetryEvfDownload_Tick(object sender, EventArgs e) {
             retryEvfDownLoadTimer.Stop();
-            cameraController.actionPerformed("DownloadEvfImage", new EvfImageEventArgs(GetStream), new AsyncCallback(downloadCallback));
+            download();
         }
 
         
