@@ -99,17 +99,53 @@ public class LiveViewTests
         }
     }
 
+    static void ExposureSimulation(App app, string radio)
+    {
+        LiveViewMovieDialog(app, Choosing(radio));
+    }
+
     // The setting menu's live view/movie function: the dialog opens once the camera's UI is
     // locked, and is answered.
-    static void ExposureSimulation(App app, string radio)
+    static void LiveViewMovieDialog(App app, Action<Form> answer)
     {
         StartTests.ShowTab(app, "tabPageSetting");
         Control menu = Find(app.CaptureView, "settingMenu");
         Until(() => menu.Visible && menu.Controls.Cast<Control>().Any(c => SettingMenu.MenuList.LiveViewMovie.Equals(c.Tag)));
-        Downloads.Click(menu.Controls.Cast<Control>().Single(c => SettingMenu.MenuList.LiveViewMovie.Equals(c.Tag)));
         bool answered = false;
-        Downloads.Until("the dialog answered", () => answered && !Application.OpenForms.OfType<LiveViewMovieFuncSettingEx>().Any(),
-                        f => { answered |= f is LiveViewMovieFuncSettingEx; Choosing(radio)(f); });
+        Action<Form> answering = f => { answered |= f is LiveViewMovieFuncSettingEx; answer(f); };
+        // With the movie switch on, the dialog opens at once, without waiting for the camera.
+        StartTests.ClickAnswering(menu.Controls.Cast<Control>().Single(c => SettingMenu.MenuList.LiveViewMovie.Equals(c.Tag)), answering);
+        Downloads.Until("the dialog answered", () => answered && !Application.OpenForms.OfType<LiveViewMovieFuncSettingEx>().Any(), answering);
+    }
+
+    // With the movie switch on, the dialog lists the camera's movie size, which the camera
+    // describes no others of; picking it and OK keep the program's windows open.
+    [Fact]
+    public void InMovieModeTheMovieSizeShownIsPicked()
+    {
+        StartTests.OnFreshCard((card, saveFolder) =>
+        {
+            App app = RemoteShooting();
+            CameraModel model = app.CameraController.CameraModel;
+            Control movie = Find(app.CaptureView, "btnPCMovie");
+            Until(() => movie.Enabled);
+            Downloads.Click(movie);
+            Until(() => model.MovieSwStatus == EDSDK.MovieSw_ON && Application.OpenForms.OfType<FitView>().Any(f => f.Visible));
+            LiveViewMovieDialog(app, dialog =>
+            {
+                if (dialog is LiveViewMovieFuncSettingEx && dialog.DialogResult == DialogResult.None)
+                {
+                    ComboBox size = (ComboBox)Find(dialog, "comboMovieSize");
+                    size.SelectedIndex = 0;
+                    typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", StartTests.Flags).Invoke(size, new object[] { EventArgs.Empty });
+                    Downloads.Click(Find(dialog, "buttonOK"));
+                }
+            });
+            Assert.True(app.CaptureView.Visible);
+            Application.OpenForms.OfType<FitView>().Single().Close();
+            Until(() => model.MovieSwStatus != EDSDK.MovieSw_ON);
+            app.MainMenu.Close();
+        });
     }
 
     [Fact]

@@ -138,6 +138,11 @@ namespace EOSUtility
 			{
 				components.Dispose();
 			}
+			if (disposing && (cameraController != null))
+			{
+				cameraController.CameraModel.PropertyChanged -= updateValue;
+				cameraController.CameraModel.PropertyDescChanged -= updateList;
+			}
 			base.Dispose(disposing);
 		}
 
@@ -661,7 +666,18 @@ namespace EOSUtility
 			uint idxCur = (uint)cmb.SelectedIndex;
 
 			// Only the pending value changes here. It goes to the camera when OK is pressed.
-			MovieParamValue = (uint)MovieParamList.AvailableList[(int)idxCur];
+			string label = (string)cmb.Items[(int)idxCur];
+			if (getMoveSizeString(MovieParamValue) != label)
+			{
+				foreach (UInt32 param in MovieParamList.AvailableList)
+				{
+					if (getMoveSizeString(param) == label)
+					{
+						MovieParamValue = param;
+						break;
+					}
+				}
+			}
 		}
 
 		private void comboAEModeMovie_SelectionChangeCommitted(Object sender, EventArgs e)
@@ -669,7 +685,18 @@ namespace EOSUtility
 			ComboBox cmb = (ComboBox)sender;
 			uint idxCur = (uint)cmb.SelectedIndex;
 
-			aeModeMovieValue = (uint)aeModeMovieList.AvailableList[(int)idxCur];
+			string label = (string)cmb.Items[(int)idxCur];
+			if (getAEModeMovieString(aeModeMovieValue) != label)
+			{
+				foreach (UInt32 param in aeModeMovieList.AvailableList)
+				{
+					if (getAEModeMovieString(param) == label)
+					{
+						aeModeMovieValue = param;
+						break;
+					}
+				}
+			}
 		}
 
 		private void updateValue(Object sender, PropertyChangedEventArgs e)

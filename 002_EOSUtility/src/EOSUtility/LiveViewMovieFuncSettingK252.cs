@@ -234,6 +234,11 @@ namespace EOSUtility
 			{
 				components.Dispose();
 			}
+			if (disposing && (cameraController != null))
+			{
+				cameraController.CameraModel.PropertyChanged -= updateValue;
+				cameraController.CameraModel.PropertyDescChanged -= updateList;
+			}
 			base.Dispose(disposing);
 		}
 
