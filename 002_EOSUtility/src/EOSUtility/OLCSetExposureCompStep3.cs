@@ -821,11 +821,14 @@ namespace EOSUtility
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing)
         {
-            // Only the designer's components container is released here. The camera model's event
-            // subscriptions are not touched.
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (cameraController != null))
+            {
+                cameraController.CameraModel.PropertyChanged -= updateValue;
+                cameraController.CameraModel.PropertyDescChanged -= updateList;
             }
             base.Dispose(disposing);
         }

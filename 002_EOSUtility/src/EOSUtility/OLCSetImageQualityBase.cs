@@ -65,6 +65,10 @@ namespace EOSUtility
             {
                 components.Dispose();
             }
+            if (disposing && (cameraController != null))
+            {
+                cameraController.CameraModel.PropertyChanged -= updateValue;
+            }
             base.Dispose(disposing);
         }
 
@@ -162,10 +166,10 @@ namespace EOSUtility
                 // NumElements is zero, are hidden.
                 bool[] exists = new bool[buttons.Length];
                 for (int i = 0; i < exists.Length; i++) { exists[i] = false; }
-                for (int i = 0; i < buttons.Length; i++)
+                for (int i = 0; i < desc.NumElements; i++)
                 {
-                    // Only as many description entries as there are buttons are examined, so extra
-                    // values past buttons.Length are ignored.
+                    // Every description entry the camera reports is examined, even past
+                    // buttons.Length.
                     if (i < desc.NumElements)
                     {
                         uint value = (uint)desc.PropDesc[i];
