@@ -295,10 +295,17 @@ namespace EOSUtility
                 warningStatus[(int)Warning.ErrorNoDisp] = (val != 0) ? true : false;
                 updateText();
             }
-            // This branch does not marshal to the UI thread, unlike the others, and value 2 is the
+            // Like the others, this branch marshals to the UI thread, and value 2 is the
             // only one that sets StrobeBusy.
             if (e.PropertyID == 0x01000432u)
             {
+                if (InvokeRequired)
+                {
+                    PropertyChangedEventHandler d = new PropertyChangedEventHandler(updateValue);
+                    BeginInvoke(d, new object[] { sender, e });
+                    return;
+                }
+
                 uint val = (uint)e.Data;
                 if (val == 2u)
                 {
