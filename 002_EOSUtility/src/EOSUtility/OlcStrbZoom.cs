@@ -173,9 +173,12 @@ namespace EOSUtility
                             Point textPoint = new Point((this.Width - (int)textSize.Width) / 2, (this.Height - (int)textSize.Height) / 2);
                             e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
                             e.Graphics.DrawString(text, textFont, new SolidBrush(Color.FromArgb(98, 103, 96)), textPoint);
+                            textFont.Dispose();
                             break;
                         }
+                        textFont.Dispose();
                     }
+                    graphics.Dispose();
                 }
             }
         }
