@@ -109,6 +109,9 @@ public class Downloads : IDisposable
             Until("card read", () => SelectedImageDownload.theTree.InitFlag);
             Click(Field<Control>(window, "bitmapButtonSD"));
             Until("card listed", () => view.ItemCount == images.Length);
+            // Each thumbnail, once read, tells its picture's file name and details.
+            ToolTip tips = Field<ToolTip>(view, "toolTip1");
+            Until("thumbnail tips", () => images.All(name => view.Controls.OfType<CustomControl.ThumbnailItem>().Any(t => tips.GetToolTip(t.ToolTipArea).StartsWith("FileName : " + name + "\n"))));
 
             Field<CustomControl.BitmapButton>(window, "bitmapButtonInvertSel").PerformClick();
             CustomControl.BitmapButton download = Field<CustomControl.BitmapButton>(window, "bitmapButtonDL");

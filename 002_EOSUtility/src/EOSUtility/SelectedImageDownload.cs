@@ -1062,6 +1062,7 @@ namespace EOSUtility
                         {
                             toolTip += "OwnerName : "+text+"\n";
                         }
+                        th.ToolTip = toolTip;
                         //アイコン情報取得
                         if (sourceImage.GetProperty(PropID_AEBCompensation, 0, out work) == EDS_ERR_OK && (work != 0))
                         {
