@@ -436,6 +436,11 @@ namespace EOSUtility
         /// </summary>
         void tick(object state)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new TimerCallback(this.tick), new object[] { state });
+                return;
+            }
             MenuItemBase menu = this.getMenuItem(MenuList.DateTime);
             if (menu == null)
             {
