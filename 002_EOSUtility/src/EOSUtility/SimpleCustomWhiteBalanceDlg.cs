@@ -310,6 +310,7 @@ namespace EOSUtility
 						return;
 					}
 				}
+				this.comboPCSet.Items.Add(targetStr);
 			}
 			else
 			{
