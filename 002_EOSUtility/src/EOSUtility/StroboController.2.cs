@@ -400,6 +400,10 @@ namespace EOSUtility
                 {
                     EnterExternalStroboSetting(Phase.STROBO_SET);
                 }
+                else
+                {
+                    UIUnlock();
+                }
             }
             else
             {
@@ -844,6 +848,7 @@ namespace EOSUtility
                     EDSDK.EdsFileCreateDisposition.CreateAlways, EDSDK.EdsAccess.Write);
                 if(stroboLastError == EDSDK.EDS_ERR_OK)
                 {
+                    error = EDSDK.EDS_ERR_OK;
                     // Errors from the individual writes are ORed together, so any failure leaves
                     // the result non-zero, but the code values blend together.
                     if(stroboFiringDesc.NumElements > 0)
