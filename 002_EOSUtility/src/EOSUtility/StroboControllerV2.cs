@@ -443,6 +443,8 @@ namespace EOSUtility
 					targetFlash = EdsCFParse.EdsStroboTragetFlash.STROBO_TARGET_EXTERNAL;
 				}else if (targetFlash == EdsCFParse.EdsStroboTragetFlash.STROBO_TARGET_EXTERNAL){
 					targetFlash = EdsCFParse.EdsStroboTragetFlash.STROBO_TARGET_BUILTIN;
+				}else if (targetFlash == EdsCFParse.EdsStroboTragetFlash.STROBO_TARGET_BUILTIN){
+					targetFlash = EdsCFParse.EdsStroboTragetFlash.STROBO_TARGET_NONE;
 				}
 				if( targetFlash == initialTargetFlash ){
 					error = STROBO_ERR_NOT_CONNECTED;
