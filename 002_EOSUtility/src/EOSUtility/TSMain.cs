@@ -1575,6 +1575,7 @@ namespace EOSUtility {
 					cameraController.actionPerformed("setproperty", new PropertyChangedEventArgs(0x00000106, 0, 4, whiteBalance));
 				}
 				if (LvWbPanel.LinkCheck) {
+					fLVWhiteBalance = false;
 					return true;
 				}
 				if (cameraController.CameraModel.EvfOutputDevice != 0) {
