@@ -190,6 +190,7 @@ namespace EOSUtility
                     }
                 }
             }
+            DriveMode = 0u;
             // The drive mode is forced to 0 only when TypeOfRelease is positive.
             if (err == EDSDK.EDS_ERR_OK && model.TypeOfRelease > 0)
             {
