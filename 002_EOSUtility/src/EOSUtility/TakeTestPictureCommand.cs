@@ -253,7 +253,7 @@ namespace EOSUtility
                 bool difdrv = System.IO.Path.GetPathRoot(tmproot) != System.IO.Path.GetPathRoot(AppSettings.Default.SaveFolder);
                 if (difdrv)
                 {
-                    model.SaveFolder = System.IO.Path.GetPathRoot(AppSettings.Default.SaveFolder);
+                    model.SaveFolder = AppSettings.Default.SaveFolder;
                     if ((model is CameraModelK190) || (model is CameraModelK176))
                     {
                         // Only these two models wait five seconds before the capacity is updated.

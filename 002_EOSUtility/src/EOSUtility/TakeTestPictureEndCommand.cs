@@ -49,7 +49,7 @@ namespace EOSUtility
                 bool difdrv = Path.GetPathRoot(TakeTestPictureCommand.FolderPath) != Path.GetPathRoot(AppSettings.Default.SaveFolder);
                 if (difdrv)
                 {
-                    model.SaveFolder = Path.GetPathRoot(AppSettings.Default.SaveFolder);
+                    model.SaveFolder = AppSettings.Default.SaveFolder;
                     model.UpdateCapacity(0, true);
                 }
                 // Clearing this flag last lets new test shots and autofocus run again.
