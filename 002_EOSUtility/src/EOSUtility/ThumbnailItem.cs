@@ -178,7 +178,7 @@ namespace CustomControl
 			// A size of 160 gives a 200x200 tile, matching the designer layout.
 			this.pictureBox1.Size = new Size(size, size);
 			this.Size = new Size(size+40, size+40);
-			this.checkBox1.Location = new Point(this.Location.X+5, this.pictureBox1.Location.Y+this.pictureBox1.Size.Height+2);
+			this.checkBox1.Location = new Point(5, this.pictureBox1.Location.Y+this.pictureBox1.Size.Height+2);
 			this.label1.Location = new Point(this.checkBox1.Location.X+this.checkBox1.Size.Width+5, this.checkBox1.Location.Y);
 			this.label1.Size = new Size(this.pictureBox1.Size.Width, this.checkBox1.Size.Height);
 		}
