@@ -633,7 +633,10 @@ namespace EOSUtility
                 // row. Example: rowCount 3, focus 10 seeks to 9.
                 if (curIndex < 0 || curIndex >= enableItemCount)
                 {
+                    int firstItemIndexOld = firstItemIndex;
                     Seek(focusItemIndex / rowCount * rowCount);
+                    curIndex += firstItemIndexOld - firstItemIndex;
+                    nextIndex += firstItemIndexOld - firstItemIndex;
                 }
 
                 // 上に範囲外でない場合は１行分前へ
@@ -720,6 +723,8 @@ namespace EOSUtility
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+                Application.Idle -= new EventHandler(Retrieve);
             if (disposing && components != null)
             {
                 components.Dispose();
