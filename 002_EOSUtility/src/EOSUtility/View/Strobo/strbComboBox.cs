@@ -125,10 +125,10 @@ namespace EOSUtility.View.Strobo
             {
                 this.currentValue = value;
 
-                // An unknown value throws before currentValue is shown. A known value that is not
-                // in the list is stored without changing the selection.
-                String valueStr = propertyDictionary[value];
-                if (Items.Contains(valueStr))
+                // An unknown value, or a known value that is not in the list, is stored without
+                // changing the selection.
+                String valueStr;
+                if (propertyDictionary.TryGetValue(value, out valueStr) && Items.Contains(valueStr))
                     this.SelectedItem = valueStr;
 
                 bUpdateIndexOnly = true;

@@ -14,7 +14,7 @@ namespace EOSUtility.View.Strobo
         {
             InitializeComponent();
             // Key 0 shows "-" and keys 1 to 100 show their number, so flash counts outside 0 to
-            // 100 throw in CurrentValue and PropertyDesc.
+            // 100 throw in PropertyDesc.
             propertyDictionary = new Dictionary<int, string>();
             propertyDictionary.Add(0, "-");
             for ( int i = 1 ; i <= 100 ; i++ )
@@ -31,10 +31,10 @@ namespace EOSUtility.View.Strobo
             {
                 this.currentValue = value;
 
-                // Same as the base setter: an unknown count throws, and a count that is not listed
-                // keeps the old selection.
-                String valueStr = propertyDictionary[value];
-                if (Items.Contains(valueStr))
+                // Same as the base setter: an unknown count, or one that is not listed, keeps the
+                // old selection.
+                String valueStr;
+                if (propertyDictionary.TryGetValue(value, out valueStr) && Items.Contains(valueStr))
                     this.SelectedItem = valueStr;
 
                 bUpdateIndexOnly = true;
