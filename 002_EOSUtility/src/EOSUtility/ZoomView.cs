@@ -338,6 +338,8 @@ namespace EOSUtility
 			if (cameraController != null)
 			{
 				cameraController.CameraModel.PropertyChanged -= new PropertyChangedEventHandler(cameraPropertyChangedEventHandler);
+				cameraController.CameraModel.AfOnResult -= new VirtualCameraEventHandler(afOnResult);
+				cameraController.CameraModel.Warning -= new WarningEventHandler(this.updateWarning);
 			}
 			//ここで作っていたBitmapがloadしたままになっていた為、
 			//Disposeして開放する。
@@ -1157,7 +1159,8 @@ namespace EOSUtility
 			{
 				// The drag distance in window pixels is applied unscaled to the camera-side
 				// position. Unrotated, the focus moves against the drag, so the picture follows
-				// the pointer. Under rotation only the signs change: X stays X and Y stays Y.
+				// the pointer. Rotated 90 or 270 degrees, screen X moves camera Y and screen Y
+				// moves camera X.
 				Point p = new Point(e.X - draggPoint.X, e.Y - draggPoint.Y);
 				pictureBox.Cursor = this.DefaultCursor;
 				Point focus = FocusPoint;
@@ -1170,8 +1173,8 @@ namespace EOSUtility
 				}
 				if (rotateType == RotateFlipType.Rotate90FlipNone)
 				{
-					focus.Y += p.Y;
-					focus.X -= p.X;
+					focus.Y += p.X;
+					focus.X -= p.Y;
 				}
 				if (rotateType == RotateFlipType.Rotate180FlipNone)
 				{
@@ -1180,8 +1183,8 @@ namespace EOSUtility
 				}
 				if (rotateType == RotateFlipType.Rotate270FlipNone)
 				{
-					focus.Y -= p.Y;
-					focus.X += p.X;
+					focus.Y -= p.X;
+					focus.X += p.Y;
 				}
 				// A click without movement sends nothing to the camera.
 				if (p.X != 0 || p.Y != 0)
