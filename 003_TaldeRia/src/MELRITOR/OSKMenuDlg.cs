@@ -764,6 +764,7 @@ namespace MELRITOR
 		/// </summary>
 		private void pictureBox1_Paint(object sender, PaintEventArgs e)
 		{
+			if (bitmap != null) bitmap.Dispose();
 			bitmap = new Bitmap(MELRITOR.Properties.Resources.EU_OSK_CARD);
 			bitmap.MakeTransparent(Color.Magenta);
 			e.Graphics.DrawImage(bitmap, new Point(0, 0));
@@ -771,6 +772,7 @@ namespace MELRITOR
 
 		private void pictureBox2_Paint(object sender, PaintEventArgs e)
 		{
+			if (bitmap != null) bitmap.Dispose();
 			bitmap = new Bitmap(MELRITOR.Properties.Resources.EU_OSK_USER);
 			bitmap.MakeTransparent(Color.Magenta);
 			e.Graphics.DrawImage(bitmap, new Point(0, 0));
@@ -778,6 +780,7 @@ namespace MELRITOR
 
 		private void pictureBox3_Paint(object sender, PaintEventArgs e)
 		{
+			if (bitmap != null) bitmap.Dispose();
 			bitmap = new Bitmap(MELRITOR.Properties.Resources.EU_OSK_CAMERA);
 			bitmap.MakeTransparent(Color.Magenta);
 			e.Graphics.DrawImage(bitmap, new Point(0, 0));
