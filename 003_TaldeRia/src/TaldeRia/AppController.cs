@@ -90,7 +90,8 @@ namespace TaldeRia
                                 MainForm = selectFunctionDlg;
                                 break;
                             default:
-                                ShowErrorMessage(err);
+                                ShowErrorMessage_WithoutClosing(err);
+                                MainForm = selectFunctionDlg;
                                 break;
                         }
                     }
