@@ -38,6 +38,11 @@ namespace TaldeRia
       {
         components.Dispose();
       }
+      if (disposing && (bitmap != null))
+      {
+        bitmap.Dispose();
+        bitmap = null;
+      }
       base.Dispose(disposing);
     }
 
@@ -373,7 +378,8 @@ namespace TaldeRia
 
     private void UserEditCancel_Click(object sender, System.EventArgs e)
     {
-      if (m_Cancel2 != null)
+      // A modal Cancel close with CloseFlag false raises Cancel2 in FormClosing.
+      if ((m_Close || !this.Modal) && (m_Cancel2 != null))
       {
         m_Cancel2(this, new EventArgs());
       }     
@@ -435,9 +441,15 @@ namespace TaldeRia
 
     private void pictureBox1_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
     {
-      bitmap = new System.Drawing.Bitmap(TaldeRia.Properties.Resources.EU_OSK_USER);
-      // Magenta pixels in the resource image are drawn as transparent.
-      bitmap.MakeTransparent(System.Drawing.Color.Magenta);
+      if (bitmap == null)
+      {
+        using (System.Drawing.Image source = TaldeRia.Properties.Resources.EU_OSK_USER)
+        {
+          bitmap = new System.Drawing.Bitmap(source);
+        }
+        // Magenta pixels in the resource image are drawn as transparent.
+        bitmap.MakeTransparent(System.Drawing.Color.Magenta);
+      }
       e.Graphics.DrawImage(bitmap, new Point(0, 0));
     }
 
