@@ -84,8 +84,8 @@ namespace TaldeRia
 
         private void CameraEditDlg_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Esc and the Cancel button both leave Cancel here. A Cancel click raises Cancel2 in
-            // its handler and again here, unless a subscriber sets CloseFlag first.
+            // Esc and the Cancel button both leave Cancel here. A Cancel click on the modal dialog
+            // raises Cancel2 here only, unless a subscriber sets CloseFlag first.
             if ((DialogResult == DialogResult.Cancel) && (m_Close == false))
             {
                 if (Cancel2 != null)
@@ -101,7 +101,7 @@ namespace TaldeRia
 
         private void CameraEditCancel_Click(object sender, EventArgs e)
         {
-            if (Cancel2 != null)
+            if (!this.Modal && (Cancel2 != null))
             {
                 Cancel2(this, new EventArgs());
             }            

@@ -108,7 +108,7 @@ namespace TaldeRia
 
         private void CameraSetCancel_Click(object sender, EventArgs e)
         {
-            if (Cancel2 != null)
+            if (!this.Modal && (Cancel2 != null))
             {
                 Cancel2(this, new EventArgs());
             }

@@ -340,7 +340,7 @@ namespace TaldeRia
 
         private void UserSetCancel_Click(object sender, EventArgs e)
         {
-            if (this.Cancel2 != null)
+            if (!this.Modal && (this.Cancel2 != null))
             {
                 this.Cancel2(this, new EventArgs());
             }

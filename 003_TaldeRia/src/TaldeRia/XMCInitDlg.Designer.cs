@@ -72,7 +72,7 @@ namespace TaldeRia
 
 		private void XMCInitCancel_Click(object sender, global::System.EventArgs e)
 		{
-			if (this.cancel2Handler != null)
+			if (!this.Modal && this.cancel2Handler != null)
 			{
 				this.cancel2Handler(this, new global::System.EventArgs());
 			}
