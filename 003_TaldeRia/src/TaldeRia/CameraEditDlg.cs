@@ -141,6 +141,7 @@ namespace TaldeRia
         private Bitmap bitmap;
         private void pictureBox1_Paint(object sender, PaintEventArgs e)
         {
+            bitmap?.Dispose();
             bitmap = new Bitmap(global::TaldeRia.Properties.Resources.EU_OSK_CAMERA);
             // Magenta pixels in the resource image are drawn transparent.
             bitmap.MakeTransparent(Color.Magenta);

@@ -134,6 +134,7 @@ namespace TaldeRia
 
         private void pictureBox1_Paint(object sender, PaintEventArgs e)
         {
+            bitmap?.Dispose();
             bitmap = new Bitmap(Resources.EU_OSK_CAMERA);
             bitmap.MakeTransparent(Color.Magenta);
             e.Graphics.DrawImage(bitmap, new Point(0, 0));

@@ -664,6 +664,7 @@ namespace TaldeRia
         {
             // Each paint makes a new Bitmap from the resource, so MakeTransparent changes this
             // copy and not the resource image.
+            bitmap?.Dispose();
             bitmap = new Bitmap(Properties.Resources.EU_OSK_CARD);
 
             // Magenta pixels become transparent so the background shows around the shape. The
@@ -691,6 +692,7 @@ namespace TaldeRia
         /// <param name="e">引数</param>
         private void pictureBox2_Paint(object sender, PaintEventArgs e)
         {
+            bitmap?.Dispose();
             bitmap = new Bitmap(Properties.Resources.EU_OSK_USER);
 
             bitmap.MakeTransparent(System.Drawing.Color.Magenta);
@@ -714,6 +716,7 @@ namespace TaldeRia
         /// <param name="e">引数</param>
         private void pictureBox3_Paint(object sender, PaintEventArgs e)
         {
+            bitmap?.Dispose();
             bitmap = new Bitmap(Properties.Resources.EU_OSK_CAMERA);
 
             bitmap.MakeTransparent(System.Drawing.Color.Magenta);
@@ -781,6 +784,7 @@ namespace TaldeRia
 
         private void panel1_Paint(object sender, PaintEventArgs e)
         {
+            bitmap?.Dispose();
             bitmap = new Bitmap(Properties.Resources.EU_OSK_CARD);
 
             bitmap.MakeTransparent(System.Drawing.Color.Magenta);
@@ -790,6 +794,7 @@ namespace TaldeRia
 
         private void panel2_Paint(object sender, PaintEventArgs e)
         {
+            bitmap?.Dispose();
             bitmap = new Bitmap(Properties.Resources.EU_OSK_USER);
 
             bitmap.MakeTransparent(System.Drawing.Color.Magenta);
@@ -799,6 +804,7 @@ namespace TaldeRia
 
         private void panel3_Paint(object sender, PaintEventArgs e)
         {
+            bitmap?.Dispose();
             bitmap = new Bitmap(Properties.Resources.EU_OSK_CAMERA);
 
             bitmap.MakeTransparent(System.Drawing.Color.Magenta);

@@ -322,6 +322,7 @@ namespace TaldeRia
 
         private void pictureBox1_Paint(object sender, PaintEventArgs e)
         {
+            bitmap?.Dispose();
             bitmap = new Bitmap(Resources.EU_OSK_USER);
             // Magenta pixels become transparent, so the form background shows through the image.
             bitmap.MakeTransparent(Color.Magenta);

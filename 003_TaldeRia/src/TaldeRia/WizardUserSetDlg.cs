@@ -285,6 +285,7 @@ namespace TaldeRia
         //Transparent setting (Image: Magenta)
         private void pictureBox1_Paint(object sender, PaintEventArgs e)
         {
+            bitmap?.Dispose();
             bitmap = new Bitmap(Resources.EU_OSK_USER);
             // Magenta pixels become transparent, so the picture box back color shows through.
             bitmap.MakeTransparent(Color.Magenta);

@@ -528,6 +528,7 @@ namespace TaldeRia
 
         private void pictureBox1_Paint(object sender, PaintEventArgs e)
         {
+            bitmap?.Dispose();
             bitmap = new Bitmap(Resources.EU_OSK_CARD);
             // Magenta pixels in the resource are drawn as transparent.
             bitmap.MakeTransparent(Color.Magenta);

@@ -56,6 +56,7 @@ namespace TaldeRia
 				{
 					components.Dispose();
 				}
+				bitmap?.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -360,10 +361,16 @@ namespace TaldeRia
 
 		private void pictureBox1_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-			 bitmap = new Bitmap(Properties.Resources.EU_OSK_CARD);
-			 // Magenta pixels are drawn as transparent. The image is drawn at the picture box's
-			 // top-left corner.
-			 bitmap.MakeTransparent(Color.Magenta);
+			 if (bitmap == null)
+			 {
+				 using (Image card = Properties.Resources.EU_OSK_CARD)
+				 {
+					 bitmap = new Bitmap(card);
+				 }
+				 // Magenta pixels are drawn as transparent. The image is drawn at the picture box's
+				 // top-left corner.
+				 bitmap.MakeTransparent(Color.Magenta);
+			 }
 			 e.Graphics.DrawImage(bitmap, new Point(0,0));
 		}
 

@@ -104,6 +104,7 @@ namespace TaldeRia
 
 		private void pictureBox1_Paint(object sender, global::System.Windows.Forms.PaintEventArgs e)
 		{
+			this.bitmap?.Dispose();
 			this.bitmap = new global::System.Drawing.Bitmap(Resources.EU_OSK_CARD);
 			this.bitmap.MakeTransparent(global::System.Drawing.Color.Magenta);
 			e.Graphics.DrawImage(this.bitmap, new global::System.Drawing.Point(0, 0));

@@ -307,6 +307,7 @@ namespace TaldeRia
         private void pictureBox1_Paint(object sender, PaintEventArgs e)
         {
             // Magenta pixels of the resource image are drawn transparent.
+            bitmap?.Dispose();
             bitmap = new Bitmap(Properties.Resources.EU_OSK_CARD);
             bitmap.MakeTransparent(Color.Magenta);
             
