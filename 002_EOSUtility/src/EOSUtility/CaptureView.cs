@@ -70,8 +70,8 @@ namespace EOSUtility
                 this.DataBindings.Add(new Binding("Location", Properties.Settings.Default, "CaptureLocation", true, DataSourceUpdateMode.OnPropertyChanged));
                 // The explicit assignment runs Minimize at startup, so the hidden panels and the
                 // reduced height match the saved state.
-                this.IsMinimized = Properties.Settings.Default.CaptureMinimized;        // 2016/8/30 #3 Add
-                this.Location = Properties.Settings.Default.CaptureLocation;            // 2016/8/30 #3 Add
+                this.IsMinimized = Properties.Settings.Default.CaptureMinimized;        // 2016/8/30 Add
+                this.Location = Properties.Settings.Default.CaptureLocation;            // 2016/8/30 Add
             } catch { }
 
             // リモートボタンのコンテキストメニュー
@@ -780,7 +780,7 @@ namespace EOSUtility
             this.cameraController.actionPerformed("getproperty", new PropertyChangedEventArgs(PropertyID.ExposureCompensation, 0));
             this.cameraController.actionPerformed("getproperty", new PropertyChangedEventArgs(PropertyID.WhiteBalance, 0));
             this.cameraController.actionPerformed("getproperty", new PropertyChangedEventArgs(PropertyID.ColorTemperature, 0));
-            this.cameraController.actionPerformed("getproperty", new PropertyChangedEventArgs(PropertyID.DriveMode, 0));     // @SelnevelSDK -2014/03/31 1022#241
+            this.cameraController.actionPerformed("getproperty", new PropertyChangedEventArgs(PropertyID.DriveMode, 0));     // @SelnevelSDK -2014/03/31
             this.cameraController.actionPerformed("getproperty", new PropertyChangedEventArgs(PropertyID.BatteryLevel, 0));
             this.cameraController.actionPerformed("getproperty", new PropertyChangedEventArgs(0x0000040A, 0));
             this.cameraController.actionPerformed("getproperty", new PropertyChangedEventArgs(0x00000007, 0));
@@ -820,7 +820,7 @@ namespace EOSUtility
             this.cameraController.actionPerformed("getpropertydesc", new PropertyDescChangedEventArgs(PropertyID.ImageQuality));
             this.cameraController.actionPerformed("getpropertydesc", new PropertyDescChangedEventArgs(PropertyID.DepthOfField));
             this.cameraController.actionPerformed("getpropertydesc", new PropertyDescChangedEventArgs(0x0100041C));
-            this.cameraController.actionPerformed("getpropertydesc", new PropertyDescChangedEventArgs(PropertyID.DriveMode));  // @SelnevelSDK -2014/03/31 1022#241
+            this.cameraController.actionPerformed("getpropertydesc", new PropertyDescChangedEventArgs(PropertyID.DriveMode));  // @SelnevelSDK -2014/03/31
 
             this.cameraController.actionPerformed("GetSpecialProperty", new SpecialPropertyChangedEventArgs("mirrorup"));
             this.cameraController.actionPerformed("getVolumeInfo");
@@ -1108,7 +1108,7 @@ namespace EOSUtility
             if (model.ImageMode)
             {
                 // ライブビューからの切り替え禁止モード
-                if (model.IsSupportLensAdjust == true)        // 2016/9/12 #24 Add レンズ補正を有しているカメラのみ
+                if (model.IsSupportLensAdjust == true)        // 2016/9/12 Add レンズ補正を有しているカメラのみ
                 {
                     this.addTabMenu(this.tabPageShooting);
                     this.addTabMenu(this.tabPageSetting);
@@ -1922,7 +1922,7 @@ namespace EOSUtility
                 if (this.movieFileItems.Count != 0)
                 {
                     this.IsShowDownloadMovieConfirmDlg = true;
-                    this.cameraController.actionPerformed("UILock", new UILockedEventArgs(), new System.AsyncCallback(this.doDownload));   //2016/9/16 αオート #2 Add
+                    this.cameraController.actionPerformed("UILock", new UILockedEventArgs(), new System.AsyncCallback(this.doDownload));   //2016/9/16 αオート Add
                 }
             }
         }
@@ -2968,7 +2968,7 @@ namespace EOSUtility
 
             if (TakeTestPictureCommand.IsTakeTestPicture || (this.cameraController.CameraModel.IsAFOn == true))          // テストショット中 対応不要
             {
-                this.cameraController.actionPerformed("Warning", new WarningEventArgs(129));    //2016/7/19 #0 Mod
+                this.cameraController.actionPerformed("Warning", new WarningEventArgs(129));    //2016/7/19 Mod
                 return;
             }
 
@@ -3055,7 +3055,7 @@ namespace EOSUtility
             if (TakeTestPictureCommand.IsTakeTestPicture || (this.cameraController.CameraModel.IsAFOn == true) ||
                 this.cameraController.CameraModel.UILockCount > 0)           // テストショット中 2016/1/7 Add
             {
-                this.cameraController.actionPerformed("Warning", new WarningEventArgs(129));     // 2016/7/19 #0 Mod
+                this.cameraController.actionPerformed("Warning", new WarningEventArgs(129));     // 2016/7/19 Mod
                 return;
             }
 
