@@ -602,18 +602,18 @@ namespace EOSUtility
         private void CaptureClosing(System.IAsyncResult result)
         {
             uint ret = Convert.ToUInt32(result.AsyncState);
-            if (ret == 0)
+            if (ret == EDSDK.EDS_ERR_OK)
             {
                 this.cameraController.actionPerformed("terminate");
                 return;
             }
             // 動画記録中のカメラ電源オフまたは再生画面に切り替わった時
             //動画撮影中であれば動画撮影停止する
-            if (this.cameraController.CameraModel.Record == 4)
+            if (this.cameraController.CameraModel.Record == EDSDK.RecordStart)
             {//20151002 Mod 動画部分判定追加
-                // Writes 0 to property 0x01000510 and lets CaptureClosingRecordStopSec poll for
+                // Writes 0 to the record property and lets CaptureClosingRecordStopSec poll for
                 // the result, instead of retrying the lock.
-                this.cameraController.actionPerformed("setproperty", new PropertyChangedEventArgs(0x01000510, 0, 4, 0),
+                this.cameraController.actionPerformed("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_Record, 0, 4, 0),
                                                       new AsyncCallback(CaptureClosingRecordStopSec));
                 return;
             }
@@ -636,12 +636,12 @@ namespace EOSUtility
             }
             uint ret = Convert.ToUInt32(result.AsyncState);
             // カメラから終了してローカルから終了していない対策
-            if (this.cameraController.CameraModel.Record == 4)  //20151002動画撮影中かチェック追加
+            if (this.cameraController.CameraModel.Record == EDSDK.RecordStart)  //20151002動画撮影中かチェック追加
             {
                 // 撮影停止処理をリトライ
-                if (ret == 129)
+                if (ret == EDSDK.EDS_ERR_DEVICE_BUSY)
                 {
-                    this.cameraController.actionPerformed("setproperty", new PropertyChangedEventArgs(0x01000510, 0, 4, 0),
+                    this.cameraController.actionPerformed("setproperty", new PropertyChangedEventArgs(EDSDK.PropID_Record, 0, 4, 0),
                                                           new AsyncCallback(CaptureClosingRecordStopSec));
                     return;
                 }
@@ -2883,7 +2883,7 @@ namespace EOSUtility
             }
 
             uint retValue = Convert.ToUInt32(ar.AsyncState);
-            if (retValue == 129) //Movieダウンロード中にライブビューを押したらLiveViewがロックされた際の対処。
+            if (retValue == EDSDK.EDS_ERR_DEVICE_BUSY) //Movieダウンロード中にライブビューを押したらLiveViewがロックされた際の対処。
             {
                 if (this.cameraController.CameraModel.UILockCount == 0)
                 {
@@ -2897,7 +2897,7 @@ namespace EOSUtility
                 }
                 return;
             }
-            else if (retValue != 0)  // エラーが出た場合は何もしない
+            else if (retValue != EDSDK.EDS_ERR_OK)  // エラーが出た場合は何もしない
             {
                 this.IsShowDownloadMovieConfirmDlg = false;
                 return;
