@@ -493,11 +493,11 @@ namespace CustomControl {
             if (backgroundColor.Equals(Color.Empty)) {
                 return Color.Black;
             }
-            int temp = backgroundColor.R + backgroundColor.G + backgroundColor.B;
+            int channelSum = backgroundColor.R + backgroundColor.G + backgroundColor.B;
             // This is a rough brightness test on the sum of the three channels, which ranges from
             // 0 to 765. Only dark backgrounds, summing to 256 or less, get white text. The default
             // focus colour sums to 467, so it gets black.
-            if (temp > 256) {
+            if (channelSum > 256) {
                 return Color.Black;
             } else {
                 return Color.White;

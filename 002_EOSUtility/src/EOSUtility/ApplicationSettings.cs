@@ -865,14 +865,14 @@ namespace EOSUtility
 				MessageBox.Show(this, StringTable.MSG_INVALID_NUMBER_FIGURE.Replace("\\n","\n"), "EOS Utility");
 			}
 
-			Int32 tmpfns = Int32.Parse(textFileNameNumber.Text);
-			Int32 tmpfss = Int32.Parse(textFileNameFigure.Text);
+			Int32 fileNumber = Int32.Parse(textFileNameNumber.Text);
+			Int32 digitCount = Int32.Parse(textFileNameFigure.Text);
 			// The largest number that fits the chosen digit count. Example: 4 digits gives 10^4 -
 			// 1 = 9999, and 9 digits gives 999999999, which still fits in an int.
-			int maxNo = (int)Math.Pow(10.0, (Double)tmpfss) -1;
-			if (tmpfns > maxNo)
+			int maxNo = (int)Math.Pow(10.0, (Double)digitCount) -1;
+			if (fileNumber > maxNo)
 			{
-				tmpfns = maxNo;
+				fileNumber = maxNo;
 				// This re-raises TextChanged and calls this method again. The value is now in
 				// range, so the second call does not clamp.
 				textFileNameNumber.Text = maxNo.ToString();

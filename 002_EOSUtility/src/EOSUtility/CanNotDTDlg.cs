@@ -37,10 +37,10 @@ namespace EOSUtility
 
             this.label1.Text = StringTable.MSG_PLEASE_CHANGE_MODE_DIAL;
             int labelWidth = label1.Size.Width;
-            int const2 = 12;
+            int sideMargin = 12;
             // Widens the form to fit the localized message with 12 pixels on each side. For
             // example, a label at X 60 with width 300 gives a form width of 384.
-            int newFormWidth = label1.Location.X + labelWidth + (const2 * 2);
+            int newFormWidth = label1.Location.X + labelWidth + (sideMargin * 2);
             this.Size = new Size(newFormWidth, this.Size.Height);
         }
 

@@ -247,28 +247,28 @@ namespace EOSUtility {
         }
 
         private void updateButtonStatus() {
-            bool b1 = (lensStatus != 0);
-            bool b2 = (afMode != (uint)EDSDK.EdsAFMode.MF);
-            bool b3 = (LiveViewMovieFuncSettingEx.decodeMovieParam(cameraController.CameraModel.MovieParam).zoom == 0);
+            bool lensAttached = (lensStatus != 0);
+            bool canDriveLens = (afMode != (uint)EDSDK.EdsAFMode.MF);
+            bool movieZoomOff = (LiveViewMovieFuncSettingEx.decodeMovieParam(cameraController.CameraModel.MovieParam).zoom == 0);
             // AF on and off are allowed only when release is not on the camera, a lens is
             // reported, AF mode is not manual, at least one shot is available, and movie zoom is
             // 0.
-            bool newEnable = ((cameraController.CameraModel.TypeOfRelease == TypeOfRelease.OnCamera) || !b1 || !b2 || ((long)cameraController.CameraModel.AvailableShots <= 0) || !b3) ? false : true;
+            bool newEnable = ((cameraController.CameraModel.TypeOfRelease == TypeOfRelease.OnCamera) || !lensAttached || !canDriveLens || ((long)cameraController.CameraModel.AvailableShots <= 0) || !movieZoomOff) ? false : true;
             bool oldEnable = btnAfON.Enabled;
             btnAfON.Enabled = newEnable;
             btnAfOFF.Enabled = newEnable;
             if (cameraController.CameraModel.IsAFOn) {
-                b2 = false;
+                canDriveLens = false;
             }
 
             // Lens drive needs a lens and non-manual AF. It is also blocked while AF runs, because
-            // b2 was cleared above.
-            btnFar1.Enabled = !b1 ? false : b2;
-            btnFar2.Enabled = !b1 ? false : b2;
-            btnFar3.Enabled = !b1 ? false : b2;
-            btnNear1.Enabled = !b1 ? false : b2;
-            btnNear2.Enabled = !b1 ? false : b2;
-            btnNear3.Enabled = !b1 ? false : b2;
+            // canDriveLens was cleared above.
+            btnFar1.Enabled = !lensAttached ? false : canDriveLens;
+            btnFar2.Enabled = !lensAttached ? false : canDriveLens;
+            btnFar3.Enabled = !lensAttached ? false : canDriveLens;
+            btnNear1.Enabled = !lensAttached ? false : canDriveLens;
+            btnNear2.Enabled = !lensAttached ? false : canDriveLens;
+            btnNear3.Enabled = !lensAttached ? false : canDriveLens;
 
             // for combo AF mode select
             comboBoxLvAFMode.Enabled = (cameraController.CameraModel.TypeOfRelease != TypeOfRelease.OnCamera) &&
@@ -277,7 +277,7 @@ namespace EOSUtility {
                                         (aparture == 0) && 
                                         (cameraController.CameraModel.AvailableShots != 0);
 
-            setLvAfPaneleEnabel(newEnable, b1, b2);
+            setLvAfPaneleEnabel(newEnable, lensAttached, canDriveLens);
             // Turning AF off re-enters this method through btnAfOFF_Click. The recursion ends
             // because on re-entry btnAfON is already disabled, so oldEnable equals newEnable.
             if (oldEnable != newEnable && !newEnable && cameraController.CameraModel.IsAFOn) {

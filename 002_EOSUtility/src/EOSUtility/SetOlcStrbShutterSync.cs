@@ -123,7 +123,7 @@ namespace EOSUtility
         }
         private void titlePaint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
-            System.Drawing.SizeF s1 = System.Drawing.SizeF.Empty;
+            System.Drawing.SizeF titleSize = System.Drawing.SizeF.Empty;
             int indent = 3;
             string title = StringTable.STR_FLASH_SHUTTER_SYNC;
             string target = string.Empty;
@@ -148,13 +148,13 @@ namespace EOSUtility
             System.Drawing.Font focusFont = new System.Drawing.Font(System.Windows.Forms.Control.DefaultFont.FontFamily, 12);
             try
             {
-                s1 = e.Graphics.MeasureString(title, focusFont);
+                titleSize = e.Graphics.MeasureString(title, focusFont);
                 System.Drawing.Point pos = new System.Drawing.Point(indent, 6);
                 e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
                 e.Graphics.DrawString(title, focusFont, new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(34, 34, 34)), pos);
                 // The mode name goes on a second line, placed one measured title height below the
                 // first.
-                pos = new System.Drawing.Point(indent, (int)(6 + s1.Height));
+                pos = new System.Drawing.Point(indent, (int)(6 + titleSize.Height));
                 e.Graphics.DrawString(target, focusFont, new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(34, 34, 34)), pos);
             }
             finally

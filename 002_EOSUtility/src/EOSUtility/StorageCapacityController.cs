@@ -46,7 +46,7 @@ namespace EOSUtility
 			int iFreeClusters;                  //Free cluster number.
 			int iTotalClusters;         //Cluster sum in the drive.
 
-			long temp1, temp2;          //Storage for other information of GetDiskFreeSpaceExA.
+			long totalBytes, totalFreeBytes;          //Storage for other information of GetDiskFreeSpaceExA.
 
 			// An empty path, or one with no root, falls back to the drive of the current
 			// directory.
@@ -76,7 +76,7 @@ namespace EOSUtility
 				if (Directory.Exists(path_root))
 				{
 					GetDiskFreeSpace(path_root, out iSectorPerCluster, out iBytesPerSector, out iFreeClusters, out iTotalClusters);
-					GetDiskFreeSpaceExA(path_root, out freeBytesAvailable, out temp1, out temp2);
+					GetDiskFreeSpaceExA(path_root, out freeBytesAvailable, out totalBytes, out totalFreeBytes);
 				}
 				else
 				{
@@ -84,8 +84,8 @@ namespace EOSUtility
 					iBytesPerSector = 0;
 					iTotalClusters = 0;
 					freeBytesAvailable = 0;
-					temp1 = 0;
-					temp2 = 0;
+					totalBytes = 0;
+					totalFreeBytes = 0;
 				}
 
 				//It is stored on a drive to save.
@@ -119,13 +119,13 @@ namespace EOSUtility
 				// download. If the cluster size is zero, capacity is left unchanged.
 				if (Directory.Exists(path_root))
 				{
-					GetDiskFreeSpaceExA(path_root, out latest, out temp1, out temp2);
+					GetDiskFreeSpaceExA(path_root, out latest, out totalBytes, out totalFreeBytes);
 				}
 				else
 				{
 					latest = 0;
-					temp1 = 0;
-					temp2 = 0;
+					totalBytes = 0;
+					totalFreeBytes = 0;
 				}
 
 				//It is checked whether EDSDeviceInfo has been specified beforehand.

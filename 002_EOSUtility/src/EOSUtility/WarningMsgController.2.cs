@@ -205,13 +205,13 @@ namespace EOSUtility
                 CameraModel model = (CameraModel)sender;
                 // Threshold in the property's own units. It is 10 normally and 31 when
                 // BatterySegment is below 4, e.g. data 20 warns only in the second case.
-                uint thltiny = 10;
+                uint lowBatteryThreshold = 10;
                 if (model.BatterySegment < 4)
                 {
-                    thltiny = 31;
+                    lowBatteryThreshold = 31;
                 }
-                bool cond = (data < thltiny);
-                this.warningStatus[(int)Warning.LowBattery] = cond;
+                bool lowBattery = (data < lowBatteryThreshold);
+                this.warningStatus[(int)Warning.LowBattery] = lowBattery;
                 this.updateText();
             }
 
