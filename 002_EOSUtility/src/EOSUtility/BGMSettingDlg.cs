@@ -217,60 +217,60 @@ namespace EOSUtility
 
         private string capacityString(long capacity)
         {
-            int num = 0;
-            // The input is in bytes. After this division every test below works in KB, so num 0
-            // means KB, 10 MB, 20 GB and 30 TB.
+            int unitShift = 0;
+            // The input is in bytes. After this division every test below works in KB, so
+            // unitShift 0 means KB, 10 MB, 20 GB and 30 TB.
             capacity = capacity/1024;
             if ((capacity >> 30) != 0L)
             {
-                num = 30;
+                unitShift = 30;
             }
             else if ((capacity >> 20) != 0L)
             {
-                num = 20;
+                unitShift = 20;
             }
             else if ((capacity >> 10) != 0L)
             {
-                num = 10;
+                unitShift = 10;
             }
             else if (capacity != 0L)
             {
-                num = 0;
+                unitShift = 0;
             }
-            string text = ((long)(capacity >> num)).ToString();
+            string text = ((long)(capacity >> unitShift)).ToString();
             // The fraction comes from the 10 bits just below the chosen unit, scaled to
             // thousandths. For 5,000,000 bytes: 4882 KB, 4882 >> 10 is 4, 4882 & 0x3FF is 786, and
             // 786 * 1000 / 1024 is 767, giving "4.767".
-            long num2 = (long)((((capacity >> (num - 10)) & 0x3ffL)*0x3e8L)/0x400);
-            text = text + "." + num2.ToString().PadLeft(3, '0');
+            long thousandths = (long)((((capacity >> (unitShift - 10)) & 0x3ffL)*0x3e8L)/0x400);
+            text = text + "." + thousandths.ToString().PadLeft(3, '0');
             // The text is cut to four characters, or to three when the fourth would follow the
             // point, so "4.767" becomes "4.76" and "123.456" becomes "123".
-            int num3 = 4;
-            if (text.IndexOf('.') == (num3 - 1))
+            int shownLength = 4;
+            if (text.IndexOf('.') == (shownLength - 1))
             {
-                num3--;
+                shownLength--;
             }
-            text = text.Substring(0, num3);
-            string str2 = "";
-            switch (num)
+            text = text.Substring(0, shownLength);
+            string unit = "";
+            switch (unitShift)
             {
                 case 0:
-                    str2 = StringTable.STR_KB;
+                    unit = StringTable.STR_KB;
                     break;
 
                 case 10:
-                    str2 = StringTable.STR_MB;
+                    unit = StringTable.STR_MB;
                     break;
 
                 case 20:
-                    str2 = StringTable.STR_GB;
+                    unit = StringTable.STR_GB;
                     break;
 
                 case 30:
-                    str2 = StringTable.STR_TB;
+                    unit = StringTable.STR_TB;
                     break;
             }
-            return (text + " " + str2);
+            return (text + " " + unit);
         }
 
         private void buttonDown_Click(object sender, EventArgs e)
