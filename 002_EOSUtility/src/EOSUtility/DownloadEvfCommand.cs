@@ -102,23 +102,23 @@ namespace EOSUtility
                 uint zoom;
                 // The return codes of these reads are not checked, so a failed read leaves its
                 // default value in the event args and does not change err.
-                EDSDK.EdsGetPropertyData(evfImageRef, (uint)EDSDK.PropID_Evf_Zoom, 0, out zoom);
+                EDSDK.EdsGetPropertyData(evfImageRef, EDSDK.PropID_Evf_Zoom, 0, out zoom);
 
                 // Get focus and zoom border position
                 EDSDK.EdsPoint point;
-                EDSDK.EdsGetPropertyData(evfImageRef, (uint)EDSDK.PropID_Evf_ZoomPosition, 0, out point);
+                EDSDK.EdsGetPropertyData(evfImageRef, EDSDK.PropID_Evf_ZoomPosition, 0, out point);
 
                 // Get image position
                 EDSDK.EdsPoint pointAF;
-                EDSDK.EdsGetPropertyData(evfImageRef, (uint)EDSDK.PropID_Evf_ImagePosition, 0, out pointAF);
+                EDSDK.EdsGetPropertyData(evfImageRef, EDSDK.PropID_Evf_ImagePosition, 0, out pointAF);
 
                 // Get Histogram
                 int[] histogram;
-                EDSDK.EdsGetPropertyData(evfImageRef, (uint)EDSDK.PropID_Evf_Histogram, 0, out histogram);
+                EDSDK.EdsGetPropertyData(evfImageRef, EDSDK.PropID_Evf_Histogram, 0, out histogram);
 
                 // Get Histogram Status
                 uint histogramStatus;
-                EDSDK.EdsGetPropertyData(evfImageRef, (uint)EDSDK.PropID_Evf_HistogramStatus, 0, out histogramStatus);
+                EDSDK.EdsGetPropertyData(evfImageRef, EDSDK.PropID_Evf_HistogramStatus, 0, out histogramStatus);
 
                 // Get Focus Info
                 EDSDK.EdsFocusInfo focusInfo;
@@ -138,7 +138,7 @@ namespace EOSUtility
                 // When the zoom rectangle can be read, its origin replaces the zoom position as
                 // the focus point. Otherwise the rectangle is built from that position with one
                 // fifth of the large JPEG size, e.g. 6000x4000 gives 1200x800.
-                if (EDSDK.EdsGetPropertyData(evfImageRef, (uint)EDSDK.PropID_Evf_ZoomRect, 0, out zoomposition) == EDSDK.EDS_ERR_OK)
+                if (EDSDK.EdsGetPropertyData(evfImageRef, EDSDK.PropID_Evf_ZoomRect, 0, out zoomposition) == EDSDK.EDS_ERR_OK)
                 {
                     point.x = zoomposition.x;
                     point.y = zoomposition.y;
@@ -162,7 +162,7 @@ namespace EOSUtility
 
                 // Get image size
                 EDSDK.EdsPoint evfImageSize;
-                if (EDSDK.EdsGetPropertyData(evfImageRef, (uint)EDSDK.PropID_Evf_CoordinateSystem, 0, out evfImageSize) != EDSDK.EDS_ERR_OK)
+                if (EDSDK.EdsGetPropertyData(evfImageRef, EDSDK.PropID_Evf_CoordinateSystem, 0, out evfImageSize) != EDSDK.EDS_ERR_OK)
                 {
                     evfImageSize.x = 0;
                     evfImageSize.y = 0;

@@ -381,10 +381,10 @@ namespace EOSUtility
 			this.cameraController.CameraModel.PropertyDescChanged += updateList;
 
 			// property info
-			this.cameraController.actionPerformed("getpropertydesc", new PropertyDescChangedEventArgs((uint)EDSDK.PropID_Evf_Mode));
+			this.cameraController.actionPerformed("getpropertydesc", new PropertyDescChangedEventArgs(EDSDK.PropID_Evf_Mode));
 			this.cameraController.actionPerformed("getpropertydesc", new PropertyDescChangedEventArgs(EDSDK.PropID_Evf_ViewType));
 			this.cameraController.actionPerformed("getpropertydesc", new PropertyDescChangedEventArgs(EDSDK.PropID_Evf_VisibleMovieParam));
-			this.cameraController.actionPerformed("getpropertydesc", new PropertyDescChangedEventArgs((uint)EDSDK.PropID_Evf_AEModeSelect_Movie));
+			this.cameraController.actionPerformed("getpropertydesc", new PropertyDescChangedEventArgs(EDSDK.PropID_Evf_AEModeSelect_Movie));
 
 			outputDevice = this.cameraController.CameraModel.EvfOutputDevice;
 
@@ -663,10 +663,9 @@ namespace EOSUtility
 		private void comboMovieSize_SelectionChangeCommitted(Object sender, EventArgs e)
 		{
 			ComboBox cmb = (ComboBox)sender;
-			uint idxCur = (uint)cmb.SelectedIndex;
 
 			// Only the pending value changes here. It goes to the camera when OK is pressed.
-			string label = (string)cmb.Items[(int)idxCur];
+			string label = (string)cmb.Items[cmb.SelectedIndex];
 			if (getMoveSizeString(MovieParamValue) != label)
 			{
 				foreach (UInt32 param in MovieParamList.AvailableList)
@@ -683,9 +682,8 @@ namespace EOSUtility
 		private void comboAEModeMovie_SelectionChangeCommitted(Object sender, EventArgs e)
 		{
 			ComboBox cmb = (ComboBox)sender;
-			uint idxCur = (uint)cmb.SelectedIndex;
 
-			string label = (string)cmb.Items[(int)idxCur];
+			string label = (string)cmb.Items[cmb.SelectedIndex];
 			if (getAEModeMovieString(aeModeMovieValue) != label)
 			{
 				foreach (UInt32 param in aeModeMovieList.AvailableList)
@@ -867,10 +865,10 @@ namespace EOSUtility
 						uint param = (uint)e.PropertyDesc.PropDesc[i];
 						switch (param)
 						{
-							case (uint)EDSDK.EvfViewType_Exposure_Simulation_Off:
+							case EDSDK.EvfViewType_Exposure_Simulation_Off:
 								radioExpSimDisable.Enabled = true;
 								break;
-							case (uint)EDSDK.EvfViewType_Exposure_Simulation_On:
+							case EDSDK.EvfViewType_Exposure_Simulation_On:
 								radioExpSimEnable.Enabled = true;
 								break;
 						}
@@ -940,11 +938,11 @@ namespace EOSUtility
 		{
 			if (sender == radioExpSimDisable)
 			{
-				evfViewTypeValue = (uint)EDSDK.EvfViewType_Exposure_Simulation_Off;
+				evfViewTypeValue = EDSDK.EvfViewType_Exposure_Simulation_Off;
 			}
 			if (sender == radioExpSimEnable)
 			{
-				evfViewTypeValue = (uint)EDSDK.EvfViewType_Exposure_Simulation_On;
+				evfViewTypeValue = EDSDK.EvfViewType_Exposure_Simulation_On;
 			}
 			updateControl();
 		}
