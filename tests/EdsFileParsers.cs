@@ -86,7 +86,7 @@ public class EdsFileParserTests
                 string name;
                 Assert.Equal(OK, reader.Create(EdsCFParse.TYPE.LDT, 0));
                 Assert.Equal(OK, reader.SetProperty(0x0100021Du, 0, block));
-                Assert.Equal(OK, reader.GetProperty(0x1002u, 0, out count));
+                Assert.Equal(OK, reader.GetProperty(EdsCFParse.PropID_LensNumberOfEntry, 0, out count));
                 Assert.Equal(OK, reader.GetProperty(0x40Du, 0, out name));
                 Assert.Equal(1u, count);
                 Assert.Equal(lens.name, name);
@@ -115,11 +115,11 @@ public class EdsFileParserTests
         AFCLIB afc = new AFCLIB();
         Assert.Equal(OK, afc.Create(source));
         int rate;
-        Assert.Equal(OK, afc.GetProperty(0x8000, 0, out rate));
+        Assert.Equal(OK, afc.GetProperty(EdsAFC.PropID_BGM_Frequency, 0, out rate));
         Assert.Equal(22050, rate);
-        Assert.Equal(OK, afc.SetProperty(0x8000, 0, (object)48000));
-        Assert.Equal(OK, afc.SetProperty(0x8001, 0, (object)16));
-        Assert.Equal(OK, afc.SetProperty(0x8002, 0, (object)2));
+        Assert.Equal(OK, afc.SetProperty(EdsAFC.PropID_BGM_Frequency, 0, (object)48000));
+        Assert.Equal(OK, afc.SetProperty(EdsAFC.PropID_BGM_Bit, 0, (object)16));
+        Assert.Equal(OK, afc.SetProperty(EdsAFC.PropID_BGM_Channel, 0, (object)2));
         Assert.Equal(OK, afc.Convert(target));
         afc.Dispose();
 
@@ -127,9 +127,9 @@ public class EdsFileParserTests
         AFCLIB converted = new AFCLIB();
         int bits, channels;
         Assert.Equal(OK, converted.Create(target));
-        Assert.Equal(OK, converted.GetProperty(0x8000, 0, out rate));
-        Assert.Equal(OK, converted.GetProperty(0x8001, 0, out bits));
-        Assert.Equal(OK, converted.GetProperty(0x8002, 0, out channels));
+        Assert.Equal(OK, converted.GetProperty(EdsAFC.PropID_BGM_Frequency, 0, out rate));
+        Assert.Equal(OK, converted.GetProperty(EdsAFC.PropID_BGM_Bit, 0, out bits));
+        Assert.Equal(OK, converted.GetProperty(EdsAFC.PropID_BGM_Channel, 0, out channels));
         Assert.Equal(new[] { 48000, 16, 2 }, new[] { rate, bits, channels });
         converted.Dispose();
         Assert.Equal(48000L * 2 * 2, AFCLIB.PredictFileSize(source, 48000, 16, 2));
