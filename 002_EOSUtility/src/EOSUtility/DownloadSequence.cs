@@ -252,14 +252,7 @@ namespace EOSUtility
                         this.model.notifyQuickPreview(new ObjectEventArgs(this.tgtStream));
                     }
                 }
-                // Setting the full size lets the save thread finish. Its SavePath is read only
-                // after Active drops, because the thread may choose the final file name itself.
-                this.saveThread.DownLoadSize = this.tgtDirItemInfo.Size;
-                while (this.saveThread.Active)
-                {
-                    Thread.Sleep(5);
-                }
-                this.savePath = this.saveThread.SavePath;
+                this.stopSaveThread();
                 // The stream is released only after the save thread has stopped, since that thread
                 // holds the same stream reference.
                 if (this.tgtStream != IntPtr.Zero)
@@ -510,12 +503,7 @@ namespace EOSUtility
                         this.model.notifyQuickPreview(new ObjectEventArgs(this.tgtStream));
                     }
                 }
-                this.saveThread.DownLoadSize = this.tgtDirItemInfo.Size;
-                while (this.saveThread.Active)
-                {
-                    Thread.Sleep(5);
-                }
-                this.savePath = this.saveThread.SavePath;
+                this.stopSaveThread();
                 if (this.tgtStream != IntPtr.Zero)
                 {
                     EDSDK.EdsRelease(this.tgtStream);
@@ -728,6 +716,8 @@ namespace EOSUtility
 
         /// <summary>
         /// Lets a running save thread finish and waits for it, so the shared stream can be released.
+        /// Setting the full size lets the thread finish. Its SavePath is read only after Active
+        /// drops, because the thread may choose the final file name itself.
         /// </summary>
         private void stopSaveThread()
         {

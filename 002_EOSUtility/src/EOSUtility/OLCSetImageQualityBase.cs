@@ -170,15 +170,12 @@ namespace EOSUtility
                 {
                     // Every description entry the camera reports is examined, even past
                     // buttons.Length.
-                    if (i < desc.NumElements)
+                    uint value = (uint)desc.PropDesc[i];
+                    for (int j = 0; j < buttons.Length; j++)
                     {
-                        uint value = (uint)desc.PropDesc[i];
-                        for (int j = 0; j < buttons.Length; j++)
+                        if ((buttons[j].Tag != null) && (value == (uint)buttons[j].Tag))
                         {
-                            if ((buttons[j].Tag != null) && (value == (uint)buttons[j].Tag))
-                            {
-                                exists[j] = true;
-                            }
+                            exists[j] = true;
                         }
                     }
                 }

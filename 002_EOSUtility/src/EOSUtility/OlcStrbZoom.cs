@@ -159,7 +159,6 @@ namespace EOSUtility
                     // For an 80 x 32 control the area is 74 x 20.
                     SizeF textAreaSize = new SizeF(this.Width - 6, this.Height - 6 - 6);
 
-                    Graphics graphics = this.CreateGraphics();
                     // Tries regular-weight sizes 12 down to 6 and draws with the first one that
                     // fits strictly inside the area. If none fits, no label is drawn.
                     for (int fontSize = 12; fontSize > 5; --fontSize)
@@ -178,7 +177,6 @@ namespace EOSUtility
                         }
                         textFont.Dispose();
                     }
-                    graphics.Dispose();
                 }
             }
         }

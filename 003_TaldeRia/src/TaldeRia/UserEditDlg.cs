@@ -379,7 +379,7 @@ namespace TaldeRia
     private void UserEditCancel_Click(object sender, System.EventArgs e)
     {
       // A modal Cancel close with CloseFlag false raises Cancel2 in FormClosing.
-      if ((m_Close || !this.Modal) && (m_Cancel2 != null))
+      if (!this.Modal && (m_Cancel2 != null))
       {
         m_Cancel2(this, new EventArgs());
       }     
