@@ -269,7 +269,7 @@ static void camera_init(void)
     int32_t my_menu[6] = { -1, -1, -1, -1, -1, -1 };
     set_block(kEdsPropID_MyMenu, 0, kEdsDataType_Int32_Array, my_menu, sizeof my_menu);
     static const int32_t menu_items[] = { 0x0000, 0x0003, 0x0004, 0x0005, 0x0013, 0x00010000,
-                                          0x00010002, 0x00020000, 0x00020002 };
+                                          0x00010002, 0x00020000, 0x00020002, 0x00020014 };
     eds_prop *menu = eds_prop_find(set, kEdsPropID_MyMenu, 0);
     menu->ndesc = sizeof menu_items / sizeof menu_items[0];
     memcpy(menu->desc, menu_items, sizeof menu_items);

@@ -290,8 +290,9 @@ EdsError EdsGetVolumeInfo(EdsBaseRef inVolumeRef, EdsVolumeInfo *outVolumeInfo)
     memset(outVolumeInfo, 0, sizeof *outVolumeInfo);
     outVolumeInfo->storageType = kEdsStorageType_SD;
     outVolumeInfo->access = kEdsAccess_ReadWriteAll;
-    outVolumeInfo->maxCapacity = CARD_BYTES;
-    outVolumeInfo->freeSpaceInBytes = eds_card_free_bytes();
+    /* In units of 1024 bytes, whatever the field names say: the program reads them so. */
+    outVolumeInfo->maxCapacity = CARD_BYTES / 1024;
+    outVolumeInfo->freeSpaceInBytes = eds_card_free_bytes() / 1024;
     strcpy(outVolumeInfo->szVolumeLabel, "SD");
     return EDS_ERR_OK;
 }

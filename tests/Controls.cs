@@ -195,4 +195,16 @@ public class ControlsTests
         Assert.Equal(new[] { 5 }, item.Seen.ToArray());
         Assert.Equal(5, item.CurrentValue);
     }
+
+    // A lens list one column wide, with as many lenses as full-height rows: the rows are laid out
+    // above the scroll bar, so the last lens falls in the next column and the bar must show.
+    [Fact]
+    public void LensListShowsItsScrollBarWhenTheLensesOverflowTheRowsAboveIt()
+    {
+        var list = new LensListView { Size = new Size(330, 240) };
+        for (int i = 0; i < 240 / 24; i++)
+            list.Items.Add(new ListViewItem("lens " + i));
+        list.ReSizeListView();
+        Assert.True(((HScrollBar)typeof(LensListView).GetField("hs", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).Visible);
+    }
 }

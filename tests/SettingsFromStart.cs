@@ -80,11 +80,12 @@ public class SettingsFromStartTests
         App app = RemoteShooting();
         StartTests.ShowTab(app, "tabPageMyMenu");
         MenuItemBase editorItem = Descendants(app.CaptureView).OfType<MyMenu>().Single().Controls.OfType<MenuItemBase>().First();
-        string[] added = null;
+        string[] added = null, offered = null;
         OnForm<MyMenuEditor>(d =>
         {
             ListView items = Field<ListView>(d, "listViewItems");
             Until(() => items.Items.Count > 2 && Field<int>(d, "MyMenuMax") == 6);
+            offered = items.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
             added = new[] { items.Items[1].Text, items.Items[2].Text };
             foreach (int i in new[] { 1, 2 })
             {
@@ -107,6 +108,7 @@ public class SettingsFromStartTests
         Downloads.Click(editorItem);
         Assert.Equal(new[] { 0x0003, 0x0004, -1, -1, -1, -1 }, app.CameraController.CameraModel.MyMenu);
         Assert.Equal(added, shown);
+        Assert.DoesNotContain("UNKNOWN", offered);
         app.MainMenu.Close();
     }
 

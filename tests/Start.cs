@@ -439,7 +439,7 @@ public class StartTests
             ShowTab(app, "tabPageSetting");
             Control item = (Control)typeof(SettingMenu).GetMethod("getMenuItem", Flags).Invoke(Find(app.CaptureView, "settingMenu"), new object[] { SettingMenu.MenuList.BGM });
             int step = 0;
-            string shown = null;
+            string shown = null, room = null;
             bool again = false;
             Func<BGMSettingDlg, ListView> list = dialog => (ListView)Find(dialog, "listMusicView");
             ClickAnswering(item, f =>
@@ -461,12 +461,15 @@ public class StartTests
                 else if (shown == null && dialog.Enabled && Find(dialog, "textBoxCameraList").Text.Contains("Song"))
                 {
                     shown = Find(dialog, "textBoxCameraList").Text;
+                    room = Find(dialog, "label2").Text;
                     dialog.BeginInvoke((Action)(() => { Downloads.Click(Find(dialog, "buttonRegist")); again = true; }));
                 }
                 else if (again && dialog.Enabled || step > 400)
                     dialog.DialogResult = DialogResult.OK;
             });
             Assert.Equal("Tune\r\nSong\r\n", shown);
+            // The card's room (2 GB, less what is on it) is shown in GB.
+            Assert.EndsWith("GB", room);
             Assert.Equal(new[] { 48000, 48000 }, Directory.GetFiles(music).Select(f => BitConverter.ToInt32(File.ReadAllBytes(f), 24)));
             string[] listed = null;
             ClickAnswering(item, f =>

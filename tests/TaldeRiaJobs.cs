@@ -103,7 +103,7 @@ public class TaldeRiaJobs
         for (int i = 1; i <= 8; i++)
             users += "user 2\tu" + i + "\tsecret" + i + "pw\n";
         run.ActiveCard(users);
-        bool deleteAdmin = true;
+        bool deleteAdmin = true, finishWithoutName = true;
         run.LogOn()
             .On<OSKMenuDlg>(d => Click(d, "UserSet"))
             .On<UserSetDlg>(d =>
@@ -125,12 +125,17 @@ public class TaldeRiaJobs
             {
                 Type(d, "UserEditTextBox2", "newpassword");
                 Type(d, "UserEditTextBox3", "newpassword");
+                string name = Get<TextBox>(d, "UserEditTextBox1").Text;
+                Type(d, "UserEditTextBox1", "");
+                finishWithoutName = Get<Button>(d, "UserEditFinish").Enabled;
+                Type(d, "UserEditTextBox1", name);
                 Click(d, "UserEditFinish");
             })
             .On<OSKMenuDlg>(d => { Select(d, "userListView", 2); Click(d, "UserDel"); })
             .Answer(DialogResult.Yes)
             .Quit().Run();
         Assert.False(deleteAdmin);
+        Assert.False(finishWithoutName);
         Assert.Equal("No more users can be added. A card holds up to 10 users.", run.Messages[0]);
         string[] rows = null;
         run.LogOn(Admin, "newpassword").On<OSKMenuDlg>(d => rows = Rows(d, "userListView")).Quit().Run();

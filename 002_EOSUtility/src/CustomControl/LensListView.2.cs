@@ -415,14 +415,15 @@ namespace CustomControl {
             int dcnt;
             Size sz = this.ClientSize;
 
-            dcnt = sz.Height / this.ItemHeight;
+            dcnt = AreaHeight / this.ItemHeight;
             // The bar sits along the bottom edge, inset by 1 pixel on each side to leave room for
             // the border drawn in OnPaintBackground.
             hs.Bounds = new System.Drawing.Rectangle(1, this.ClientSize.Height - SCROLL_WIDTH, this.ClientSize.Width - 2, SCROLL_WIDTH);
             // Each click on the arrows or the track moves one column.
             hs.SmallChange = hs.LargeChange = 1;
-            // The bar appears once the items overflow a single column at full height. The buffer
-            // is then cut shorter by the bar height so the bar is not painted over.
+            // The bar appears once the items overflow a single column of the rows OnPaint lays out
+            // above the bar. The buffer is then cut shorter by the bar height so the bar is not
+            // painted over.
             if (offScreen != null) {
                 offScreen.Dispose();
             }

@@ -109,7 +109,7 @@ namespace CustomControl
             set { }
         }
 
-        private PictureBox pictureBox;
+        private PictureBox pictureBox = new PictureBox();
 
         private Boolean selected;
 

@@ -201,8 +201,10 @@ namespace EOSUtility {
                             graphics.InterpolationMode = InterpolationMode.Low;
                             graphics.DrawImage(oritgineImage, 0, 0, correctSize.Width, correctSize.Height);
                             oritgineImage.Dispose();
+                            // The copy no longer reads the stream; an image read from it keeps it
+                            // open for as long as it lives.
+                            stream.Dispose();
                         }
-                        stream.Dispose();
                         return image;
                     }
                     catch {

@@ -84,6 +84,7 @@ namespace EOSUtility
             new codeConnectName((int)MENU_ITEM_ID.MENU_FIRMWARE_UPDATE, MyMenuResource.MENU_FIRMWARE_UPDATE),
             new codeConnectName((int)MENU_ITEM_ID.MENU_WFT_SETTING, MyMenuResource.MENU_WFT_SETTING),
             new codeConnectName((int)MENU_ITEM_ID.MENU_INFO_BUTTON_AT_SHOOTING, MyMenuResource.MENU_INFO_BUTTON_AT_SHOOTING),
+            new codeConnectName((int)MENU_ITEM_ID.MENU_CAMERA_SETTING_REGIST, MyMenuResource.MENU_CAMERA_SETTING_REGIST),
             new codeConnectName((int)MENU_ITEM_ID.MENU_CF_CARD_FORMAT, MyMenuResource.MENU_CF_CARD_FORMAT),
             new codeConnectName((int)MENU_ITEM_ID.MENU_SPEEDLIGHT_CTL, MyMenuResource.MENU_SPEEDLIGHT_CTL),
             new codeConnectName((int)MENU_ITEM_ID.MENU_CAMERA_USER_SETTING, MyMenuResource.MENU_CAMERA_USER_SETTING),

@@ -33,10 +33,10 @@ namespace EOSUtility
 
         public void MouseDown(object sender, MouseEventArgs e)
         {
-            // The command carries no click coordinates, so the camera is not told which point was
-            // clicked here.
+            // The clicked point goes as the live view windows pack it: x in the high 16 bits, y in
+            // the low 16.
             if(Enabled)
-                cameraController.actionPerformed("SendEvfCommand", new SendCommandEventArgs(260u, 0));
+                cameraController.actionPerformed("SendEvfCommand", new SendCommandEventArgs(260u, (e.X << 16) | e.Y));
         }
 
         public void MouseMove(object sender, MouseEventArgs e)

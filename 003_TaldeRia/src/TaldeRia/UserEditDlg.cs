@@ -98,6 +98,7 @@ namespace TaldeRia
         this.UserEditTextBox1.BackgroundImage = null;
         this.UserEditTextBox1.Name = "UserEditTextBox1";
         this.UserEditTextBox1.ShortcutsEnabled = false;
+        this.UserEditTextBox1.TextChanged += new System.EventHandler(UserEdit_TextChanged);
         this.UserEditTextBox1.Enter += new System.EventHandler(UserEditTextBox1_Enter);
         // 
         // UserEditLabel6
@@ -423,9 +424,8 @@ namespace TaldeRia
     }
 
     /// <summary>
-    /// Finish is enabled only when all three boxes are non-empty; spaces count as filled. Box 1 has
-    /// no TextChanged handler, so its text is rechecked only when box 2, box 3 or the check box
-    /// changes.
+    /// Finish is enabled only when all three boxes are non-empty; spaces count as filled. It is
+    /// rechecked whenever a box or the check box changes.
     /// </summary>
     private void CheckSetting()
     {

@@ -625,6 +625,15 @@ namespace EOSUtility.View.CameraSetting {
         }
         
         /// <summary>
+        ///   Get the MENU_CAMERA_SETTING_REGIST.
+        /// </summary>
+        internal static string MENU_CAMERA_SETTING_REGIST {
+            get {
+                return ResourceManager.GetString("MENU_CAMERA_SETTING_REGIST", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Get the MENU_CARD_FORMAT.
         /// </summary>
         internal static string MENU_CARD_FORMAT {
