@@ -413,7 +413,6 @@ namespace CustomControl {
         /// <param name="e"></param>
         protected override void OnResize(EventArgs e) {
             int dcnt;
-            Size sz = this.ClientSize;
 
             dcnt = AreaHeight / this.ItemHeight;
             // The bar sits along the bottom edge, inset by 1 pixel on each side to leave room for
